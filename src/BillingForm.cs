@@ -7,7 +7,6 @@ using System.IO.Compression;
 using System.Linq;
 using System.Windows.Forms;
 using Main;
-using Restaurant.BASICCLASSES;
 using Restaurant.Reports;
 
 namespace Restaurant
@@ -351,7 +350,7 @@ namespace Restaurant
             {
                 global.objmain.Set_strPosCode(global.objmain.Get_strRestPosCode());
                 global.objmain.Set_strPosName(global.objmain.Get_StrRestPosName());
-                frmKotCancel frm = new frmKotCancel();
+                frmOrderCancellationTouch frm = new frmOrderCancellationTouch();
                 frm.MdiParent = this;
                 frm.Show();
             }

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace Restaurant
 {
-    partial class frmBilling
+    partial class frmBillGen
     {
         private Label lblNC;
 

@@ -6,8 +6,6 @@ using System.IO.Compression;
 using System.Linq;
 using System.Windows.Forms;
 using System.Data;
-using iTextSharp.text;
-using iTextSharp.text.pdf;
 using System.Data.SqlClient;
 
 

@@ -5,8 +5,6 @@ using System.Drawing.Drawing2D;
 using System.IO.Compression;
 using System.Linq;
 using System.Windows.Forms;
-using iTextSharp.text;
-using iTextSharp.text.pdf;
 using System.Data.SqlClient;
 
 
@@ -200,7 +198,7 @@ namespace Restaurant
                 }
                 else if (global.objmain.Get_ReturnValue() == "OCN")
                 {
-                    frmKotCancel frm = new frmKotCancel();
+                    frmOrderCancellationTouch frm = new frmOrderCancellationTouch();
                     BillingForm mdi = (BillingForm)Application.OpenForms["BillingForm"];
                     frm.MdiParent = mdi;
                     frm.Show();
@@ -257,20 +255,20 @@ namespace Restaurant
                     {
 
                         // The flag is set just before it is tested, so the first branch always
-                        // runs. Both branches hide the main window and show frmBillingOp modally.
+                        // runs. Both branches hide the main window and show BillingForm modally.
                         global.acttablestartup = true;
                         if (global.acttablestartup)
                         {
                             global.objmain.HideMain();
                             this.Close();
-                            frmBillingOp ds = new frmBillingOp();
+                            BillingForm ds = new BillingForm();
                             ds.ShowDialog();
                         }
                         else
                         {
                             global.objmain.HideMain();
                             this.Close();
-                            frmBillingOp frm = new frmBillingOp();
+                            BillingForm frm = new BillingForm();
                             frm.ShowDialog();
                         }
                     }
@@ -278,7 +276,7 @@ namespace Restaurant
                     {
                         this.Close();
                         global.objmain.HideMain();
-                        frmBillingOp frm = new frmBillingOp();
+                        BillingForm frm = new BillingForm();
                         frm.ShowDialog();
                     }
 

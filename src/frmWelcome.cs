@@ -17,6 +17,12 @@ namespace Restaurant
         }
 
 
+        /// <summary>The splash brings a new database's configuration to its defaults.</summary>
+        private void frmWelcome_Load(object sender, EventArgs e)
+        {
+            UpdateNullConfiguratorPOS();
+        }
+
         private void timer1_Tick(object sender, EventArgs e)
         {
         }

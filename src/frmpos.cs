@@ -199,13 +199,13 @@ namespace Restaurant
 							// opens; otherwise it stays visible.
 							global.objmain.HideMain();
                             Close();
-							frmBillingOp bop1 = new frmBillingOp();
+							BillingForm bop1 = new BillingForm();
 							bop1.ShowDialog();
 						}
 						else
 						{
                             Close();
-                            frmBillingOp bop2 = new frmBillingOp();
+                            BillingForm bop2 = new BillingForm();
 							bop2.ShowDialog();
 						}
                     }
@@ -213,7 +213,7 @@ namespace Restaurant
 					{
                         Close();
                         global.objmain.HideMain();
-						frmBillingOp bop3 = new frmBillingOp();
+						BillingForm bop3 = new BillingForm();
 						bop3.ShowDialog();
 					}
 				}

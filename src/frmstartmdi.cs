@@ -192,7 +192,7 @@ namespace Restaurant
             {
                 global.objmain.Set_strPosCode(global.objmain.Get_strRestPosCode());
                 global.objmain.Set_strPosName(global.objmain.Get_StrRestPosName());
-                frmKotCancel obj = new frmKotCancel();
+                frmOrderCancellationTouch obj = new frmOrderCancellationTouch();
                 obj.MdiParent = this.MdiParent;
                 obj.Show();
             }

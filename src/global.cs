@@ -8,7 +8,6 @@ using Main;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Restaurant.Model;
-using Restaurant.Report.Reports;
 using System.Windows.Forms;
 using System.Net;
 using System.Text;
@@ -1624,7 +1623,7 @@ namespace Restaurant
                         {
                             // The attachment is Doc/Bill.Pdf under the startup folder, so the bill
                             // PDF must exist there before this runs.
-                            bool bolsent = objmain.sendEmail(strsubject, strheader, email, "", Application.StartupPath + "/Doc/Bill.Pdf");
+                            bool bolsent = sendEmail(strsubject, strheader, email, "", Application.StartupPath + "/Doc/Bill.Pdf");
                             if (!bolsent)
                             {
                                 MessageBox.Show("Fail to Send Bill", "Failure");
@@ -2743,7 +2742,7 @@ namespace Restaurant
         /// "Disc" factor of 5 gives 45. A tax-on-tax row at factor 10 over a 50 tax gives 5. When
         /// several rows match, the last one read wins.
         /// </summary>
-        private double dblRecTaxSecondStep(string strTaxNo, string strTaxStruCode, double dblItemAmt, double dblDiscAmt, string strTaxCode)
+        internal double dblRecTaxSecondStep(string strTaxNo, string strTaxStruCode, double dblItemAmt, double dblDiscAmt, string strTaxCode)
         {
             SqlDataAdapter da = new SqlDataAdapter("select * from POS_taxstrutrn where TaxSrNo=@taxno and taxstrucode=@taxstrucode", conn);
             da.SelectCommand.Parameters.AddWithValue("@taxno", strTaxNo ?? "");

@@ -8,6 +8,42 @@ namespace Restaurant
 	public partial class mdipos : Form
 	{
 		/// <summary>
+		/// Worker that runs Progressthread while Load seeds the tables; aborted on exit.
+		/// </summary>
+		private Thread td;
+
+		/// <summary>
+		/// Set to true when the seeding in Load ends, which stops Progressthread.
+		/// </summary>
+		private volatile bool threadresponse;
+
+		public mdipos()
+		{
+			InitializeComponent();
+			global::Restaurant.global.MDIPOS = this;
+		}
+
+		/// <summary>
+		/// Seeds an empty database (outlets, kitchen, group, tax-free structure, units) while the
+		/// progress bar runs on td.
+		/// </summary>
+		private void mdipos_Load(object sender, EventArgs e)
+		{
+			threadresponse = false;
+			td = new Thread(Progressthread);
+			td.IsBackground = true;
+			td.Start();
+			try
+			{
+				checkTableBlank();
+			}
+			finally
+			{
+				threadresponse = true;
+			}
+		}
+
+		/// <summary>
 		/// Seeds default master rows on a first run, one table at a time, and each table is seeded
 		/// only when a plain select on it returns no row. A table that already holds any row is
 		/// left untouched, so running this again never adds duplicates to a filled table. The
@@ -46,7 +82,7 @@ namespace Restaurant
 						// server has to accept that layout as a date.
 						sqlCommand.CommandText = "Insert into POS_POS_MST(Property_ID,POS_CODE,POS_DESC,Bill_Format,Order_Format,Bill_After,Order_After,CST,LST,POS_TYP,Header,Footer,Status,Order_Before,Bill_Before,Barcode,Company_Card,UPD_Date) values(" + global::Restaurant.global.objmain.Get_PropertyId() + ",'POS','POS',1,1,0,0,'','',5,'','','A',0,0,0,0,'" + DateTime.Now.ToString("yyyy/MM/dd HH:mm") + "')";
 						sqlCommand.Connection = global::Restaurant.global.conn;
-						sqlCommand.ExecuteReader();
+						sqlCommand.ExecuteNonQuery();
 					}
 					// Every table check below reuses the same command object: CommandText and
 					// Connection are set again before each execute, and the reader from the
@@ -167,7 +203,7 @@ namespace Restaurant
 						sqlCommand.Dispose();
 						sqlCommand.CommandText = "Insert into POS_POS_MST(Property_ID,POS_CODE,POS_DESC,Bill_Format,Order_Format,Bill_After,Order_After,CST,LST,POS_TYP,Header,Footer,Status,Order_Before,Bill_Before,Barcode,Company_Card,UPD_Date) values(" + global::Restaurant.global.objmain.Get_PropertyId() + ",'POS','POS',1,1,0,0,'','',6,'','','A',0,0,0,0,'" + DateTime.Now.ToString("yyyy/MM/dd HH:mm") + "')";
 						sqlCommand.Connection = global::Restaurant.global.conn;
-						sqlCommand.ExecuteReader();
+						sqlCommand.ExecuteNonQuery();
 					}
 					sqlDataReader.Dispose();
 					sqlCommand.Dispose();
@@ -820,6 +856,48 @@ namespace Restaurant
 		private void btnunbilledkot_Click(object sender, EventArgs e)
 		{
 			global::Restaurant.global.objmain.Set_reportflag("ORDPEN");
+			Restaurant.Reports.frmmiscellaneousreport frmmiscellaneousreport = new Restaurant.Reports.frmmiscellaneousreport();
+			frmmiscellaneousreport.ShowDialog();
+		}
+
+		private void btnkotregister_Click(object sender, EventArgs e)
+		{
+			global::Restaurant.global.objmain.Set_reportflag("ORDREG");
+			Restaurant.Reports.frmmiscellaneousreport frmmiscellaneousreport = new Restaurant.Reports.frmmiscellaneousreport();
+			frmmiscellaneousreport.ShowDialog();
+		}
+
+		private void btnbillchecklist_Click(object sender, EventArgs e)
+		{
+			global::Restaurant.global.objmain.Set_reportflag("BLCHK");
+			Restaurant.Reports.frmmiscellaneousreport frmmiscellaneousreport = new Restaurant.Reports.frmmiscellaneousreport();
+			frmmiscellaneousreport.ShowDialog();
+		}
+
+		private void billmodificationreport_Click(object sender, EventArgs e)
+		{
+			global::Restaurant.global.objmain.Set_reportflag("BILLMOD");
+			Restaurant.Reports.frmmiscellaneousreport frmmiscellaneousreport = new Restaurant.Reports.frmmiscellaneousreport();
+			frmmiscellaneousreport.ShowDialog();
+		}
+
+		private void btnvoidbill_Click(object sender, EventArgs e)
+		{
+			global::Restaurant.global.objmain.Set_reportflag("BILLCAN");
+			Restaurant.Reports.frmmiscellaneousreport frmmiscellaneousreport = new Restaurant.Reports.frmmiscellaneousreport();
+			frmmiscellaneousreport.ShowDialog();
+		}
+
+		private void btnpendingbill_Click(object sender, EventArgs e)
+		{
+			global::Restaurant.global.objmain.Set_reportflag("BILLPEN");
+			Restaurant.Reports.frmmiscellaneousreport frmmiscellaneousreport = new Restaurant.Reports.frmmiscellaneousreport();
+			frmmiscellaneousreport.ShowDialog();
+		}
+
+		private void btndiscountreport_Click(object sender, EventArgs e)
+		{
+			global::Restaurant.global.objmain.Set_reportflag("DISBILL");
 			Restaurant.Reports.frmmiscellaneousreport frmmiscellaneousreport = new Restaurant.Reports.frmmiscellaneousreport();
 			frmmiscellaneousreport.ShowDialog();
 		}

@@ -53,6 +53,10 @@ public partial class frmItemSalesReport : Form
         InitializeComponent();
     }
 
+    private double findCostPrice(string pos, string item, DateTime from, DateTime to) => throw new NotImplementedException();
+    private void openexcelSheetItem(string header, string details, DataTable table) => throw new NotImplementedException();
+    private void openexcelSheetItemRetail(string header, string details, DataTable table) => throw new NotImplementedException();
+
     private void btnclose_Click(object sender, EventArgs e)
     {
         Close();

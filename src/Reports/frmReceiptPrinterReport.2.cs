@@ -18,7 +18,7 @@ namespace Restaurant.Reports
         /// Level-1 DOC_INFO_1 matches the level 1 passed to StartDocPrinter. The RAW data type
         /// makes the spooler pass the bytes to the printer unchanged.
         /// </summary>
-        private static void Print(string printerName, byte[] document)
+        internal static void Print(string printerName, byte[] document)
         {
             // Create a POS_PRINTer_INFO_1 for RAW memory buffer
             NativeMethodss.DOC_INFO_1 docInfo1 = new NativeMethodss.DOC_INFO_1();

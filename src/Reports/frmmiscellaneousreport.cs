@@ -22,6 +22,10 @@ namespace Restaurant.Reports
 {
 	public partial class frmmiscellaneousreport
 	{
+        public frmmiscellaneousreport()
+        {
+            InitializeComponent();
+        }
 
 
 
@@ -1891,5 +1895,35 @@ namespace Restaurant.Reports
             }
 
         }
-	}
+
+        /// <summary>
+        /// Name of a KOT line's item: an open item's name from POS_Item_Deviation for that line,
+        /// otherwise the item master's.
+        /// </summary>
+        private string finditemdesc(int itemid, string orderno, string sno, string posid)
+        {
+            SqlDataAdapter da = new SqlDataAdapter("select Item_Desc from POS_Item_Deviation where POSID=@pos and Order_No=@ord and S_No=@sno and ItemID=@item", global.conn);
+            da.SelectCommand.Parameters.AddWithValue("@pos", posid);
+            da.SelectCommand.Parameters.AddWithValue("@ord", orderno);
+            da.SelectCommand.Parameters.AddWithValue("@sno", sno);
+            da.SelectCommand.Parameters.AddWithValue("@item", itemid);
+            DataTable dt = new DataTable();
+            da.Fill(dt);
+            if (dt.Rows.Count == 0)
+            {
+                da.SelectCommand.CommandText = "select Item_Desc from POS_ITEM_MST where ID=@item";
+                da.Fill(dt);
+            }
+            return dt.Rows.Count > 0 ? dt.Rows[0]["Item_Desc"].ToString() : "";
+        }
+
+        /// <summary>Name of a user of POS_EMP_MST; the id itself when there is none.</summary>
+        private string findusername(string uid)
+        {
+            SqlCommand cmd = new SqlCommand("select Name from POS_EMP_MST where UserID=@uid", global.conn);
+            cmd.Parameters.AddWithValue("@uid", uid);
+            object name = cmd.ExecuteScalar();
+            return name == null || name == DBNull.Value ? uid : name.ToString();
+        }
+    }
 }

@@ -1,0 +1,11 @@
+using System.Windows.Forms;
+
+namespace Restaurant.Reports
+{
+    public partial class frmtableWiseKOTreportcs : Form
+    {
+        public frmtableWiseKOTreportcs()
+        {
+        }
+    }
+}

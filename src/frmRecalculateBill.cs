@@ -1,0 +1,13 @@
+using System.Windows.Forms;
+
+namespace Restaurant
+{
+    public partial class frmRecalculateBill : Form
+    {
+        public frmRecalculateBill()
+        {
+        }
+
+        public string Flag = "";
+    }
+}
