@@ -16,7 +16,7 @@ namespace Main
     /// the company, and the calls the screens share. One instance lives in global.objmain; the
     /// values frmWelcome reads by the class name are the same values.
     /// </summary>
-    class objmain
+    partial class objmain
     {
         public static DateTime SYSDATE = DateTime.Today;
         public static int propertyID = 1;
@@ -188,15 +188,6 @@ namespace Main
                 dr["TaxName"] + ((char)1).ToString() + calc.dblRecTaxSecondStep(dr["TaxSrNo"].ToString(), taxStru, amt, disc, dr["taxcode"].ToString()).ToString("0.00")
                 + ((char)1).ToString() + (dr["TaxOn"].ToString() == "Val" ? amt : amt - disc).ToString("0.00")));
         }
-
-        // The back-office setting and master editors.
-        public void ShowConfig(Form owner) { }
-        public void ShowTaxCodeMaster() { }
-        public void ShowTaxStructureMaster(string module) { }
-        public void showOnlineMaster(string flag) { }
-        public void showSettlementMaster() { }
-        public void showGeography() { }
-        public void showUnitofMeasurement() { }
 
         /// <summary>Shows a report in the viewer, in a window of its own.</summary>
         public void showReportViewer(CrystalDecisions.CrystalReports.Engine.ReportDocument doc)
