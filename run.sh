@@ -3,6 +3,7 @@
 # for the billing window.
 set -e
 cd "$(dirname "$0")"
+bash stubs/winspool/build.sh >/dev/null
 dotnet build Restaurant.csproj -nologo -v q -clp:ErrorsOnly
 source stubs/start.sh
 trap stop_stubs EXIT

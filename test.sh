@@ -3,6 +3,7 @@
 # under Xvfb and prints "N passed, N failed".
 set -e
 cd "$(dirname "$0")"
+bash stubs/winspool/build.sh >/dev/null
 dotnet build tests/Restaurant.Tests -nologo -v q -clp:ErrorsOnly
 export POS_DB="$PWD/bin/test.db"
 rm -f "$POS_DB"*

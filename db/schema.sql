@@ -42,9 +42,11 @@ GO
 -- with Convert.ToBoolean, so they default to 0 rather than NULL.
 CREATE TABLE POS_Config (
     Property_ID int NULL,
-    SYS_DATE datetime NULL,
+    SYS_DATE datetime NULL DEFAULT (CONVERT(date, GETDATE())),
     DAY_REFNO nvarchar(20) NULL,
     REC_REFNO nvarchar(20) NULL,
+    BILL_REFNO nvarchar(20) NULL DEFAULT 'B000001',
+    ORD_REFNO nvarchar(20) NULL DEFAULT 'K000001',
     Card_Rec_RefNo nvarchar(20) NULL,
     Card_Pay_RefNo nvarchar(20) NULL,
     Card_New_Format nvarchar(10) NULL,
@@ -187,7 +189,8 @@ CREATE TABLE POS_CAT_MST (
     Cat_Code nvarchar(20) NULL,
     CAT_DESC nvarchar(100) NULL,
     GRPID int NULL,
-    GRP int NULL
+    GRP int NULL,
+    Status nvarchar(5) NULL DEFAULT 'A'
 )
 GO
 
@@ -279,14 +282,18 @@ CREATE TABLE POS_Guest (
     GuestName nvarchar(200) NULL,
     Phone nvarchar(50) NULL,
     address_Line1 nvarchar(200) NULL,
-    address_Line2 nvarchar(200) NULL
+    address_Line2 nvarchar(200) NULL,
+    City nvarchar(100) NULL,
+    Country nvarchar(100) NULL,
+    Status nvarchar(5) NULL DEFAULT 'A'
 )
 GO
 
 -- Flag 'B': Description holds a management phone number.
 CREATE TABLE POS_Online_Mst (
     Flag nvarchar(5) NULL,
-    Description nvarchar(200) NULL
+    Description nvarchar(200) NULL,
+    Status nvarchar(5) NULL DEFAULT 'A'
 )
 GO
 
@@ -739,7 +746,8 @@ CREATE TABLE POS_CARD_TYPE_MST (
     Code nvarchar(20) NOT NULL PRIMARY KEY,
     Type nvarchar(5) NULL,
     Type_Option nvarchar(5) NULL,
-    Period int NULL
+    Period int NULL,
+    Status nvarchar(5) NULL DEFAULT 'A'
 )
 GO
 
@@ -914,4 +922,64 @@ GO
 -- The administrator: user id VELRITOR (the literal mdipos compares GetUserAdmin() with),
 -- password admin, usertyp 1, active.
 INSERT INTO POS_EMP_MST (USERID, Name, Password, usertyp, status) VALUES ('VELRITOR', 'Administrator', 'admin', 1, 'A')
+GO
+
+-- ===================== Back-office masters =====================
+
+-- Item rates per outlet, with the tax structure (POS_Taxstru.Taxstrucode) the outlet bills the item under.
+CREATE TABLE POS_ITEM_RATE (
+    POSID int NOT NULL,
+    ITEMID int NOT NULL,
+    Rate float NULL,
+    TAXID nvarchar(20) NULL
+)
+GO
+
+-- Bill discounts offered at billing: percent of the bill.
+CREATE TABLE POS_DISC_MST (
+    ID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    Disc_Code nvarchar(20) NULL,
+    Disc_Desc nvarchar(100) NULL,
+    Disc_Per float NULL,
+    Status nvarchar(5) NULL DEFAULT 'A'
+)
+GO
+
+-- Cities with their countries, picked for guest addresses (POS_Guest.City, Country).
+CREATE TABLE POS_CITY_MST (
+    City nvarchar(100) NOT NULL,
+    Country nvarchar(100) NULL,
+    Status nvarchar(5) NULL DEFAULT 'A'
+)
+GO
+
+-- ===================== KOT void (frmOrderCancellationTouch) =====================
+-- An empty @ORDNO means every KOT of the table. Cancelled orders and lines get STS 'C', NC and
+-- complimentary ones 'Q' (frmmiscellaneousreport ORDCAN / COMP); AUID is the user who did it.
+
+CREATE PROCEDURE OrderTrnCancel @Remark nvarchar(500), @tbl nvarchar(20), @ORDNO nvarchar(20), @dt datetime, @POS nvarchar(20), @uid nvarchar(50), @Propertyid nvarchar(20), @printflag nvarchar(5), @IPADD nvarchar(50)
+AS
+BEGIN
+    UPDATE POS_ITEM_TRN SET STS='C' WHERE Property_ID=@Propertyid AND POSID=@POS AND DT=@dt AND ORDER_NO IN (SELECT ORDER_NO FROM POS_ORDER_TRN WHERE PROPERTY_ID=@Propertyid AND POSID=@POS AND DT=@dt AND Tbl=@tbl AND STS='O' AND (@ORDNO='' OR ORDER_NO=@ORDNO))
+    UPDATE POS_ORDER_TRN SET STS='C', Remark=@Remark, AUID=@uid, DV_Time=GETDATE() WHERE PROPERTY_ID=@Propertyid AND POSID=@POS AND DT=@dt AND Tbl=@tbl AND STS='O' AND (@ORDNO='' OR ORDER_NO=@ORDNO)
+    INSERT INTO POS_Transaction_log(IPADD,DT,UID,TRN,Remark,Reason,Ref_No,MODI,Trans_Type) VALUES(@IPADD,GETDATE(),@uid,'ORDER CANCEL',@tbl,@Remark,@ORDNO,'S','T')
+END
+GO
+
+-- NC To KOT: unbilled NC KOTs of the table become open KOTs again.
+CREATE PROCEDURE NCTrnKOT @Remark nvarchar(500), @tbl nvarchar(20), @ORDNO nvarchar(20), @dt datetime, @POS nvarchar(20), @uid nvarchar(50), @Propertyid nvarchar(20)
+AS
+BEGIN
+    UPDATE POS_ITEM_TRN SET STS='O', COMP_TYPE=NULL WHERE Property_ID=@Propertyid AND POSID=@POS AND DT=@dt AND ORDER_NO IN (SELECT ORDER_NO FROM POS_ORDER_TRN WHERE PROPERTY_ID=@Propertyid AND POSID=@POS AND DT=@dt AND Tbl=@tbl AND STS='Q' AND (Bill_No IS NULL OR Bill_No='') AND (@ORDNO='' OR ORDER_NO=@ORDNO))
+    UPDATE POS_ORDER_TRN SET STS='O', Comp_Guest=NULL, Remark=@Remark, AUID=@uid WHERE PROPERTY_ID=@Propertyid AND POSID=@POS AND DT=@dt AND Tbl=@tbl AND STS='Q' AND (Bill_No IS NULL OR Bill_No='') AND (@ORDNO='' OR ORDER_NO=@ORDNO)
+END
+GO
+
+-- NC KOT: open KOTs of the table become complimentary under the NC type @CompGuest.
+CREATE PROCEDURE COMPOC @Remark nvarchar(500), @tbl nvarchar(20), @ORDNO nvarchar(20), @dt datetime, @POS nvarchar(20), @uid nvarchar(50), @Propertyid nvarchar(20), @CompGuest nvarchar(50)
+AS
+BEGIN
+    UPDATE POS_ITEM_TRN SET STS='Q', COMP_TYPE=@CompGuest WHERE Property_ID=@Propertyid AND POSID=@POS AND DT=@dt AND ORDER_NO IN (SELECT ORDER_NO FROM POS_ORDER_TRN WHERE PROPERTY_ID=@Propertyid AND POSID=@POS AND DT=@dt AND Tbl=@tbl AND STS='O' AND (@ORDNO='' OR ORDER_NO=@ORDNO))
+    UPDATE POS_ORDER_TRN SET STS='Q', Comp_Guest=@CompGuest, Remark=@Remark, AUID=@uid WHERE PROPERTY_ID=@Propertyid AND POSID=@POS AND DT=@dt AND Tbl=@tbl AND STS='O' AND (@ORDNO='' OR ORDER_NO=@ORDNO)
+END
 GO

@@ -149,9 +149,8 @@ namespace Restaurant
         {
             var sb = new StringBuilder();
             if (k.Outlet != "") sb.Append(k.Outlet).Append('\n');
+            sb.Append(k.Reprint ? "KOT - DUPLICATE" : "KOT").Append('\n');
             if (k.Cancelled) sb.Append("*** CANCELLED ***\n");
-            sb.Append(k.Cancelled ? "CANCELLED KOT" : "KOT").Append('\n');
-            if (k.Reprint) sb.Append("DUPLICATE\n");
             sb.Append('\f');
             sb.Append(Rule).Append('\n');
             sb.Append(Pair("KOT No : " + k.OrderNo, "Table : " + k.Table));

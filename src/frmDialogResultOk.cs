@@ -1,13 +1,20 @@
+using System;
 using System.Windows.Forms;
 
 namespace Restaurant
 {
+    /// <summary>A message under a caption, closed with OK.</summary>
     public partial class frmDialogResultOk : Form
     {
         public frmDialogResultOk()
         {
+            InitializeComponent();
+            BillTrn.Look(this);
         }
 
-        public Label lblcaption = new Label(), lblmsg = new Label();
+        private void btnOk_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
     }
 }

@@ -1,10 +1,10 @@
-using System.Windows.Forms;
-
 namespace Restaurant
 {
-    public partial class frmGroupMaster : Form
+    /// <summary>Item groups (POS_GROUP_MST), the back office's "Category".</summary>
+    public partial class frmGroupMaster : frmMasterEditor
     {
-        public frmGroupMaster()
+        public frmGroupMaster() : base("Category Master", "POS_GROUP_MST", "ID",
+            new MasterField("Grp_Code", "Code") { Key = true }, new MasterField("Grp_Desc", "Description"), new MasterField("Remark", "Remark"))
         {
         }
     }

@@ -1,11 +1,7 @@
-using System.Windows.Forms;
-
 namespace Restaurant
 {
-    public partial class frmKotGenHD : Form
+    /// <summary>KOT entry: frmKotGenRest, which takes the outlet type into account.</summary>
+    public class frmKotGenHD : frmKotGenRest
     {
-        public frmKotGenHD()
-        {
-        }
     }
 }

@@ -1,11 +1,7 @@
-using System.Windows.Forms;
-
 namespace Restaurant
 {
-    public partial class frmKotGenRoom : Form
+    /// <summary>KOT entry: frmKotGenRest, which takes the outlet type into account.</summary>
+    public class frmKotGenRoom : frmKotGenRest
     {
-        public frmKotGenRoom()
-        {
-        }
     }
 }

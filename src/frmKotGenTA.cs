@@ -1,11 +1,7 @@
-using System.Windows.Forms;
-
 namespace Restaurant
 {
-    public partial class frmKotGenTA : Form
+    /// <summary>KOT entry: frmKotGenRest, which takes the outlet type into account.</summary>
+    public class frmKotGenTA : frmKotGenRest
     {
-        public frmKotGenTA()
-        {
-        }
     }
 }

@@ -1,11 +1,12 @@
-using System.Windows.Forms;
-
 namespace Restaurant
 {
-    public partial class frmNCKotModify : Form
+    /// <summary>KOT modify on the unbilled NC KOTs (status 'Q').</summary>
+    public class frmNCKotModify : frmKotModify
     {
         public frmNCKotModify()
         {
+            sts = "Q";
+            Text = "NC KOT Modify";
         }
     }
 }

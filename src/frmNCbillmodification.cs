@@ -1,11 +1,11 @@
-using System.Windows.Forms;
-
 namespace Restaurant
 {
-    public partial class frmNCbillmodification : Form
+    /// <summary>Bill modification for NC bills (status 'Q').</summary>
+    public partial class frmNCbillmodification : frmbillmodification
     {
-        public frmNCbillmodification()
+        public frmNCbillmodification() : base("Q")
         {
+            Text = "NC Bill Modification";
         }
     }
 }

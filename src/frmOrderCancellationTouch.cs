@@ -460,9 +460,8 @@ namespace Restaurant
             SqlCommand cmd = new SqlCommand();
             int intx = 0;
             int inty = 0;
-            // An empty return value takes the status 'Q' branch even when NC To KOT is unchecked.
-            // In that branch only unbilled 'Q' tickets are listed.
-            if (chknctokot.Checked || global.objmain.Get_ReturnValue()=="")
+            // With NC To KOT checked only unbilled 'Q' tickets are listed.
+            if (chknctokot.Checked)
             {
                 cmd.CommandText = "Select distinct Tbl from POS_ORDER_TRN where POSID=@posID and STS='Q' and (Bill_No is null or Bill_No='')";
             }
@@ -721,6 +720,7 @@ namespace Restaurant
 
         private void btnRRemark_Click(object sender, EventArgs e)
         {
+            global.objmain.Set_ReturnValue("");
             global.objmain.Set_Numkey("OCTOUCH");
             frmkeyboard frmK = new frmkeyboard();
             frmK.ShowDialog();
@@ -886,10 +886,10 @@ namespace Restaurant
         /// </summary>
         private void btnnckot_Click(object sender, EventArgs e)
         {
+            global.objmain.Set_ReturnValue("");
             frmselectNCType frmS = new frmselectNCType();
             frmS.ShowDialog();
             comptype = global.objmain.Get_ReturnValue();
-            global.g_strcomptype = "";
             if (comptype == "")
             {
                 MessageBox.Show("NC Type Can't be Blank", "NC Type");

@@ -17,10 +17,17 @@ namespace Restaurant
         }
 
 
-        /// <summary>The splash brings a new database's configuration to its defaults.</summary>
+        /// <summary>
+        /// operation "NEXTDATE" (frmchangedate, shown with ShowDialog) runs the day end once the
+        /// splash is on screen, then closes it; otherwise the splash brings a new database's
+        /// configuration to its defaults.
+        /// </summary>
         private void frmWelcome_Load(object sender, EventArgs e)
         {
-            UpdateNullConfiguratorPOS();
+            if (operation == "NEXTDATE")
+                BeginInvoke((Action)(() => { Refresh(); NextDate(); Close(); }));
+            else
+                UpdateNullConfiguratorPOS();
         }
 
         private void timer1_Tick(object sender, EventArgs e)
@@ -315,7 +322,15 @@ namespace Restaurant
                 cmd.Transaction = SqlTran;
                 cmd.ExecuteNonQuery();
 
+                // The business date moves to the next day with the rest of the day end.
+                cmd.CommandText = "Update POS_config set SYS_DATE=@dt";
+                cmd.Parameters.AddWithValue("@dt", Main.objmain.SYSDATE.AddDays(1).ToString("yyyy/MM/dd"));
+                cmd.Connection = Main.globalclass.conn;
+                cmd.Transaction = SqlTran;
+                cmd.ExecuteNonQuery();
+
                 SqlTran.Commit();
+                Main.objmain.SYSDATE = Main.objmain.SYSDATE.AddDays(1);
             }
             catch (Exception ex)
             {

@@ -1,11 +1,38 @@
+using System;
 using System.Windows.Forms;
 
 namespace Restaurant
 {
+    /// <summary>Sets every item of a category active or inactive (POS_ITEM_MST.Status); the KOT screens offer only active items.</summary>
     public partial class frmcatwiseActiveInactiveCategoryWise : Form
     {
         public frmcatwiseActiveInactiveCategoryWise()
         {
+            InitializeComponent();
+            cboCat.DisplayMember = "CAT_DESC";
+            cboCat.ValueMember = "ID";
+            cboCat.DataSource = frmMasterEditor.Rows("select ID,CAT_DESC from POS_CAT_MST order by CAT_DESC");
+        }
+
+        private void frmcatwiseActiveInactiveCategoryWise_Load(object sender, EventArgs e) => frmMasterEditor.Look(this);
+
+        private void frmcatwiseActiveInactiveCategoryWise_Paint(object sender, PaintEventArgs e) => frmMasterEditor.PaintBack(this, e);
+
+        internal string SetItems()
+        {
+            if (cboCat.SelectedValue == null) return "Select a category";
+            return frmMasterEditor.Exec(null, "update POS_ITEM_MST set Status=@p0 where CATID=@p1", optActive.Checked, cboCat.SelectedValue)
+                + " Item(s) Set " + (optActive.Checked ? "Active" : "Inactive");
+        }
+
+        private void btnOK_Click(object sender, EventArgs e)
+        {
+            lblMsg.Text = SetItems();
+        }
+
+        private void btnClose_Click(object sender, EventArgs e)
+        {
+            Close();
         }
     }
 }

@@ -1,11 +1,66 @@
+using System;
+using System.Data;
 using System.Windows.Forms;
 
 namespace Restaurant
 {
+    /// <summary>
+    /// Item rates of an outlet (POS_ITEM_RATE): every item with its rate and tax structure there.
+    /// An item without a rate is not sold at the outlet.
+    /// </summary>
     public partial class frmitemRatePos : Form
     {
+        internal DataTable rates;
+
         public frmitemRatePos()
         {
+            InitializeComponent();
+            colTax.DisplayMember = "TaxStruName";
+            colTax.ValueMember = "Taxstrucode";
+            colTax.DataSource = frmMasterEditor.Rows("select Taxstrucode,TaxStruName from POS_Taxstru where status='A' order by TaxStruName");
+            cboPOS.DisplayMember = "POS_DESC";
+            cboPOS.ValueMember = "ID";
+            cboPOS.DataSource = frmMasterEditor.Rows("select ID,POS_DESC from POS_POS_MST where Status='A' order by ID");
+        }
+
+        private void frmitemRatePos_Load(object sender, EventArgs e)
+        {
+            frmMasterEditor.Look(this);
+            cboPOS_SelectedIndexChanged(sender, e);
+        }
+
+        private void frmitemRatePos_Paint(object sender, PaintEventArgs e) => frmMasterEditor.PaintBack(this, e);
+
+        internal void cboPOS_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            rates = frmMasterEditor.Rows("select a.ID,a.Item_Desc,r.Rate,r.TAXID from POS_ITEM_MST a left outer join POS_ITEM_RATE r on r.ITEMID=a.ID and r.POSID=@p0 order by a.Item_Desc",
+                Convert.ToString(cboPOS.SelectedValue));
+            grdRate.DataSource = rates;
+        }
+
+        /// <summary>Writes the outlet's rates: the items given a rate, with their tax structures.</summary>
+        internal void SaveRates()
+        {
+            string pos = Convert.ToString(cboPOS.SelectedValue);
+            frmMasterEditor.InTransaction(trn =>
+            {
+                frmMasterEditor.Exec(trn, "delete from POS_ITEM_RATE where POSID=@p0", pos);
+                foreach (DataRow dr in rates.Rows)
+                    if (dr["Rate"] != DBNull.Value)
+                        frmMasterEditor.Exec(trn, "insert into POS_ITEM_RATE(POSID,ITEMID,Rate,TAXID) values(@p0,@p1,@p2,@p3)", pos, dr["ID"], dr["Rate"], dr["TAXID"]);
+            });
+        }
+
+        private void btnSave_Click(object sender, EventArgs e)
+        {
+            grdRate.EndEdit();
+            SaveRates();
+            MessageBox.Show("Rates Saved", Text);
+        }
+
+        private void btnClose_Click(object sender, EventArgs e)
+        {
+            Close();
         }
     }
 }

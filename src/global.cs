@@ -1100,12 +1100,11 @@ namespace Restaurant
             // the shift unset.
             if (!dr1.HasRows)
             {
+                dr1.Dispose();
+                cmd1.Dispose();
                 DialogResult dlg = MessageBox.Show("Would You Like To Open Shift Now ! ....?", "Shift Open", MessageBoxButtons.YesNo);
                 if (dlg == DialogResult.Yes)
                 {
-                    dr1.Dispose();
-                    cmd1.Dispose();
-
                     frmShiftOp frmshift = new frmShiftOp();
                     frmshift.ShiftOp = "O";
                     frmshift.ShowDialog();
@@ -1185,7 +1184,8 @@ namespace Restaurant
                 if (dr["OP_BAL"].ToString() != "" && dr["OP_Rate"].ToString()!= "")
                     itemvalue = itemvalue + (Convert.ToDouble(dr["OP_BAL"]) * Convert.ToDouble(dr["OP_Rate"]));
             }
-            DataSet ds1 = global.GetDataset("select sum(qty) as qty,sum(qty*rate-qty*rate*Disc/100) as amt from POS_INV_Item_Trn where Dt<= '" + dt.ToString("yyyy/MM/dd") + "' and TRN_TYPE in('GR','SP')", "trn");
+            DataSet ds1 = global.GetDataset("select sum(qty) as qty,sum(qty*rate-qty*rate*Disc/100) as amt from POS_INV_Item_Trn where code=@itemcode and S_Code=@store and Dt<= '" + dt.ToString("yyyy/MM/dd") + "' and TRN_TYPE in('GR','SP')", "trn",
+                new SqlParameter("@itemcode", itemcode ?? ""), new SqlParameter("@store", store ?? ""));
             foreach (DataRow dr in ds1.Tables[0].Rows)
             {
                 if (dr["qty"].ToString() != "")
@@ -1196,13 +1196,14 @@ namespace Restaurant
             double qoh1 = 0;
             double itemvalue1 = 0;
 
-            DataSet ds2 = global.GetDataset("select sum(qty) as qty,sum(qty*rate-qty*rate*Disc/100) as amt from POS_INV_Item_Trn where Dt<= '" + dt.ToString("yyyy/MM/dd") + "' and TRN_TYPE not in('GR','SP')", "trn");
-            foreach (DataRow dr in ds1.Tables[0].Rows)
+            DataSet ds2 = global.GetDataset("select sum(qty) as qty,sum(qty*rate-qty*rate*Disc/100) as amt from POS_INV_Item_Trn where code=@itemcode and S_Code=@store and Dt<= '" + dt.ToString("yyyy/MM/dd") + "' and TRN_TYPE not in('GR','SP')", "trn",
+                new SqlParameter("@itemcode", itemcode ?? ""), new SqlParameter("@store", store ?? ""));
+            foreach (DataRow dr in ds2.Tables[0].Rows)
             {
                 if (dr["qty"].ToString() != "")
-                    qoh1 = qoh + Convert.ToDouble(dr["qty"]);
+                    qoh1 = Convert.ToDouble(dr["qty"]);
                 if (dr["amt"].ToString() != "")
-                    itemvalue1 = itemvalue + Convert.ToDouble(dr["amt"]);
+                    itemvalue1 = Convert.ToDouble(dr["amt"]);
             }
 
             if ((qoh - qoh1) != 0)
@@ -2444,7 +2445,8 @@ namespace Restaurant
                     if (dr["OP_BAL"].ToString() != "" && dr["OP_Rate"].ToString() != "")
                         itemvalue = itemvalue + (Convert.ToDouble(dr["OP_BAL"]) * Convert.ToDouble(dr["OP_Rate"]));
                 }
-                DataSet ds1 = GetDataset("select sum(qty) as qty,sum(qty*rate-qty*rate*Disc/100) as amt from POS_INV_Item_Trn where Dt<='" + dt.ToString("yyyy/MM/dd") + "' and TRN_TYPE in('MR','PU')", "trn");
+                DataSet ds1 = GetDataset("select sum(qty) as qty,sum(qty*rate-qty*rate*Disc/100) as amt from POS_INV_Item_Trn where code=@itemcode and S_Code=@store and Dt<='" + dt.ToString("yyyy/MM/dd") + "' and TRN_TYPE in('MR','PU')", "trn",
+                    new SqlParameter("@itemcode", itemcode ?? ""), new SqlParameter("@store", store ?? ""));
                 foreach (DataRow dr in ds1.Tables[0].Rows)
                 {
                     if (dr["qty"].ToString() != "")
@@ -2498,7 +2500,8 @@ namespace Restaurant
                     if (dr["OP_BAL"].ToString() != "" && dr["OP_Rate"].ToString() != "")
                         itemvalue = itemvalue + (Convert.ToDouble(dr["OP_BAL"]) * Convert.ToDouble(dr["OP_Rate"]));
                 }
-                DataSet ds1 = GetDataset("select sum(qty) as qty,sum(qty*rate-qty*rate*Disc/100) as amt from POS_INV_Item_Trn where Dt<='" + dt.ToString("yyyy/MM/dd") + "' and TRN_TYPE in('MR','PU')", "trn");
+                DataSet ds1 = GetDataset("select sum(qty) as qty,sum(qty*rate-qty*rate*Disc/100) as amt from POS_INV_Item_Trn where code=@itemcode and S_Code=@store and Dt<='" + dt.ToString("yyyy/MM/dd") + "' and TRN_TYPE in('MR','PU')", "trn",
+                    new SqlParameter("@itemcode", itemcode ?? ""), new SqlParameter("@store", store ?? ""));
                 foreach (DataRow dr in ds1.Tables[0].Rows)
                 {
                     if (dr["qty"].ToString() != "")

@@ -28,7 +28,6 @@ sealed class Ctx
 sealed class Engine : IDisposable
 {
     readonly SqliteConnection db;
-    public bool InTransaction { get; private set; }
 
     /// <param name="cancelled">polled while a statement runs; true stops it (the client sent ATTENTION)</param>
     public Engine(string path, Func<bool> cancelled = null)
@@ -60,9 +59,14 @@ sealed class Engine : IDisposable
         cmd.ExecuteNonQuery();
     }
 
-    public void Begin() { NonQuery("BEGIN IMMEDIATE"); InTransaction = true; }
-    public void Commit() { InTransaction = false; NonQuery("COMMIT"); }
-    public void Rollback() { InTransaction = false; if (!db.AutoCommitOff()) return; NonQuery("ROLLBACK"); }
+    public void Begin() => NonQuery("BEGIN IMMEDIATE");
+    public void Commit() => NonQuery("COMMIT");
+
+    /// <summary>Rolls back the open transaction, if there is one.</summary>
+    public void Rollback()
+    {
+        if (SQLitePCL.raw.sqlite3_get_autocommit(db.Handle) == 0) NonQuery("ROLLBACK");
+    }
 
     /// <summary>Runs a batch (or sp_executesql's statement); results go to w. Throws on the first failing statement.</summary>
     public void Batch(string sql, Ctx ctx, TokenWriter w)
@@ -260,11 +264,6 @@ sealed class Engine : IDisposable
     }
 }
 
-static class SqliteExt
-{
-    public static bool AutoCommitOff(this SqliteConnection c) => SQLitePCL.raw.sqlite3_get_autocommit(c.Handle) == 0;
-}
-
 /// <summary>Value conversions between SQLite values, T-SQL semantics and TDS types.</summary>
 static class Conv
 {
@@ -332,9 +331,6 @@ static class Conv
         {
             "yy" or "yyyy" or "year" => y.Year - x.Year,
             "m" or "mm" or "month" => (y.Year - x.Year) * 12 + y.Month - x.Month,
-            "hh" or "hour" => (long)(y.Date.AddHours(y.Hour) - x.Date.AddHours(x.Hour)).TotalHours,
-            "mi" or "n" or "minute" => (long)(new DateTime(y.Year, y.Month, y.Day, y.Hour, y.Minute, 0) - new DateTime(x.Year, x.Month, x.Day, x.Hour, x.Minute, 0)).TotalMinutes,
-            "ss" or "s" or "second" => (long)(y.AddTicks(-(y.Ticks % TimeSpan.TicksPerSecond)) - x.AddTicks(-(x.Ticks % TimeSpan.TicksPerSecond))).TotalSeconds,
             _ => (long)(y.Date - x.Date).TotalDays,
         };
     }
@@ -342,16 +338,8 @@ static class Conv
     public static object DateAdd(string part, object n, object v)
     {
         if (!TryDate(v, out var d) || n is null or DBNull) return null;
-        double k = Convert.ToDouble(n, Inv);
-        return TSql.Canon(part switch
-        {
-            "yy" or "yyyy" or "year" => d.AddYears((int)k),
-            "m" or "mm" or "month" => d.AddMonths((int)k),
-            "hh" or "hour" => d.AddHours(k),
-            "mi" or "n" or "minute" => d.AddMinutes(k),
-            "ss" or "s" or "second" => d.AddSeconds(k),
-            _ => d.AddDays(k),
-        });
+        int k = Convert.ToInt32(n, Inv);
+        return TSql.Canon(part switch { "yy" or "yyyy" or "year" => d.AddYears(k), "m" or "mm" or "month" => d.AddMonths(k), _ => d.AddDays(k) });
     }
 
     /// <summary>Makes a value fit a declared T-SQL type (of a procedure parameter or variable) as SQLite stores it.</summary>

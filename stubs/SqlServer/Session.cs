@@ -37,7 +37,7 @@ sealed class Session
             using (engine = new Engine(dbPath, () => client.Client.Poll(0, SelectMode.SelectRead)))
                 while (ReadMessage(out byte type, out byte status, out byte[] msg))
                 {
-                    if ((status & 0x18) != 0 && engine.InTransaction) engine.Rollback(); // RESETCONNECTION from the pool
+                    if ((status & 0x18) != 0) engine.Rollback(); // RESETCONNECTION: a pooled connection is reused
                     Send(Handle(type, msg));
                 }
         }
@@ -52,15 +52,14 @@ sealed class Session
         var head = new byte[8];
         type = status = 0;
         msg = null;
-        do
+        for (bool first = true; first || (head[1] & 1) == 0; first = false)
         {
             if (!ReadFull(head)) return false;
-            type = head[0];
-            status = head[1];
+            if (first) (type, status) = (head[0], head[1]); // RESETCONNECTION is flagged on the first packet
             var part = new byte[(head[2] << 8 | head[3]) - 8];
             if (!ReadFull(part)) return false;
             body.Write(part);
-        } while ((head[1] & 1) == 0);
+        }
         msg = body.ToArray();
         return true;
     }
@@ -120,9 +119,10 @@ sealed class Session
             if (!proc) w.Done(false, 0, 0, 0);
             return true;
         }
-        catch (Exception e) when (e is SqliteException or SqlError or InvalidOperationException or FormatException or InvalidCastException or OverflowException)
+        catch (Exception e)
         {
-            string text = e is SqliteException se ? se.Message.Replace($"SQLite Error {se.SqliteErrorCode}: ", "").Trim('.', '\'') : e.Message;
+            string text = e is SqliteException se ? se.Message.Replace($"SQLite Error {se.SqliteErrorCode}: ", "").Trim('.', '\'')
+                : e is SqlError ? e.Message : $"SQL Server stand-in: {e.Message}";
             w.Message(true, 50000, 16, text);
             w.Done(proc ? TokenWriter.DoneProc : TokenWriter.Done_, TokenWriter.DoneError, 0, 0);
             return false;
@@ -174,10 +174,12 @@ sealed class Session
 
     sealed record Param(string Name, bool Output, Kind Kind, object Value);
 
+    /// <summary>RPC requests: sp_executesql or a stored procedure by name. A failure ends the whole message.</summary>
     void Rpcs(Reader r, TokenWriter w)
     {
         SkipHeaders(r);
-        while (r.Pos < r.Buf.Length)
+        bool more = true;
+        while (more && Guard(w, true, () =>
         {
             int nameLen = r.U16();
             string proc = nameLen == 0xFFFF ? (r.U16() == 10 ? "sp_executesql" : "?") : r.Str(nameLen);
@@ -185,21 +187,17 @@ sealed class Session
             r.U16(); // option flags
             var ps = new List<Param>();
             while (r.Pos < r.Buf.Length && r.Buf[r.Pos] is not (0x80 or 0xFF or 0xFE)) ps.Add(ReadParam(r));
-            bool more = r.Pos < r.Buf.Length;
-            if (more) r.Pos++;
-            Ctx ctx = null;
-            bool ok = Guard(w, true, () =>
+            more = r.Pos < r.Buf.Length; // a batch separator, then the next RPC
+            r.Pos++;
+            var args = ps.Where(p => p.Name != "").ToDictionary(p => p.Name.ToLowerInvariant(), p => p.Value);
+            Ctx ctx;
+            if (proc.Equals("sp_executesql", StringComparison.OrdinalIgnoreCase))
             {
-                var args = ps.Where(p => p.Name != "").ToDictionary(p => p.Name.ToLowerInvariant(), p => p.Value);
-                if (proc.Equals("sp_executesql", StringComparison.OrdinalIgnoreCase))
-                {
-                    ctx = new Ctx { InProc = true };
-                    foreach (var (k, v) in args) ctx.Vals[k] = Conv.Numeric(v);
-                    engine.Batch((string)ps[0].Value, ctx, w);
-                }
-                else ctx = engine.Proc(proc, args, w);
-            });
-            if (!ok) continue;
+                ctx = new Ctx { InProc = true };
+                foreach (var (k, v) in args) ctx.Vals[k] = Conv.Numeric(v);
+                engine.Batch((string)ps[0].Value, ctx, w);
+            }
+            else ctx = engine.Proc(proc, args, w);
             w.ReturnStatus(0);
             for (int i = 0; i < ps.Count; i++)
                 if (ps[i].Output)
@@ -208,7 +206,7 @@ sealed class Session
                     w.ReturnValue(i, ps[i].Name, ps[i].Kind == Kind.Text && Conv.Str(v)?.Length > 4000 ? Kind.LongText : ps[i].Kind, v);
                 }
             w.Done(TokenWriter.DoneProc, more ? TokenWriter.DoneMore : (ushort)0, 0, 0);
-        }
+        })) { }
     }
 
     /// <summary>One RPC parameter: name, status, TYPE_INFO and value, converted to what SQLite stores.</summary>

@@ -153,9 +153,8 @@ static class TSql
     {
         if (t.K != TK.Word) return false;
         var first = cur[0];
-        if (t.IsAny("insert", "delete", "declare", "exec", "execute", "truncate", "create", "drop", "alter", "return",
-                "print", "if", "while", "commit", "rollback", "use", "begin")) return true;
-        if (t.Is("update")) return true;
+        if (t.IsAny("insert", "update", "delete", "declare", "exec", "execute", "truncate", "create", "drop", "alter",
+                "return", "print", "if", "while", "begin", "commit", "rollback", "use")) return true;
         if (t.Is("set")) return !first.Is("update") || cur.Any(x => x.Is("set"));
         if (t.Is("select"))
         {
@@ -217,6 +216,7 @@ static class TSql
             if (x.K is TK.Word or TK.Quoted && x.V.Equals("dbo", StringComparison.OrdinalIgnoreCase) && i + 1 < src.Count && src[i + 1].Is(".")) { i++; continue; }
             if (x.Is("with") && call && i + 2 < src.Count && src[i + 2].Is("nolock")) { i = Close(src, i + 1); continue; }
             if (x.Is("(") && i + 2 < src.Count && src[i + 1].Is("nolock") && src[i + 2].Is(")")) { i += 2; continue; }
+            if (x.IsAny("clustered", "nonclustered")) continue;
             if (x.K == TK.Var && x.V == "@@identity") { t.AddRange(new[] { W("last_insert_rowid"), O("("), O(")") }); continue; }
             if (x.K == TK.Word && call && x.Is("getdate")) { t.AddRange(Now); i += 2; continue; }
             if (x.K == TK.Word && call && Renames.TryGetValue(x.V, out var to))
@@ -324,9 +324,9 @@ static class TSql
     /// <summary>SELECT TOP n ... becomes SELECT ... LIMIT n, at the end of the same (sub)query.</summary>
     static void Top(List<Tok> t)
     {
-        for (int i = 0; i < t.Count - 1; i++)
+        for (int i = 1; i < t.Count - 1; i++)
         {
-            if (!t[i].Is("top") || !(t[i - 1 < 0 ? 0 : i - 1].IsAny("select", "distinct"))) continue;
+            if (!t[i].Is("top") || !t[i - 1].IsAny("select", "distinct")) continue;
             int len = t[i + 1].Is("(") ? Close(t, i + 1) - i : 1;
             var count = t.GetRange(i + 1, len);
             t.RemoveRange(i, len + 1);

@@ -1,0 +1,118 @@
+namespace Restaurant
+{
+    partial class frmCopyRatetoAnotherPOS
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.label1 = new System.Windows.Forms.Label();
+            this.cboFrom = new System.Windows.Forms.ComboBox();
+            this.label2 = new System.Windows.Forms.Label();
+            this.cboTo = new System.Windows.Forms.ComboBox();
+            this.lblMsg = new System.Windows.Forms.Label();
+            this.btnCopy = new System.Windows.Forms.Button();
+            this.btnClose = new System.Windows.Forms.Button();
+            this.SuspendLayout();
+            // 
+            // label1
+            // 
+            this.label1.AutoSize = true;
+            this.label1.BackColor = System.Drawing.Color.Transparent;
+            this.label1.Location = new System.Drawing.Point(20, 28);
+            this.label1.Name = "label1";
+            this.label1.Text = "From Outlet";
+            // 
+            // cboFrom
+            // 
+            this.cboFrom.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cboFrom.Location = new System.Drawing.Point(130, 25);
+            this.cboFrom.Name = "cboFrom";
+            this.cboFrom.Size = new System.Drawing.Size(220, 24);
+            this.cboFrom.TabIndex = 0;
+            // 
+            // label2
+            // 
+            this.label2.AutoSize = true;
+            this.label2.BackColor = System.Drawing.Color.Transparent;
+            this.label2.Location = new System.Drawing.Point(20, 68);
+            this.label2.Name = "label2";
+            this.label2.Text = "To Outlet";
+            // 
+            // cboTo
+            // 
+            this.cboTo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cboTo.Location = new System.Drawing.Point(130, 65);
+            this.cboTo.Name = "cboTo";
+            this.cboTo.Size = new System.Drawing.Size(220, 24);
+            this.cboTo.TabIndex = 1;
+            // 
+            // lblMsg
+            // 
+            this.lblMsg.AutoSize = true;
+            this.lblMsg.BackColor = System.Drawing.Color.Transparent;
+            this.lblMsg.Location = new System.Drawing.Point(20, 110);
+            this.lblMsg.Name = "lblMsg";
+            this.lblMsg.Text = "";
+            // 
+            // btnCopy
+            // 
+            this.btnCopy.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold);
+            this.btnCopy.Location = new System.Drawing.Point(150, 150);
+            this.btnCopy.Name = "btnCopy";
+            this.btnCopy.Size = new System.Drawing.Size(100, 40);
+            this.btnCopy.TabIndex = 2;
+            this.btnCopy.Text = "Copy";
+            this.btnCopy.Click += new System.EventHandler(this.btnCopy_Click);
+            // 
+            // btnClose
+            // 
+            this.btnClose.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold);
+            this.btnClose.Location = new System.Drawing.Point(259, 150);
+            this.btnClose.Name = "btnClose";
+            this.btnClose.Size = new System.Drawing.Size(100, 40);
+            this.btnClose.TabIndex = 3;
+            this.btnClose.Text = "Close";
+            this.btnClose.Click += new System.EventHandler(this.btnClose_Click);
+            // 
+            // frmCopyRatetoAnotherPOS
+            // 
+            this.ClientSize = new System.Drawing.Size(380, 205);
+            this.Controls.Add(this.label1);
+            this.Controls.Add(this.cboFrom);
+            this.Controls.Add(this.label2);
+            this.Controls.Add(this.cboTo);
+            this.Controls.Add(this.lblMsg);
+            this.Controls.Add(this.btnCopy);
+            this.Controls.Add(this.btnClose);
+            this.Font = new System.Drawing.Font("Arial", 9.75F);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.Name = "frmCopyRatetoAnotherPOS";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Text = "Copy Rate";
+            this.Load += new System.EventHandler(this.frmCopyRatetoAnotherPOS_Load);
+            this.Paint += new System.Windows.Forms.PaintEventHandler(this.frmCopyRatetoAnotherPOS_Paint);
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
+        private System.Windows.Forms.Label label1;
+        internal System.Windows.Forms.ComboBox cboFrom;
+        private System.Windows.Forms.Label label2;
+        internal System.Windows.Forms.ComboBox cboTo;
+        private System.Windows.Forms.Label lblMsg;
+        private System.Windows.Forms.Button btnCopy;
+        private System.Windows.Forms.Button btnClose;
+    }
+}
