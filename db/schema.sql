@@ -159,7 +159,8 @@ CREATE TABLE POS_Table_MST (
     POSID int NOT NULL,
     Table_No nvarchar(20) NOT NULL,
     Ttop int NULL,
-    status nvarchar(5) NULL
+    status nvarchar(5) NULL,
+    Section nvarchar(50) NULL
 )
 GO
 
@@ -183,19 +184,15 @@ CREATE TABLE POS_GROUP_MST (
 )
 GO
 
--- GRP is named only by frmmiscellaneousreport (f.GRP=@grp) where the other queries use GRPID.
 CREATE TABLE POS_CAT_MST (
     ID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     Cat_Code nvarchar(20) NULL,
     CAT_DESC nvarchar(100) NULL,
     GRPID int NULL,
-    GRP int NULL,
     Status nvarchar(5) NULL DEFAULT 'A'
 )
 GO
 
--- Item_cat is named only by frmItemSalesReport.2 (Item_cat >= @from) where the other
--- queries use CATID.
 CREATE TABLE POS_ITEM_MST (
     ID int IDENTITY(1,1) NOT NULL PRIMARY KEY,
     Item_Desc nvarchar(200) NULL,
@@ -206,7 +203,7 @@ CREATE TABLE POS_ITEM_MST (
     Item_Open bit NULL DEFAULT 0,
     HSN_Code nvarchar(20) NULL,
     Status bit NULL DEFAULT 1,
-    Item_cat int NULL
+    Main_Unit int NULL
 )
 GO
 
@@ -314,8 +311,6 @@ GO
 -- copies with "insert into X_HIS select * from X". Column order follows the column lists
 -- of frmChangeBillDate. No identity columns, so the copies need no IDENTITY_INSERT.
 
--- POS_CODE is named only by misc/item report SQL (a.POS_Code, b.POS_Code) where the
--- other queries use POSID.
 CREATE TABLE POS_ORDER_TRN (
     PROPERTY_ID int NULL,
     POSID int NULL,
@@ -341,9 +336,6 @@ CREATE TABLE POS_ORDER_TRN (
 )
 GO
 
--- ITEM_TAX, ITEM_CODE and POS_CODE are named only by frmItemSalesReport.2 SQL
--- (item_tax as t1, a.item_code<=@to, a.POS_Code=@pos) where the other queries use
--- ITEM_TAX1, ITEMID and POSID.
 CREATE TABLE POS_ITEM_TRN (
     Property_ID int NULL,
     POSID int NULL,
@@ -357,7 +349,7 @@ CREATE TABLE POS_ITEM_TRN (
     ITEM_DISC float NULL,
     ITEM_FLAG nvarchar(5) NULL,
     ITEM_DISCTYP nvarchar(5) NULL,
-    TAXID int NULL,
+    TAXID nvarchar(20) NULL,
     ITEM_REMARK nvarchar(500) NULL,
     ITEM_TAX1 float NULL,
     ITEM_TAX2 float NULL,
@@ -370,7 +362,6 @@ CREATE TABLE POS_ITEM_TRN (
     GRPID int NULL,
     STS nvarchar(5) NULL,
     COMP_TYPE nvarchar(20) NULL,
-    ITEM_TAX float NULL,
     ITEM_CODE int NULL,
     POS_CODE nvarchar(20) NULL
 )
@@ -524,7 +515,7 @@ CREATE TABLE POS_ITEM_TRN_HIS (
     ITEM_DISC float NULL,
     ITEM_FLAG nvarchar(5) NULL,
     ITEM_DISCTYP nvarchar(5) NULL,
-    TAXID int NULL,
+    TAXID nvarchar(20) NULL,
     ITEM_REMARK nvarchar(500) NULL,
     ITEM_TAX1 float NULL,
     ITEM_TAX2 float NULL,
@@ -537,7 +528,6 @@ CREATE TABLE POS_ITEM_TRN_HIS (
     GRPID int NULL,
     STS nvarchar(5) NULL,
     COMP_TYPE nvarchar(20) NULL,
-    ITEM_TAX float NULL,
     ITEM_CODE int NULL,
     POS_CODE nvarchar(20) NULL
 )
@@ -679,7 +669,7 @@ CREATE TABLE POS_ITEM_TRN_MOD (
     ITEM_DISC float NULL,
     ITEM_FLAG nvarchar(5) NULL,
     ITEM_DISCTYP nvarchar(5) NULL,
-    TAXID int NULL,
+    TAXID nvarchar(20) NULL,
     ITEM_REMARK nvarchar(500) NULL,
     ITEM_TAX1 float NULL,
     ITEM_TAX2 float NULL,
@@ -692,7 +682,6 @@ CREATE TABLE POS_ITEM_TRN_MOD (
     GRPID int NULL,
     STS nvarchar(5) NULL,
     COMP_TYPE nvarchar(20) NULL,
-    ITEM_TAX float NULL,
     ITEM_CODE int NULL,
     POS_CODE nvarchar(20) NULL,
     Bill_No nvarchar(20) NULL,
@@ -857,7 +846,8 @@ CREATE TABLE POS_INV_ITEM_TRN (
     DT datetime NULL,
     qty float NULL,
     Rate float NULL,
-    Disc float NULL
+    Disc float NULL,
+    Ref_No nvarchar(20) NULL
 )
 GO
 
@@ -902,16 +892,6 @@ CREATE TABLE POS_WHATSAPPSMS_LOG (
 )
 GO
 
-CREATE TABLE RERP_WHATSAPPSMS_LOG (
-    Flag nvarchar(5) NULL,
-    MSG nvarchar(max) NULL,
-    DT datetime NULL,
-    Process nvarchar(5) NULL,
-    RESPONSE nvarchar(max) NULL,
-    NUM nvarchar(50) NULL
-)
-GO
-
 -- ===================== Stored procedures =====================
 
 CREATE PROCEDURE GetServerDate @ServerDate datetime OUTPUT AS BEGIN SET @ServerDate = GETDATE() END
@@ -922,6 +902,10 @@ GO
 -- The administrator: user id VELRITOR (the literal mdipos compares GetUserAdmin() with),
 -- password admin, usertyp 1, active.
 INSERT INTO POS_EMP_MST (USERID, Name, Password, usertyp, status) VALUES ('VELRITOR', 'Administrator', 'admin', 1, 'A')
+GO
+
+-- The company (property 1); its name and address head the reports.
+INSERT INTO POS_COMP (Property_ID, Comp_Code, Comp_Name, Add1, Add2, Add3) VALUES (1, 'POS', 'RESTAURANT', '', '', '')
 GO
 
 -- ===================== Back-office masters =====================

@@ -350,6 +350,7 @@ namespace Restaurant
             {
                 global.objmain.Set_strPosCode(global.objmain.Get_strRestPosCode());
                 global.objmain.Set_strPosName(global.objmain.Get_StrRestPosName());
+                global.objmain.Set_ReturnValue("");
                 frmOrderCancellationTouch frm = new frmOrderCancellationTouch();
                 frm.MdiParent = this;
                 frm.Show();

@@ -16,7 +16,6 @@ namespace Restaurant
             BillTrn.Look(this);
             dtpDate.Value = global.objmain.Get_SYSDATE();
             BillTrn.BindPOS(cboPOS);
-            if (global.objmain.Get_strPosCode() != "") cboPOS.SelectedValue = Convert.ToInt32(global.objmain.Get_strPosCode());
         }
 
         bool BillMode => Text.StartsWith("Bill");

@@ -21,6 +21,7 @@ namespace Restaurant
             modes.Columns.Add("Amount", typeof(double));
             modes.Columns.Add("Card_No", typeof(string));
             modes.Columns["Mode"].ReadOnly = true;
+            modes.Columns["ID"].ColumnMapping = MappingType.Hidden;
             grdSett.DataSource = modes;
             BillTrn.BindPOS(cboSettPOS);
         }

@@ -83,9 +83,9 @@ namespace Restaurant
             cboPOS.DisplayMember = "POS_DESC";
             cboPOS.ValueMember = "ID";
             cboPOS.DataSource = ds.Tables[0];
-            // Clearing the text leaves no outlet chosen. The empty-text checks then keep the bill
+            // Clearing the selection leaves no outlet chosen. The empty-text checks then keep the bill
             // lists empty until the user picks one.
-            cboPOS.Text = "";
+            cboPOS.SelectedIndex = -1;
         }
 
         private void frmChangeBillDate_Load(System.Object sender, System.EventArgs e)
@@ -127,7 +127,7 @@ namespace Restaurant
                 cboFromBillNo.DataSource = ds1.Tables[0];
                 cboFromBillNo.DisplayMember = "Bill_No";
                 cboFromBillNo.ValueMember = "Bill_No";
-                cboFromBillNo.Text = "";
+                cboFromBillNo.SelectedIndex = -1;
 
             }
             else
@@ -141,7 +141,7 @@ namespace Restaurant
                 cboFromBillNo.DataSource = ds1.Tables[0];
                 cboFromBillNo.DisplayMember = "Bill_No";
                 cboFromBillNo.ValueMember = "Bill_No";
-                cboFromBillNo.Text = "";
+                cboFromBillNo.SelectedIndex = -1;
             }
         }
         /// <summary>
@@ -160,7 +160,7 @@ namespace Restaurant
                 cboToBillNo.DataSource = ds1.Tables[0];
                 cboToBillNo.DisplayMember = "Bill_No";
                 cboToBillNo.ValueMember = "Bill_No";
-                cboToBillNo.Text = "";
+                cboToBillNo.SelectedIndex = -1;
             }
             else
             {
@@ -172,7 +172,7 @@ namespace Restaurant
                 cboToBillNo.DataSource = ds1.Tables[0];
                 cboToBillNo.DisplayMember = "Bill_No";
                 cboToBillNo.ValueMember = "Bill_No";
-                cboToBillNo.Text = "";
+                cboToBillNo.SelectedIndex = -1;
             }
         }
 

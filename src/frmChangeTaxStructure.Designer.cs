@@ -101,8 +101,6 @@ namespace Restaurant
             this.Name = "frmChangeTaxStructure";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Change Tax Structure";
-            this.Load += new System.EventHandler(this.frmChangeTaxStructure_Load);
-            this.Paint += new System.Windows.Forms.PaintEventHandler(this.frmChangeTaxStructure_Paint);
             this.ResumeLayout(false);
             this.PerformLayout();
         }

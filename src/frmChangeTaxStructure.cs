@@ -9,17 +9,14 @@ namespace Restaurant
         public frmChangeTaxStructure()
         {
             InitializeComponent();
+            BillTrn.Look(this);
             foreach (ComboBox cbo in new[] { cboFrom, cboTo })
             {
                 cbo.DisplayMember = "TaxStruName";
                 cbo.ValueMember = "Taxstrucode";
-                cbo.DataSource = frmMasterEditor.Rows("select Taxstrucode,TaxStruName from POS_Taxstru order by TaxStruName");
+                cbo.DataSource = BillTrn.Fill("select Taxstrucode,TaxStruName from POS_Taxstru order by TaxStruName");
             }
         }
-
-        private void frmChangeTaxStructure_Load(object sender, EventArgs e) => frmMasterEditor.Look(this);
-
-        private void frmChangeTaxStructure_Paint(object sender, PaintEventArgs e) => frmMasterEditor.PaintBack(this, e);
 
         internal string ChangeStructure()
         {

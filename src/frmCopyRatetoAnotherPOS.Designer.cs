@@ -101,8 +101,6 @@ namespace Restaurant
             this.Name = "frmCopyRatetoAnotherPOS";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Copy Rate";
-            this.Load += new System.EventHandler(this.frmCopyRatetoAnotherPOS_Load);
-            this.Paint += new System.Windows.Forms.PaintEventHandler(this.frmCopyRatetoAnotherPOS_Paint);
             this.ResumeLayout(false);
             this.PerformLayout();
         }

@@ -9,17 +9,10 @@ namespace Restaurant
         public frmCopyRatetoAnotherPOS()
         {
             InitializeComponent();
-            foreach (ComboBox cbo in new[] { cboFrom, cboTo })
-            {
-                cbo.DisplayMember = "POS_DESC";
-                cbo.ValueMember = "ID";
-                cbo.DataSource = frmMasterEditor.Rows("select ID,POS_DESC from POS_POS_MST where Status='A' order by ID");
-            }
+            BillTrn.Look(this);
+            BillTrn.BindPOS(cboFrom);
+            BillTrn.BindPOS(cboTo);
         }
-
-        private void frmCopyRatetoAnotherPOS_Load(object sender, EventArgs e) => frmMasterEditor.Look(this);
-
-        private void frmCopyRatetoAnotherPOS_Paint(object sender, PaintEventArgs e) => frmMasterEditor.PaintBack(this, e);
 
         /// <summary>The To outlet's rates become the From outlet's; returns what was done.</summary>
         internal string CopyRates()

@@ -16,6 +16,7 @@ namespace Restaurant
     {
         const string ItemSql = "select a.ID,a.Item_Desc,a.Item_Open,r.Rate,r.TAXID,c.GRPID from POS_ITEM_MST a inner join POS_ITEM_RATE r on r.ITEMID=a.ID left outer join POS_CAT_MST c on a.CATID=c.ID where a.Status=1 and r.POSID=@p0";
         int postyp;
+        bool HasTable => postyp == 0 || postyp == 3;
 
         public frmKotGenRest()
         {
@@ -34,7 +35,7 @@ namespace Restaurant
                     foreach (DataRow dr in BillTrn.Fill("select Table_No from POS_Table_MST where POSID=@p0 and status='A' order by Ttop,Table_No", global.objmain.Get_strPosCode()).Rows)
                         cbotable.Items.Add(dr[0].ToString());
                 lblTable.Text = postyp == 3 ? "Room" : "Table";
-                lblTable.Visible = cbotable.Visible = postyp == 0 || postyp == 3;
+                lblTable.Visible = cbotable.Visible = HasTable;
                 pnlGuest.Visible = postyp == 4;
                 cbostw.DisplayMember = "Name";
                 cbostw.ValueMember = "USERID";
@@ -48,13 +49,13 @@ namespace Restaurant
             }
         }
 
-        /// <summary>One button per row (Tag the first column, Text the last) in a scrolling panel.</summary>
+        /// <summary>One button per row (Tag the first column, Text the second if any) in a scrolling panel.</summary>
         internal static void FillButtons(FlowLayoutPanel pnl, DataTable t, EventHandler click)
         {
             pnl.Controls.Clear();
             foreach (DataRow dr in t.Rows)
             {
-                Button b = new Button { Tag = dr[0].ToString(), Text = dr[t.Columns.Count - 1].ToString(), Size = new Size(110, 60), BackColor = Color.Beige, ForeColor = Color.DarkBlue, Font = new Font("Arial", 9, FontStyle.Bold) };
+                Button b = new Button { Tag = dr[0].ToString(), Text = dr[t.Columns.Count > 1 ? 1 : 0].ToString(), Size = new Size(110, 60), BackColor = Color.Beige, ForeColor = Color.DarkBlue, Font = new Font("Arial", 9, FontStyle.Bold) };
                 b.Click += click;
                 pnl.Controls.Add(b);
             }
@@ -155,7 +156,7 @@ namespace Restaurant
             string pos = global.objmain.Get_strPosCode(), tbl = cbotable.Text.Trim(), guest = "";
             int pax;
             int.TryParse(txtPax.Text, out pax);
-            string err = grd.Rows.Count == 0 ? "Select Items" : cbotable.Visible && tbl == "" ? "Select " + lblTable.Text
+            string err = grd.Rows.Count == 0 ? "Select Items" : HasTable && tbl == "" ? "Select " + lblTable.Text
                 : postyp == 4 && txtPhone.Text.Trim() == "" ? "Enter Guest Phone" : global.g_strstwmandatory && cbostw.SelectedIndex < 0 ? "Select Steward"
                 : global.g_strcovermandatory && pax == 0 ? "Enter Pax" : "";
             if (err != "")
@@ -167,7 +168,7 @@ namespace Restaurant
             string ord = global.FindNextRefNo("ORD_REFNO");
             if (ord == "") return "";
             BillTrn.Exec("update POS_Config set ORD_REFNO=@p0", global.GenNextNumber(ord));
-            if (!cbotable.Visible) tbl = ord;
+            if (!HasTable) tbl = ord;
             if (postyp == 4)
             {
                 object[] g = { txtName.Text, txtPhone.Text.Trim(), txtAdd1.Text, txtAdd2.Text };

@@ -46,11 +46,12 @@ namespace Restaurant
             this.pnlFields.BackColor = System.Drawing.Color.Transparent;
             this.pnlFields.Location = new System.Drawing.Point(425, 12);
             this.pnlFields.Name = "pnlFields";
-            this.pnlFields.Size = new System.Drawing.Size(390, 270);
+            this.pnlFields.Size = new System.Drawing.Size(390, 430);
             this.pnlFields.TabIndex = 1;
             // 
             // grdLines
             // 
+            this.grdLines.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
             this.grdLines.BackgroundColor = System.Drawing.Color.White;
             this.grdLines.Location = new System.Drawing.Point(425, 290);
             this.grdLines.Name = "grdLines";
@@ -104,7 +105,6 @@ namespace Restaurant
             this.Name = "frmMasterEditor";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Load += new System.EventHandler(this.frmMasterEditor_Load);
-            this.Paint += new System.Windows.Forms.PaintEventHandler(this.frmMasterEditor_Paint);
             ((System.ComponentModel.ISupportInitialize)(this.grdList)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.grdLines)).EndInit();
             this.ResumeLayout(false);

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Drawing;
-using System.Drawing.Drawing2D;
 using System.Linq;
 using System.Windows.Forms;
 
@@ -29,7 +28,7 @@ namespace Restaurant
             dt.Columns.Add("V");
             dt.Columns.Add("T");
             if (Sql != null)
-                foreach (DataRow dr in frmMasterEditor.Rows(Sql).Rows) dt.Rows.Add(dr[0].ToString(), dr[1].ToString());
+                foreach (DataRow dr in BillTrn.Fill(Sql).Rows) dt.Rows.Add(dr[0].ToString(), dr[1].ToString());
             else
                 foreach (string s in Items) dt.Rows.Add(s.Split('=')[0], s.Split('=').Last());
             return dt;
@@ -63,6 +62,7 @@ namespace Restaurant
             Table = table;
             Id = id;
             Fields = fields;
+            BillTrn.Look(this);
         }
 
         static SqlCommand Command(SqlTransaction trn, string sql, object[] values)
@@ -72,15 +72,10 @@ namespace Restaurant
             return cmd;
         }
 
-        /// <summary>Rows of sql, its values bound to @p0, @p1, ...</summary>
-        internal static DataTable Rows(string sql, params object[] values)
-        {
-            DataTable dt = new DataTable();
-            new SqlDataAdapter(Command(null, sql, values)).Fill(dt);
-            return dt;
-        }
-
         internal static int Exec(SqlTransaction trn, string sql, params object[] values) => Command(trn, sql, values).ExecuteNonQuery();
+
+        static void Insert(SqlTransaction trn, string table, Dictionary<string, object> v) =>
+            Exec(trn, "insert into " + table + "(" + string.Join(",", v.Keys) + ") values(" + string.Join(",", v.Keys.Select((k, i) => "@p" + i)) + ")", v.Values.ToArray());
 
         /// <summary>Runs work in one transaction on the shared connection: all of it is written or none.</summary>
         internal static void InTransaction(Action<SqlTransaction> work)
@@ -110,31 +105,6 @@ namespace Restaurant
             return string.Join(join, parts);
         }
 
-        /// <summary>The form's look: gradient buttons from the objmain colours, label colours.</summary>
-        internal static void Look(Form frm)
-        {
-            Bitmap bmp = new Bitmap(100, 40);
-            using (Graphics g = Graphics.FromImage(bmp))
-            using (LinearGradientBrush brush = new LinearGradientBrush(new Rectangle(0, 0, 100, 40), global.objmain.Get_btnbackcolor1(), global.objmain.Get_btnbackcolor2(), LinearGradientMode.Vertical))
-                g.FillRectangle(brush, 0, 0, 100, 40);
-            foreach (Button btn in frm.Controls.OfType<Button>())
-            {
-                btn.BackgroundImage = bmp;
-                btn.BackgroundImageLayout = ImageLayout.Stretch;
-                btn.ForeColor = global.objmain.Get_btnForecolor();
-            }
-            global.setFormLabel(frm);
-        }
-
-        internal static void PaintBack(Form frm, PaintEventArgs e)
-        {
-            if (frm.ClientRectangle.Width == 0 || frm.ClientRectangle.Height == 0) return;
-            using (LinearGradientBrush brush = new LinearGradientBrush(frm.ClientRectangle, global.objmain.Get_bakcolor(), global.objmain.Get_forcolor(), 90f))
-                e.Graphics.FillRectangle(brush, frm.ClientRectangle);
-        }
-
-        private void frmMasterEditor_Paint(object sender, PaintEventArgs e) => PaintBack(this, e);
-
         private void frmMasterEditor_Load(object sender, EventArgs e)
         {
             if (Status != null)
@@ -144,9 +114,10 @@ namespace Restaurant
             {
                 pnlFields.Controls.Add(new Label { Text = f.Caption, Location = new Point(10, y + 3), AutoSize = true, BackColor = Color.Transparent });
                 Control c = f.Check ? new CheckBox() : f.Choice ? new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, DisplayMember = "T", ValueMember = "V" } : (Control)new TextBox { UseSystemPasswordChar = f.Secret };
-                c.Location = new Point(140, y);
-                c.Width = 220;
+                c.Location = new Point(180, y);
+                c.Width = 190;
                 c.Enabled = !f.ReadOnly;
+                c.TabIndex = inputs.Count;
                 pnlFields.Controls.Add(c);
                 if (c is ComboBox cbo) cbo.DataSource = f.Choices();
                 inputs[f.Column] = c;
@@ -154,6 +125,8 @@ namespace Restaurant
             }
             grdLines.Visible = LineTable != null;
             if (LineTable != null)
+            {
+                pnlFields.Height = grdLines.Top - pnlFields.Top - 8;
                 foreach (MasterField f in LineFields)
                 {
                     DataGridViewColumn col = f.Choice ? new DataGridViewComboBoxColumn { DataSource = f.Choices(), DisplayMember = "T", ValueMember = "V" } : (DataGridViewColumn)new DataGridViewTextBoxColumn();
@@ -161,8 +134,8 @@ namespace Restaurant
                     col.HeaderText = f.Caption;
                     grdLines.Columns.Add(col);
                 }
+            }
             btnNew.Enabled = AllowNew;
-            Look(this);
             LoadList();
         }
 
@@ -170,7 +143,7 @@ namespace Restaurant
         internal void LoadList()
         {
             List<object> values = new List<object>();
-            list = Rows("select * from " + Table + (Fixed.Count > 0 ? " where " + Match(Fixed, values) : "") + " order by " + (Id ?? Fields[0].Column), values.ToArray());
+            list = BillTrn.Fill("select * from " + Table + (Fixed.Count > 0 ? " where " + Match(Fixed, values) : "") + " order by " + (Id ?? Fields[0].Column), values.ToArray());
             grdList.DataSource = list;
             foreach (DataGridViewColumn col in grdList.Columns)
             {
@@ -185,23 +158,27 @@ namespace Restaurant
         internal void ShowRow(DataRow dr)
         {
             current = dr;
+            if (dr == null) grdList.ClearSelection();
             foreach (MasterField f in Fields) SetField(f.Column, dr == null ? f.Default : dr[f.Column]);
             grdLines.Rows.Clear();
             if (LineTable != null && dr != null)
             {
                 List<object> values = new List<object>();
                 string where = Match(LineKey(c => dr[c]), values);
-                foreach (DataRow line in Rows("select * from " + LineTable + " where " + where, values.ToArray()).Rows)
+                foreach (DataRow line in BillTrn.Fill("select * from " + LineTable + " where " + where, values.ToArray()).Rows)
                     grdLines.Rows.Add(LineFields.Select(f => (object)line[f.Column].ToString()).ToArray());
             }
             RowShown(dr);
         }
 
-        /// <summary>The columns that tie lines to a row: the linked row columns (get reads them) and LineFixed.</summary>
-        Dictionary<string, object> LineKey(Func<string, object> get)
+        /// <summary>
+        /// The columns that tie lines to a row (get reads the row's): LineFixed and the first link find
+        /// them, every link is written into new lines.
+        /// </summary>
+        Dictionary<string, object> LineKey(Func<string, object> get, bool write = false)
         {
             Dictionary<string, object> key = new Dictionary<string, object>(LineFixed);
-            foreach (var l in LineLinks) key[l.Key] = get(l.Value).ToString();
+            foreach (var l in write ? LineLinks : LineLinks.Take(1)) key[l.Key] = get(l.Value).ToString();
             return key;
         }
 
@@ -261,8 +238,7 @@ namespace Restaurant
                 List<object> values = new List<object>();
                 if (current == null)
                 {
-                    Dictionary<string, object> all = v.Concat(Fixed).ToDictionary(k => k.Key, k => k.Value);
-                    Exec(trn, "insert into " + Table + "(" + string.Join(",", all.Keys) + ") values(" + string.Join(",", all.Keys.Select((k, i) => "@p" + i)) + ")", all.Values.ToArray());
+                    Insert(trn, Table, v.Concat(Fixed).ToDictionary(k => k.Key, k => k.Value));
                 }
                 else
                 {
@@ -284,8 +260,8 @@ namespace Restaurant
                         Exec(trn, "delete from " + LineTable + " where " + Match(LineKey(c => current[c]), values), values.ToArray());
                     foreach (Dictionary<string, object> line in lines)
                     {
-                        foreach (var l in LineKey(c => saved[c])) line[l.Key] = l.Value;
-                        Exec(trn, "insert into " + LineTable + "(" + string.Join(",", line.Keys) + ") values(" + string.Join(",", line.Keys.Select((k, i) => "@p" + i)) + ")", line.Values.ToArray());
+                        foreach (var l in LineKey(c => saved[c], true)) line[l.Key] = l.Value;
+                        Insert(trn, LineTable, line);
                     }
                 }
                 RowSaved(trn, saved);

@@ -19,7 +19,7 @@ namespace Restaurant
             AllowNew = false;
             Fixed["Property_ID"] = global.objmain.Get_PropertyId();
             InitializeComponent();
-            foreach (DataRow dr in Rows("select ORD_REFNO,BILL_REFNO from POS_Config").Rows)
+            foreach (DataRow dr in BillTrn.Fill("select ORD_REFNO,BILL_REFNO from POS_Config").Rows)
             {
                 txtKotNo.Text = dr["ORD_REFNO"].ToString();
                 txtBillNo.Text = dr["BILL_REFNO"].ToString();
@@ -30,8 +30,8 @@ namespace Restaurant
         protected override string CheckRow(Dictionary<string, object> v)
         {
             if (!Regex.IsMatch(txtKotNo.Text.Trim(), @"^\D*\d+$") || !Regex.IsMatch(txtBillNo.Text.Trim(), @"^\D*\d+$")) return "KOT and Bill No must end in digits";
-            if (Rows("select ORDER_NO from POS_ORDER_TRN_DATA where ORDER_NO=@p0", txtKotNo.Text.Trim()).Rows.Count > 0) return "KOT No " + txtKotNo.Text.Trim() + " is already used";
-            if (Rows("select BILL_NO from POS_BILL_TRN_DATA where BILL_NO=@p0", txtBillNo.Text.Trim()).Rows.Count > 0) return "Bill No " + txtBillNo.Text.Trim() + " is already used";
+            if (BillTrn.Fill("select ORDER_NO from POS_ORDER_TRN_DATA where ORDER_NO=@p0", txtKotNo.Text.Trim()).Rows.Count > 0) return "KOT No " + txtKotNo.Text.Trim() + " is already used";
+            if (BillTrn.Fill("select BILL_NO from POS_BILL_TRN_DATA where BILL_NO=@p0", txtBillNo.Text.Trim()).Rows.Count > 0) return "Bill No " + txtBillNo.Text.Trim() + " is already used";
             return "";
         }
 

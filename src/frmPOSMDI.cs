@@ -198,6 +198,7 @@ namespace Restaurant
                 }
                 else if (global.objmain.Get_ReturnValue() == "OCN")
                 {
+                    global.objmain.Set_ReturnValue("");
                     frmOrderCancellationTouch frm = new frmOrderCancellationTouch();
                     BillingForm mdi = (BillingForm)Application.OpenForms["BillingForm"];
                     frm.MdiParent = mdi;

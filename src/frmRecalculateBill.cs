@@ -61,11 +61,13 @@ namespace Restaurant
 
         internal static void Exec(string sql, params object[] v) => Cmd(sql, v).ExecuteNonQuery();
 
+        /// <summary>Outlets of POS_POS_MST, the session's outlet chosen.</summary>
         internal static void BindPOS(ComboBox cbo)
         {
             cbo.DisplayMember = "POS_DESC";
             cbo.ValueMember = "ID";
             cbo.DataSource = Fill("select ID,POS_DESC from POS_POS_MST order by ID");
+            if (global.objmain.Get_strPosCode() != "") cbo.SelectedValue = Convert.ToInt32(global.objmain.Get_strPosCode());
         }
 
         /// <summary>A bill's live lines (ORDER_NO, S_NO, ITEM_QTY, ITEM_RATE, ITEM_DISC, TAXID) found through its orders.</summary>

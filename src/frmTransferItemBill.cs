@@ -13,7 +13,6 @@ namespace Restaurant
             InitializeComponent();
             BillTrn.Look(this);
             BillTrn.BindPOS(cboPOS);
-            if (global.objmain.Get_strPosCode() != "") cboPOS.SelectedValue = Convert.ToInt32(global.objmain.Get_strPosCode());
         }
 
         string POS => Convert.ToString(cboPOS.SelectedValue);

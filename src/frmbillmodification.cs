@@ -25,7 +25,6 @@ namespace Restaurant
             BillTrn.Look(this);
             dateTimePicker1.Value = global.objmain.Get_SYSDATE();
             BillTrn.BindPOS(cboPOS);
-            if (global.objmain.Get_strPosCode() != "") cboPOS.SelectedValue = Convert.ToInt32(global.objmain.Get_strPosCode());
         }
 
         string POS => Convert.ToString(cboPOS.SelectedValue);

@@ -104,8 +104,6 @@ namespace Restaurant
             this.Name = "frmcatwiseActiveInactiveCategoryWise";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Active / Inactive Item";
-            this.Load += new System.EventHandler(this.frmcatwiseActiveInactiveCategoryWise_Load);
-            this.Paint += new System.Windows.Forms.PaintEventHandler(this.frmcatwiseActiveInactiveCategoryWise_Paint);
             this.ResumeLayout(false);
             this.PerformLayout();
         }

@@ -9,14 +9,11 @@ namespace Restaurant
         public frmcatwiseActiveInactiveCategoryWise()
         {
             InitializeComponent();
+            BillTrn.Look(this);
             cboCat.DisplayMember = "CAT_DESC";
             cboCat.ValueMember = "ID";
-            cboCat.DataSource = frmMasterEditor.Rows("select ID,CAT_DESC from POS_CAT_MST order by CAT_DESC");
+            cboCat.DataSource = BillTrn.Fill("select ID,CAT_DESC from POS_CAT_MST order by CAT_DESC");
         }
-
-        private void frmcatwiseActiveInactiveCategoryWise_Load(object sender, EventArgs e) => frmMasterEditor.Look(this);
-
-        private void frmcatwiseActiveInactiveCategoryWise_Paint(object sender, PaintEventArgs e) => frmMasterEditor.PaintBack(this, e);
 
         internal string SetItems()
         {

@@ -114,7 +114,6 @@ namespace Restaurant
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Item Rate";
             this.Load += new System.EventHandler(this.frmitemRatePos_Load);
-            this.Paint += new System.Windows.Forms.PaintEventHandler(this.frmitemRatePos_Paint);
             ((System.ComponentModel.ISupportInitialize)(this.grdRate)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();

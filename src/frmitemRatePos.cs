@@ -15,25 +15,21 @@ namespace Restaurant
         public frmitemRatePos()
         {
             InitializeComponent();
+            BillTrn.Look(this);
             colTax.DisplayMember = "TaxStruName";
             colTax.ValueMember = "Taxstrucode";
-            colTax.DataSource = frmMasterEditor.Rows("select Taxstrucode,TaxStruName from POS_Taxstru where status='A' order by TaxStruName");
-            cboPOS.DisplayMember = "POS_DESC";
-            cboPOS.ValueMember = "ID";
-            cboPOS.DataSource = frmMasterEditor.Rows("select ID,POS_DESC from POS_POS_MST where Status='A' order by ID");
+            colTax.DataSource = BillTrn.Fill("select Taxstrucode,TaxStruName from POS_Taxstru where status='A' order by TaxStruName");
+            BillTrn.BindPOS(cboPOS);
         }
 
         private void frmitemRatePos_Load(object sender, EventArgs e)
         {
-            frmMasterEditor.Look(this);
             cboPOS_SelectedIndexChanged(sender, e);
         }
 
-        private void frmitemRatePos_Paint(object sender, PaintEventArgs e) => frmMasterEditor.PaintBack(this, e);
-
         internal void cboPOS_SelectedIndexChanged(object sender, EventArgs e)
         {
-            rates = frmMasterEditor.Rows("select a.ID,a.Item_Desc,r.Rate,r.TAXID from POS_ITEM_MST a left outer join POS_ITEM_RATE r on r.ITEMID=a.ID and r.POSID=@p0 order by a.Item_Desc",
+            rates = BillTrn.Fill("select a.ID,a.Item_Desc,r.Rate,r.TAXID from POS_ITEM_MST a left outer join POS_ITEM_RATE r on r.ITEMID=a.ID and r.POSID=@p0 order by a.Item_Desc",
                 Convert.ToString(cboPOS.SelectedValue));
             grdRate.DataSource = rates;
         }

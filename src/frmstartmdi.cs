@@ -192,6 +192,7 @@ namespace Restaurant
             {
                 global.objmain.Set_strPosCode(global.objmain.Get_strRestPosCode());
                 global.objmain.Set_strPosName(global.objmain.Get_StrRestPosName());
+                global.objmain.Set_ReturnValue("");
                 frmOrderCancellationTouch obj = new frmOrderCancellationTouch();
                 obj.MdiParent = this.MdiParent;
                 obj.Show();
@@ -526,6 +527,7 @@ namespace Restaurant
         private void btntable_Click(object sender, EventArgs e)
         {
             Button Btn = (Button)sender;
+            global.objmain.Set_StrPosType(postyp);
             if(Btn.BackColor==Color.White)
             {
                 if (postyp == 0)

@@ -36,7 +36,7 @@ namespace Restaurant
         protected override void RowShown(DataRow dr)
         {
             HashSet<string> held = new HashSet<string>(dr == null ? new string[0]
-                : Rows("select OP from POS_USER_RIGHTS where USERID=@p0 and Module='S' and Flag='AD'", dr["USERID"]).Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+                : BillTrn.Fill("select OP from POS_USER_RIGHTS where USERID=@p0 and Module='S' and Flag='AD'", dr["USERID"]).Rows.Cast<DataRow>().Select(r => r[0].ToString()));
             for (int i = 0; i < lstRights.Items.Count; i++) lstRights.SetItemChecked(i, held.Contains(Op(lstRights.Items[i])));
         }
 

@@ -202,11 +202,11 @@ namespace Restaurant
             try
             {
                 string WhatsappApiVersion = "v20.0";
-                string WhatsappBusinessNumberId = "YOUR_WHATSAPP_PHONE_NUMBER_ID";
-                string businessId = "YOUR_WHATSAPP_ACCESS_TOKEN";
-                // The account values here must be filled in before use. The version segment
-                // selects the Graph API version.
-                string url = "https://graph.facebook.com/" + WhatsappApiVersion + "/" + WhatsappBusinessNumberId + "/messages";
+                string WhatsappBusinessNumberId = System.Configuration.ConfigurationManager.AppSettings["WhatsappPhoneNumberId"];
+                string businessId = System.Configuration.ConfigurationManager.AppSettings["WhatsappAccessToken"];
+                // The API address and the account values come from App.config. The version
+                // segment selects the Graph API version.
+                string url = System.Configuration.ConfigurationManager.AppSettings["WhatsappApiUrl"] + WhatsappApiVersion + "/" + WhatsappBusinessNumberId + "/messages";
 
                 WebRequest request = WebRequest.Create(url);
                 request.Method = "POST";
@@ -338,9 +338,9 @@ namespace Restaurant
             try
             {
                 string WhatsappApiVersion = "v20.0";
-                string WhatsappBusinessNumberId = "YOUR_WHATSAPP_PHONE_NUMBER_ID";
-                string businessId = "YOUR_WHATSAPP_ACCESS_TOKEN";
-                string url = "https://graph.facebook.com/" + WhatsappApiVersion + "/" + WhatsappBusinessNumberId + "/messages";
+                string WhatsappBusinessNumberId = System.Configuration.ConfigurationManager.AppSettings["WhatsappPhoneNumberId"];
+                string businessId = System.Configuration.ConfigurationManager.AppSettings["WhatsappAccessToken"];
+                string url = System.Configuration.ConfigurationManager.AppSettings["WhatsappApiUrl"] + WhatsappApiVersion + "/" + WhatsappBusinessNumberId + "/messages";
 
                 WebRequest request = WebRequest.Create(url);
                 request.Method = "POST";
@@ -453,9 +453,9 @@ namespace Restaurant
             try
             {
                 string WhatsappApiVersion = "v20.0";
-                string WhatsappBusinessNumberId = "YOUR_WHATSAPP_PHONE_NUMBER_ID";
-                string businessId = "YOUR_WHATSAPP_ACCESS_TOKEN";
-                string url = "https://graph.facebook.com/" + WhatsappApiVersion + "/" + WhatsappBusinessNumberId + "/messages";
+                string WhatsappBusinessNumberId = System.Configuration.ConfigurationManager.AppSettings["WhatsappPhoneNumberId"];
+                string businessId = System.Configuration.ConfigurationManager.AppSettings["WhatsappAccessToken"];
+                string url = System.Configuration.ConfigurationManager.AppSettings["WhatsappApiUrl"] + WhatsappApiVersion + "/" + WhatsappBusinessNumberId + "/messages";
 
                 WebRequest request = WebRequest.Create(url);
                 request.Method = "POST";
@@ -550,7 +550,7 @@ namespace Restaurant
                         strresponse = item.message_status;
                     }
                     SqlCommand cmdInsertMsg = new SqlCommand();
-                    cmdInsertMsg.CommandText = "Insert into POS_WHATSAPPSMS_LOG(Flag,MSG,DT,Process,RESPONSE,NUM) values('W','Bill_Cancel '+@billno,'" + DateTime.Now.ToString("yyyy/MM/dd HH:mm") + "','P',@response,@num)";
+                    cmdInsertMsg.CommandText = "Insert into POS_WHATSAPPSMS_LOG(Flag,MSG,DT,Process,RESPONSE,NUM) values('W','Bill_Reprint '+@billno,'" + DateTime.Now.ToString("yyyy/MM/dd HH:mm") + "','P',@response,@num)";
                     cmdInsertMsg.Parameters.AddWithValue("@billno", billno ?? "");
                     cmdInsertMsg.Parameters.AddWithValue("@response", strresponse ?? "");
                     cmdInsertMsg.Parameters.AddWithValue("@num", txtphone ?? "");
@@ -587,9 +587,9 @@ namespace Restaurant
             try
             {
                 string WhatsappApiVersion = "v20.0";
-                string WhatsappBusinessNumberId = "YOUR_WHATSAPP_PHONE_NUMBER_ID";
-                string businessId = "YOUR_WHATSAPP_ACCESS_TOKEN";
-                string url = "https://graph.facebook.com/" + WhatsappApiVersion + "/" + WhatsappBusinessNumberId + "/messages";
+                string WhatsappBusinessNumberId = System.Configuration.ConfigurationManager.AppSettings["WhatsappPhoneNumberId"];
+                string businessId = System.Configuration.ConfigurationManager.AppSettings["WhatsappAccessToken"];
+                string url = System.Configuration.ConfigurationManager.AppSettings["WhatsappApiUrl"] + WhatsappApiVersion + "/" + WhatsappBusinessNumberId + "/messages";
 
                 WebRequest request = WebRequest.Create(url);
                 request.Method = "POST";
@@ -683,7 +683,7 @@ namespace Restaurant
                         strresponse = item.message_status;
                     }
                     SqlCommand cmdInsertMsg = new SqlCommand();
-                    cmdInsertMsg.CommandText = "Insert into RERP_WHATSAPPSMS_LOG(Flag,MSG,DT,Process,RESPONSE,NUM) values('W','Bill_Cancel '+@billno,'" + DateTime.Now.ToString("yyyy/MM/dd HH:mm") + "','P',@response,@num)";
+                    cmdInsertMsg.CommandText = "Insert into POS_WHATSAPPSMS_LOG(Flag,MSG,DT,Process,RESPONSE,NUM) values('W','Undo_Settlement '+@billno,'" + DateTime.Now.ToString("yyyy/MM/dd HH:mm") + "','P',@response,@num)";
                     cmdInsertMsg.Parameters.AddWithValue("@billno", billno ?? "");
                     cmdInsertMsg.Parameters.AddWithValue("@response", strresponse ?? "");
                     cmdInsertMsg.Parameters.AddWithValue("@num", txtphone ?? "");
@@ -724,9 +724,9 @@ namespace Restaurant
             try
             {
                 string WhatsappApiVersion = "v20.0";
-                string WhatsappBusinessNumberId = "YOUR_WHATSAPP_PHONE_NUMBER_ID";
-                string businessId = "YOUR_WHATSAPP_ACCESS_TOKEN";
-                string url = "https://graph.facebook.com/" + WhatsappApiVersion + "/" + WhatsappBusinessNumberId + "/messages";
+                string WhatsappBusinessNumberId = System.Configuration.ConfigurationManager.AppSettings["WhatsappPhoneNumberId"];
+                string businessId = System.Configuration.ConfigurationManager.AppSettings["WhatsappAccessToken"];
+                string url = System.Configuration.ConfigurationManager.AppSettings["WhatsappApiUrl"] + WhatsappApiVersion + "/" + WhatsappBusinessNumberId + "/messages";
 
                 WebRequest request = WebRequest.Create(url);
                 request.Method = "POST";
@@ -822,7 +822,7 @@ namespace Restaurant
                         strresponse = item.message_status;
                     }
                     SqlCommand cmdInsertMsg = new SqlCommand();
-                    cmdInsertMsg.CommandText = "Insert into POS_WHATSAPPSMS_LOG(Flag,MSG,DT,Process,RESPONSE,NUM) values('W','Bill_Cancel '+@billno,'" + DateTime.Now.ToString("yyyy/MM/dd HH:mm") + "','P',@response,@num)";
+                    cmdInsertMsg.CommandText = "Insert into POS_WHATSAPPSMS_LOG(Flag,MSG,DT,Process,RESPONSE,NUM) values('W','Bill_Modification '+@billno,'" + DateTime.Now.ToString("yyyy/MM/dd HH:mm") + "','P',@response,@num)";
                     cmdInsertMsg.Parameters.AddWithValue("@billno", billno ?? "");
                     cmdInsertMsg.Parameters.AddWithValue("@response", strresponse ?? "");
                     cmdInsertMsg.Parameters.AddWithValue("@num", txtphone ?? "");

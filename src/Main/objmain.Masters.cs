@@ -12,7 +12,7 @@ namespace Main
         /// <summary>Every column of the POS_Config row; the business date only the day end changes.</summary>
         public void ShowConfig(Form owner)
         {
-            DataTable cfg = frmMasterEditor.Rows("select * from POS_Config");
+            DataTable cfg = BillTrn.Fill("select * from POS_Config");
             MasterField[] fields = cfg.Columns.Cast<DataColumn>().Select(c => new MasterField(c.ColumnName, c.ColumnName)
             {
                 Check = c.DataType == typeof(bool),

@@ -42,7 +42,8 @@ namespace Main
                 if (dr["SYS_DATE"] != DBNull.Value) SYSDATE = Convert.ToDateTime(dr["SYS_DATE"]);
         }
 
-        public string Get_ConnectionString() => ConfigurationManager.ConnectionStrings["POS"]?.ConnectionString ?? "";
+        static readonly string connectionString = ConfigurationManager.ConnectionStrings["POS"]?.ConnectionString ?? "";
+        public string Get_ConnectionString() => connectionString;
         string ConnectionPart(string key) => new SqlConnectionStringBuilder(Get_ConnectionString())[key].ToString();
         public string getServerName() => ConnectionPart("Data Source");
         public string getSqlUid() => ConnectionPart("User ID");

@@ -160,6 +160,7 @@ namespace Restaurant.Reports
                             DataRow dr = ((DataRowView)c).Row;
                             pos = pos + "'" + dr["ID"].ToString() + "',";
                         }
+                        if (pos != "") pos = pos.Substring(0, pos.Length - 1);
 
                         foreach (object c in checkedListBox1.CheckedItems)
                         {
@@ -197,7 +198,7 @@ namespace Restaurant.Reports
                             }
                             else
                             {
-                                ds = global.GetDataset("select * from POS_REC_TRN_DATA where  SETT_TYP='B' AND  ipadd='" + c.ToString() + "' and dt>='" + Convert.ToDateTime(lblfromDate.Text).ToString("yyyy/MM/dd") + "' and dt<='" + Convert.ToDateTime(lblToDate.Text).ToString("yyyy/MM/dd") + "'", "tbl");
+                                ds = global.GetDataset("select * from POS_REC_TRN_DATA where  SETT_TYP='B' AND  ipadd='" + c.ToString() + "' and dt>='" + Convert.ToDateTime(lblfromDate.Text).ToString("yyyy/MM/dd") + "' and dt<='" + Convert.ToDateTime(lblToDate.Text).ToString("yyyy/MM/dd") + "' and posid in(" + pos + ")", "tbl");
                             }
 
                             foreach (DataRow dr1 in ds.Tables[0].Rows)
@@ -236,6 +237,7 @@ namespace Restaurant.Reports
                             DataRow dr = ((DataRowView)c).Row;
                             pos = pos + "'" + dr["ID"].ToString() + "',";
                         }
+                        if (pos != "") pos = pos.Substring(0, pos.Length - 1);
 
                         foreach (object c in checkedListBox1.CheckedItems)
                         {
@@ -274,7 +276,7 @@ namespace Restaurant.Reports
                             }
                             else
                             {
-                                ds = global.GetDataset("select sett_desc,sum(Amount) from POS_REC_TRN_DATA a,pos_settlement_mst b where  a.settid=b.id and   a.SETT_TYP='B' AND ipadd='" + c.ToString() + "' and dt>='" + Convert.ToDateTime(lblfromDate.Text).ToString("yyyy/MM/dd") + "' and dt<='" + Convert.ToDateTime(lblToDate.Text).ToString("yyyy/MM/dd") + "' group by sett_desc", "tbl");
+                                ds = global.GetDataset("select sett_desc,sum(Amount) from POS_REC_TRN_DATA a,pos_settlement_mst b where  a.settid=b.id and   a.SETT_TYP='B' AND ipadd='" + c.ToString() + "' and dt>='" + Convert.ToDateTime(lblfromDate.Text).ToString("yyyy/MM/dd") + "' and dt<='" + Convert.ToDateTime(lblToDate.Text).ToString("yyyy/MM/dd") + "' and posid in(" + pos + ") group by sett_desc", "tbl");
 
                             }
                             foreach (DataRow dr1 in ds.Tables[0].Rows)
@@ -872,7 +874,6 @@ namespace Restaurant.Reports
                     Mystr = Mystr + "Bill No.                     Amount" + "\n";
                     Mystr = Mystr + "----------------------------------------" + "\n";
 
-                    amountt = 0;
                     foreach (object c2 in checkedListBox1.CheckedItems)
                     {
 
@@ -880,6 +881,7 @@ namespace Restaurant.Reports
 
                         DataRow dr = ((DataRowView)c2).Row;
                         Mystr = Mystr + "User: " + dr["Name"].ToString() + "\n";
+                        amountt = 0;
                         if (optDetail.Checked)
                         {
                             foreach (DataRow dr2 in ds1.Tables[0].Rows)
@@ -895,7 +897,7 @@ namespace Restaurant.Reports
                                 }
                                 else
                                 {
-                                    ds = global.GetDataset("select * from POS_REC_TRN_DATA where  uid='" + dr["UserID"].ToString() + "'  and SettID='" + dr2["ID"].ToString() + "' and  dt>='" + Convert.ToDateTime(lblfromDate.Text).ToString("yyyy/MM/dd") + "' and dt<='" + Convert.ToDateTime(lblToDate.Text).ToString("yyyy/MM/dd") + "'", "tbl");
+                                    ds = global.GetDataset("select * from POS_REC_TRN_DATA where  uid='" + dr["UserID"].ToString() + "'  and SettID='" + dr2["ID"].ToString() + "' and  dt>='" + Convert.ToDateTime(lblfromDate.Text).ToString("yyyy/MM/dd") + "' and dt<='" + Convert.ToDateTime(lblToDate.Text).ToString("yyyy/MM/dd") + "' and posid in(" + pos + ")", "tbl");
                                 }
                                 foreach (DataRow drs in ds.Tables[0].Rows)
                                 {
@@ -932,7 +934,7 @@ namespace Restaurant.Reports
                                 }
                                 else
                                 {
-                                    ds = global.GetDataset("select * from POS_REC_TRN_DATA where  uid='" + dr["UserID"].ToString() + "'  and SettID='" + dr2["ID"].ToString() + "' and  dt>='" + Convert.ToDateTime(lblfromDate.Text).ToString("yyyy/MM/dd") + "' and dt<='" + Convert.ToDateTime(lblToDate.Text).ToString("yyyy/MM/dd") + "'", "tbl");
+                                    ds = global.GetDataset("select * from POS_REC_TRN_DATA where  uid='" + dr["UserID"].ToString() + "'  and SettID='" + dr2["ID"].ToString() + "' and  dt>='" + Convert.ToDateTime(lblfromDate.Text).ToString("yyyy/MM/dd") + "' and dt<='" + Convert.ToDateTime(lblToDate.Text).ToString("yyyy/MM/dd") + "' and posid in(" + pos + ")", "tbl");
                                 }
                                 foreach (DataRow drs in ds.Tables[0].Rows)
                                 {

@@ -75,9 +75,8 @@ namespace Restaurant.Reports
             try
             {
                 global.setFormLabel(this);
-                // The string is day/month/year, so it only yields the first of the current month
-                // when the current culture reads dates day first.
-                dateTimePicker1.Value = Convert.ToDateTime("01/" + Convert.ToDateTime(global.objmain.Get_SYSDATE()).Month.ToString() + "/" + Convert.ToDateTime(global.objmain.Get_SYSDATE()).Year.ToString());
+                // The first day of the business month.
+                dateTimePicker1.Value = new DateTime(global.objmain.Get_SYSDATE().Year, global.objmain.Get_SYSDATE().Month, 1);
                 dateTimePicker2.Value = global.objmain.Get_SYSDATE();
                 SqlDataAdapter da = new SqlDataAdapter("select ID,POS_DESC from POS_POS_MST order by ID",global.conn);
                 DataTable dt = new DataTable();
@@ -91,7 +90,7 @@ namespace Restaurant.Reports
 
                 // The same form serves cashiers and servers; its title, set by the caller, decides
                 // which staff list is loaded. Only the server mode shows the valuation panel.
-                if (this.Text == "Cashier Wise Sale Report")
+                if (this.Text == "User Wise Sale Report")
                 {
                     SqlDataAdapter db = new SqlDataAdapter("select UserID,Name from POS_EMP_MST Where  DESG='Cashier'", global.conn);
                     DataTable dtb = new DataTable();
@@ -132,8 +131,8 @@ namespace Restaurant.Reports
 
         /// <summary>
         /// Builds the report for the chosen outlet, dates and person. Only a form titled exactly
-        /// "User Wise Sale Report" takes the bill-level path; every other title, including the one
-        /// Load checks for cashiers, falls to the item-level steward path.
+        /// "User Wise Sale Report" takes the bill-level path; every other title falls to the item-level
+        /// steward path.
         /// </summary>
         private void btnok_Click(object sender, EventArgs e)
         {

@@ -53,9 +53,24 @@ public partial class frmItemSalesReport : Form
         InitializeComponent();
     }
 
-    private double findCostPrice(string pos, string item, DateTime from, DateTime to) => throw new NotImplementedException();
-    private void openexcelSheetItem(string header, string details, DataTable table) => throw new NotImplementedException();
-    private void openexcelSheetItemRetail(string header, string details, DataTable table) => throw new NotImplementedException();
+    /// <summary>
+    /// Cost of one unit of a retail item: the average rate it was bought at (inventory receipts
+    /// MR/PU of that item code, net of discount) over the range, else its master Item_Cost.
+    /// </summary>
+    private double findCostPrice(string pos, string item, DateTime from, DateTime to)
+    {
+        var cmd = new SqlCommand("select coalesce((select sum(qty*Rate-qty*Rate*isnull(Disc,0)/100)/sum(qty) from POS_INV_ITEM_TRN where Code=@item and TRN_TYPE in('MR','PU') and DT>=@from and DT<=@to having sum(qty)<>0),(select Item_Cost from POS_ITEM_MST where ID=@item),0)", global.conn);
+        cmd.Parameters.AddWithValue("@item", item);
+        cmd.Parameters.AddWithValue("@from", from.Date);
+        cmd.Parameters.AddWithValue("@to", to.Date);
+        return Convert.ToDouble(cmd.ExecuteScalar());
+    }
+
+    private void openexcelSheetItem(string header, string details, DataTable table) =>
+        ReportSheet.Write("ItemSales", header, details, table, "Outlet=POS", "Group=groupvalue", "Item Code=ItemCode", "Item=ItemName", "Sale Qty=SaleQty", "Sale Value=SaleValue", "NC Qty=CompQty", "NC Value=CompValue");
+
+    private void openexcelSheetItemRetail(string header, string details, DataTable table) =>
+        ReportSheet.Write("ItemSales", header, details, table, "Item Code=ItemCode", "Item=ItemName", "Sale Qty=SaleQty", "Sale Value=SaleValue");
 
     private void btnclose_Click(object sender, EventArgs e)
     {
@@ -137,12 +152,8 @@ public partial class frmItemSalesReport : Form
         cbopos.Text = "";
 
 
-        // Builds the first day of the business month from the system date, e.g. a business date in
-        // March 2024 gives "01/3/2024". The string is parsed under the current culture, so the day
-        // and month positions depend on the machine's date format.
-        dateTimePicker1.Value = Convert.ToDateTime("01/" + Convert.ToDateTime(global.objmain.Get_SYSDATE()).Month +
-                                                   "/" + Convert
-                                                       .ToDateTime(global.objmain.Get_SYSDATE()).Year);
+        // The first day of the business month.
+        dateTimePicker1.Value = new DateTime(global.objmain.Get_SYSDATE().Year, global.objmain.Get_SYSDATE().Month, 1);
         dateTimePicker2.Value = global.objmain.Get_SYSDATE();
         if (!global.objmain.Get_AdminRights())
         {

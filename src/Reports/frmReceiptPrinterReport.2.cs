@@ -317,7 +317,7 @@ namespace Restaurant.Reports
             foreach (object c in checkedListBox1.CheckedItems)
             {
                 DataRowView drv = c as DataRowView;
-                s = drv != null ? drv.Row["ID"].ToString() : Convert.ToString(c);
+                s = drv != null ? drv.Row[0].ToString() : Convert.ToString(c);
             }
             // This toggles the list. When nothing is checked, every item is checked; otherwise
             // every item is unchecked. A checked item whose value is an empty string counts as

@@ -60,10 +60,8 @@ namespace Restaurant.Reports
             // cbopos.Text == "" to choose between the unfiltered and the outlet-filtered form.
             cbopos.Text = "";
 
-            // Builds the first day of the current system month, e.g. a system date in March 2024
-            // gives "01/3/2024". The string is parsed with the current culture, so the day-first
-            // order only holds where the culture reads dates as day/month/year.
-            dateTimePicker1.Value = Convert.ToDateTime("01/" + Convert.ToDateTime(global.objmain.Get_SYSDATE()).Month.ToString() + "/" + Convert.ToDateTime(global.objmain.Get_SYSDATE()).Year.ToString());
+            // The first day of the business month.
+            dateTimePicker1.Value = new DateTime(global.objmain.Get_SYSDATE().Year, global.objmain.Get_SYSDATE().Month, 1);
             dateTimePicker2.Value = global.objmain.Get_SYSDATE();
 
             if (global.objmain.Get_AdminRights() == false)

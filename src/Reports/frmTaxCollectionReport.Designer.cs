@@ -80,6 +80,7 @@ namespace Restaurant.Reports
             this.btnposhelp.TabIndex = 1;
             this.btnposhelp.Text = "...";
             this.btnposhelp.UseVisualStyleBackColor = false;
+            this.btnposhelp.Click += new System.EventHandler(this.btnposhelp_Click);
             // 
             // label1
             // 
@@ -258,6 +259,7 @@ namespace Restaurant.Reports
             this.btnOK.TabIndex = 7;
             this.btnOK.Text = "&OK";
             this.btnOK.UseVisualStyleBackColor = true;
+            this.btnOK.Click += new System.EventHandler(this.btnOK_Click);
             // 
             // btnClose
             // 

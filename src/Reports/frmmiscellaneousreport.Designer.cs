@@ -174,6 +174,7 @@ namespace Restaurant.Reports
             this.Name = "frmmiscellaneousreport";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Miscellaneous Report";
+            this.Load += new System.EventHandler(this.frmmiscellaneousreport_Load);
             this.ResumeLayout(false);
             this.PerformLayout();
 

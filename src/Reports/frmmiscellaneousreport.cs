@@ -27,6 +27,26 @@ namespace Restaurant.Reports
             InitializeComponent();
         }
 
+        /// <summary>Outlets ("" = all), complimentary types and item groups to pick from; the range is the business month to date.</summary>
+        private void frmmiscellaneousreport_Load(object sender, EventArgs e)
+        {
+            global.setFormLabel(this);
+            Fill(cbopos, "select ID,POS_DESC from POS_POS_MST order by ID", "POS_DESC");
+            Fill(cbocomptype, "select Description from POS_Online_Mst where Flag='CM' order by Description", "Description");
+            Fill(cbogroup, "select ID,Grp_Desc from POS_GROUP_MST order by Grp_Desc", "Grp_Desc");
+            dateTimePicker2.Value = global.objmain.Get_SYSDATE();
+            dateTimePicker1.Value = new DateTime(dateTimePicker2.Value.Year, dateTimePicker2.Value.Month, 1);
+        }
+
+        private static void Fill(ComboBox cbo, string sql, string display)
+        {
+            DataTable dt = global.GetDataset(sql, "tbl").Tables[0];
+            cbo.DataSource = dt;
+            cbo.DisplayMember = display;
+            cbo.ValueMember = dt.Columns[0].ColumnName;
+            cbo.Text = "";
+        }
+
 
 
 
@@ -423,7 +443,7 @@ namespace Restaurant.Reports
                         }
                         else
                         {
-                            cmd1 = new SqlDataAdapter("select a.order_no,a.ITEMID,isnull((b.ITEM_QTY),0)-isnull((a.Item_Qty),0) as qty,c.Remark,c.AUId,c.dv_time,c.time,c.dt,c.posid,a.s_no from POS_ORDER_TRN_MOD c,POS_ITEM_TRN_MOD a left outer join POS_ITEM_TRN_DATA b on a.ORDER_NO =b.ORDER_NO and a.POSID =b.POSID and a.DT =b.dt and a.ITEMID =b.ITEMID where c.order_No=a.Order_No and c.POSID=a.POSID and c.dt=a.dt and c.bill_no is null and a.Bill_No is Null  and c.DT>='" + dateTimePicker1.Value.ToString("yyyy/MM/dd") + "' and c.DT<='" + dateTimePicker2.Value.ToString("yyyy/MM/dd") + "' and POSID=@pos and c.SNO=(select MIN(sno) from POS_ORDER_TRN_MOD g where g.POSID =a.POSID and a.ORDER_NO =g.ORDER_NO and a.DT=g.dt and g.Bill_No is Null) and a.SN=(select MIN(sn) from POS_ITEM_TRN_MOD f where a.DT=f.DT and a.POS_CODE =f.POS_CODE and a.ORDER_NO =f.ORDER_NO and f.Bill_No is Null) and  SUM(a.Item_Qty)<>isnull(sum(b.ITEM_QTY),0)", global.conn);
+                            cmd1 = new SqlDataAdapter("select a.order_no,a.ITEMID,isnull((b.ITEM_QTY),0)-isnull((a.Item_Qty),0) as qty,c.Remark,c.AUId,c.dv_time,c.time,c.dt,c.posid,a.s_no from POS_ORDER_TRN_MOD c,POS_ITEM_TRN_MOD a left outer join POS_ITEM_TRN_DATA b on a.ORDER_NO =b.ORDER_NO and a.POSID =b.POSID and a.DT =b.dt and a.ITEMID =b.ITEMID where c.order_No=a.Order_No and c.POSID=a.POSID and c.dt=a.dt and c.bill_no is null and a.Bill_No is Null  and c.DT>='" + dateTimePicker1.Value.ToString("yyyy/MM/dd") + "' and c.DT<='" + dateTimePicker2.Value.ToString("yyyy/MM/dd") + "' and c.POSID=@pos and c.SNO=(select MIN(sno) from POS_ORDER_TRN_MOD g where g.POSID =a.POSID and a.ORDER_NO =g.ORDER_NO and a.DT=g.dt and g.Bill_No is Null) and a.SN=(select MIN(sn) from POS_ITEM_TRN_MOD f where a.DT=f.DT and a.POSID =f.POSID and a.ORDER_NO =f.ORDER_NO and f.Bill_No is Null)", global.conn);
                             cmd1.SelectCommand.Parameters.AddWithValue("@pos", cbopos.SelectedValue.ToString());
                         }
                         cmd1.SelectCommand.CommandTimeout = 120;
@@ -522,9 +542,7 @@ namespace Restaurant.Reports
                         }
                         cmd1.SelectCommand.CommandTimeout = 120;
                         cmd1.Fill(objds, "New");
-                        // Maximum is taken from Tables[0], which is still the pre-change table,
-                        // while the loop walks the "New" table.
-                        if (objds.Tables[0].Rows.Count > 0) progressBar1.Maximum = objds.Tables[0].Rows.Count+1;
+                        if (objds.Tables["New"].Rows.Count > 0) progressBar1.Maximum = objds.Tables["New"].Rows.Count+1;
                         foreach (DataRow row in objds.Tables["New"].Rows)
                         {progressBar1.Value= progressBar1.Value + 1;
                             DataRow dr = dt1.NewRow();
@@ -880,7 +898,7 @@ namespace Restaurant.Reports
                                 }
                                 else
                                 {
-                                    cmd1 = new SqlDataAdapter("SELECT a.DT,b.POS_Desc,a.Order_No,a.Tbl,a.Comp_Guest,a.Remark,d.ITEMID,e.Item_Desc,d.Item_Qty,e.Item_COST as [Item_Rate],a.Total,d.s_no,a.UID,a.Time,a.Bill_No FROM POS_Order_TRN_DATA a,POS_POS_MST b,POS_ITEM_TRN_DATA d,POS_ITEM_MST e,POS_CAT_MST f where e.CATID=f.ID and f.GRP=@grp and d.ITEMID=e.ID and  a.POSID=b.ID and a.order_No=d.Order_No and a.POSID=d.POSID and a.DT=d.dt  and a.sts='Q' and a.dt>='" + Convert.ToDateTime(dateTimePicker1.Value).ToString("yyyy/MM/dd") + "' and a.dt<='" + Convert.ToDateTime(dateTimePicker2.Value).ToString("yyyy/MM/dd") + "' order by a.dt,a.Order_no,d.s_no", global.conn);
+                                    cmd1 = new SqlDataAdapter("SELECT a.DT,b.POS_Desc,a.Order_No,a.Tbl,a.Comp_Guest,a.Remark,d.ITEMID,e.Item_Desc,d.Item_Qty,e.Item_COST as [Item_Rate],a.Total,d.s_no,a.UID,a.Time,a.Bill_No FROM POS_Order_TRN_DATA a,POS_POS_MST b,POS_ITEM_TRN_DATA d,POS_ITEM_MST e,POS_CAT_MST f where e.CATID=f.ID and f.GRPID=@grp and d.ITEMID=e.ID and  a.POSID=b.ID and a.order_No=d.Order_No and a.POSID=d.POSID and a.DT=d.dt  and a.sts='Q' and a.dt>='" + Convert.ToDateTime(dateTimePicker1.Value).ToString("yyyy/MM/dd") + "' and a.dt<='" + Convert.ToDateTime(dateTimePicker2.Value).ToString("yyyy/MM/dd") + "' order by a.dt,a.Order_no,d.s_no", global.conn);
                                 }
                             else
                                 if (cbogroup.Text == "")
@@ -899,7 +917,7 @@ namespace Restaurant.Reports
                                 }
                                 else
                                 {
-                                    cmd1 = new SqlDataAdapter("SELECT a.DT,b.POS_Desc,a.Order_No,a.Tbl,a.Comp_Guest,a.Remark,d.ITEMID,e.Item_Desc,d.Item_Qty,e.Item_COST as [Item_Rate],a.Total,d.s_no,a.UID,a.Time,a.Bill_No FROM POS_Order_TRN_DATA a,POS_POS_MST b,POS_ITEM_TRN_DATA d,POS_ITEM_MST e,POS_CAT_MST f  where  e.CATID=f.ID and f.GRPID=@grp and d.ITEMID=e.ID and a.POSID=b.ID and  a.order_No=d.Order_No and a.POSID=d.POSID and a.DT=d.dt  and a.sts='Q' and a.dt>='" + Convert.ToDateTime(dateTimePicker1.Value).ToString("yyyy/MM/dd") + "' and a.dt<='" + Convert.ToDateTime(dateTimePicker2.Value).ToString("yyyy/MM/dd") + "' and a.POS_CODE=@pos  order by a.dt,a.Order_no,d.s_no", global.conn);
+                                    cmd1 = new SqlDataAdapter("SELECT a.DT,b.POS_Desc,a.Order_No,a.Tbl,a.Comp_Guest,a.Remark,d.ITEMID,e.Item_Desc,d.Item_Qty,e.Item_COST as [Item_Rate],a.Total,d.s_no,a.UID,a.Time,a.Bill_No FROM POS_Order_TRN_DATA a,POS_POS_MST b,POS_ITEM_TRN_DATA d,POS_ITEM_MST e,POS_CAT_MST f  where  e.CATID=f.ID and f.GRPID=@grp and d.ITEMID=e.ID and a.POSID=b.ID and  a.order_No=d.Order_No and a.POSID=d.POSID and a.DT=d.dt  and a.sts='Q' and a.dt>='" + Convert.ToDateTime(dateTimePicker1.Value).ToString("yyyy/MM/dd") + "' and a.dt<='" + Convert.ToDateTime(dateTimePicker2.Value).ToString("yyyy/MM/dd") + "' and a.POSID=@pos  order by a.dt,a.Order_no,d.s_no", global.conn);
                                 }
                             else
                                 if (cbogroup.Text == "")

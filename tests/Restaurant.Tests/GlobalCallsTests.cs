@@ -109,17 +109,16 @@ namespace Restaurant.Tests
         {
             global.objmain.Set_Mdi_width(512);
             global.objmain.Set_Mdi_Height(373);
-            using (var frm = new Form { Size = new System.Drawing.Size(400, 300) })
-            {
-                var pnl = new Panel { Bounds = new System.Drawing.Rectangle(10, 20, 100, 50) };
-                var btn = new Button { Bounds = new System.Drawing.Rectangle(40, 8, 60, 20) };
-                pnl.Controls.Add(btn);
-                frm.Controls.Add(pnl);
-                global.ResizeAll(frm);
-                Assert.Equal(new System.Drawing.Rectangle(156, 112, 200, 150), frm.Bounds);
-                Assert.Equal(new System.Drawing.Rectangle(5, 10, 50, 25), pnl.Bounds);
-                Assert.Equal(new System.Drawing.Rectangle(20, 4, 30, 10), btn.Bounds);
-            }
+            var frm = new Form { Size = new System.Drawing.Size(400, 300) };
+            var pnl = new Panel { Bounds = new System.Drawing.Rectangle(10, 20, 100, 50) };
+            var btn = new Button { Bounds = new System.Drawing.Rectangle(40, 8, 60, 20) };
+            pnl.Controls.Add(btn);
+            frm.Controls.Add(pnl);
+            try { global.ResizeAll(frm); }
+            finally { global.objmain.Set_Mdi_width(1024); global.objmain.Set_Mdi_Height(746); }
+            Assert.Equal(new System.Drawing.Rectangle(156, 112, 200, 150), frm.Bounds);
+            Assert.Equal(new System.Drawing.Rectangle(5, 10, 50, 25), pnl.Bounds);
+            Assert.Equal(new System.Drawing.Rectangle(20, 4, 30, 10), btn.Bounds);
         }
 
         [Fact]

@@ -176,5 +176,16 @@ namespace Restaurant.Tests
             Assert.Equal("", global.objmain.Get_Shift());
             Assert.Equal("SHIFT1|O,SHIFT1|C", Col("select S_Name,Flag from POS_SHIFT_OP where DT=@p0 order by Flag desc", dt));
         }
+
+        [Fact]
+        public void CheckShift_AnsweredNo_LeavesTheSharedConnectionFree()
+        {
+            Db.Exec("update POS_Config set No_Shift=2 where No_Shift is null");
+            global.objmain.Set_SYSDATE(today.AddDays(300));
+            var t = Auto(f => { if (f.GetType().FullName.Contains("MessageBox")) f.Close(); });
+            try { Assert.True(global.prcCheckShift("")); }
+            finally { t.Stop(); }
+            Assert.Equal(0, Convert.ToInt32(Db.Scalar("select count(*) from POS_SHIFT_OP where DT=@p0", today.AddDays(300))));
+        }
     }
 }
