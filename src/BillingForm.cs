@@ -199,6 +199,8 @@ namespace Restaurant
             // Show.
             if (global.objmain.Get_RESPOSCOUNT() == 1)
             {
+                global.objmain.Set_strPosCode(global.objmain.Get_strRestPosCode());
+                global.objmain.Set_strPosName(global.objmain.Get_StrRestPosName());
                 frmBillGen frm = new frmBillGen();
                 frm.MdiParent = this;
                 frm.Show();

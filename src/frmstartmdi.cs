@@ -87,7 +87,7 @@ namespace Restaurant
                             {
                                 // Setting SelectedValue raises SelectedIndexChanged, which builds
                                 // the chart for the default outlet.
-                                cbooutlet.SelectedValue = dr["Default_Outlet"].ToString();
+                                cbooutlet.SelectedValue = dr["Default_Outlet"];
                                 cbooutlet.Text = cbooutlet.GetItemText(cbooutlet.SelectedItem);
                             }
                         }
@@ -266,6 +266,8 @@ namespace Restaurant
             }
             if (global.objmain.Get_RESPOSCOUNT() == 1)
             {
+                global.objmain.Set_strPosCode(global.objmain.Get_strRestPosCode());
+                global.objmain.Set_strPosName(global.objmain.Get_StrRestPosName());
                 frmBillGen obj = new frmBillGen();
                 obj.MdiParent = this.MdiParent;
                 obj.Show();
