@@ -5,7 +5,7 @@ namespace Restaurant
     {
         public frmtableMaster() : base("Table Master", "POS_Table_MST", null,
             new MasterField("POSID", "Outlet") { Key = true, Sql = "select ID,POS_DESC from POS_POS_MST where Status='A' order by ID" },
-            new MasterField("Table_No", "Table No") { Key = true }, new MasterField("Ttop", "Position") { Number = true })
+            new MasterField("Table_No", "Table No") { Key = true }, new MasterField("Ttop", "Position") { Number = true }, new MasterField("Section", "Section"))
         {
             Status = "status";
         }
