@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.Linq;
 using System.Reflection;
@@ -47,6 +48,7 @@ namespace Restaurant.Tests
             Db.Exec("insert into POS_Table_MST(POSID,Table_No,Ttop,status) values(95,'S1',1,'A'),(95,'S2',2,'A')");
             Db.Exec("insert into POS_ORDER_TRN(PROPERTY_ID,POSID,DT,ORDER_NO,Tbl,Stw,STS) values(1,95,@p0,'K95','S1','',  'O')", Db.Today);
             Db.Exec("insert into POS_ITEM_TRN(Property_ID,POSID,DT,ORDER_NO,S_NO,ITEMID,ITEM_QTY,ITEM_RATE,ITEM_AMT,STS) values(1,95,@p0,'K95',1,1,2,60,120,'O')", Db.Today);
+            if (Convert.ToInt32(Db.Scalar("select count(*) from POS_Config")) == 0) Db.Exec("insert into POS_Config(Property_ID) values(1)");
             object chart = Db.Scalar("select Table_Chart from POS_Config"), outlet = Db.Scalar("select Default_Outlet from POS_Config");
             Db.Exec("update POS_Config set Table_Chart=1, Default_Outlet=95");
             var main = new Form { IsMdiContainer = true };
