@@ -45,6 +45,19 @@ namespace Restaurant.Tests
             return dt;
         }
 
+        /// <summary>Id of the row of table whose col is name, inserted by insert (name as @p0) when missing.</summary>
+        public static int Id(string table, string col, string name, string insert)
+        {
+            if (Scalar("select ID from " + table + " where " + col + "=@p0", name) == null) Exec(insert, name);
+            return Convert.ToInt32(Scalar("select ID from " + table + " where " + col + "=@p0", name));
+        }
+
+        public static T Shown<T>(T frm) where T : System.Windows.Forms.Form
+        {
+            frm.Show();
+            return frm;
+        }
+
         /// <summary>Values bind to @p0, @p1, ... in the SQL.</summary>
         static SqlCommand Command(string sql, object[] values)
         {

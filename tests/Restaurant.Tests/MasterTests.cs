@@ -5,6 +5,8 @@ using System.Windows.Forms;
 using Restaurant;
 using Xunit;
 
+using static Restaurant.Tests.Db;
+
 namespace Restaurant.Tests
 {
     /// <summary>The back-office masters on rows of their own (codes starting "MST").</summary>
@@ -13,18 +15,6 @@ namespace Restaurant.Tests
         public MasterTests()
         {
             Db.Open();
-        }
-
-        static int Id(string table, string col, string name, string insert)
-        {
-            if (Db.Scalar("select ID from " + table + " where " + col + "=@p0", name) == null) Db.Exec(insert, name);
-            return Convert.ToInt32(Db.Scalar("select ID from " + table + " where " + col + "=@p0", name));
-        }
-
-        static T Shown<T>(T frm) where T : Form
-        {
-            frm.Show();
-            return frm;
         }
 
         static DataRow Row(frmMasterEditor frm, string col, string value) => frm.list.Rows.Cast<DataRow>().First(r => r[col].ToString() == value);

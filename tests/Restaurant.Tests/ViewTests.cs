@@ -5,6 +5,8 @@ using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
+using static Restaurant.Tests.Db;
+
 namespace Restaurant.Tests
 {
     /// <summary>Live sale, sale view, table view, item search, stock inventory and item master on rows of their own (names starting "VW").</summary>
@@ -19,18 +21,6 @@ namespace Restaurant.Tests
             pos = Id("POS_POS_MST", "POS_DESC", "VW Outlet", "insert into POS_POS_MST(POS_CODE,POS_DESC,POS_TYP,Status) values('VW',@p0,0,'A')");
             item = Id("POS_ITEM_MST", "Item_Desc", "VW Paneer Tikka", "insert into POS_ITEM_MST(Item_Desc) values(@p0)");
             foreach (string t in new[] { "ORDER", "ITEM", "BILL", "REC" }) Db.Exec("delete from POS_" + t + "_TRN where POSID=@p0", pos);
-        }
-
-        static int Id(string table, string col, string name, string insert)
-        {
-            if (Db.Scalar("select ID from " + table + " where " + col + "=@p0", name) == null) Db.Exec(insert, name);
-            return Convert.ToInt32(Db.Scalar("select ID from " + table + " where " + col + "=@p0", name));
-        }
-
-        static T Shown<T>(T frm) where T : Form
-        {
-            frm.Show();
-            return frm;
         }
 
         static DataRow[] Rows(DataGridView grd, string col, object value) => ((DataTable)grd.DataSource).Rows.Cast<DataRow>().Where(r => r[col].Equals(value)).ToArray();
