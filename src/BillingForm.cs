@@ -175,11 +175,9 @@ namespace Restaurant
             frm.Show();
         }
 
-        private void Toolbillgenerate_Click(object sender, EventArgs e)
+        internal void Toolbillgenerate_Click(object sender, EventArgs e)
         {
-            // The bypass here matches "ADMIN", not the literal used by the other handlers, so each
-            // handler's bypass must be changed on its own.
-            if (global.objmain.GetUserAdmin()=="ADMIN")
+            if (global.objmain.GetUserAdmin()=="VELRITOR")
             {
             }
             else

@@ -46,14 +46,14 @@ namespace Restaurant
         internal static string FormatBill(string pos, DateTime dt, string billNo, bool reprint)
         {
             string h = BillTrn.Tbl(dt), rule = new string('-', OrderPrint.LineWidth) + "\n";
-            DataRow b = BillTrn.Fill("select a.*,c.POS_DESC,c.Header,c.Footer,d.TAX1 as N1,d.TAX2 as N2,d.TAX3 as N3,d.TAX4 as N4 from POS_BILL_TRN" + h + " a,POS_POS_MST c,POS_Config d where a.POSID=c.ID and a.POSID=@p0 and a.DT=@p1 and a.BILL_NO=@p2", pos, dt, billNo).Rows[0];
+            DataRow b = BillTrn.Fill("select a.*,c.POS_DESC,c.Header,c.Footer,d.TAX1 as N1,d.TAX2 as N2,d.TAX3 as N3,d.TAX4 as N4,(select Name from POS_EMP_MST where UserID=a.Stw) as StwName from POS_BILL_TRN" + h + " a,POS_POS_MST c,POS_Config d where a.POSID=c.ID and a.POSID=@p0 and a.DT=@p1 and a.BILL_NO=@p2", pos, dt, billNo).Rows[0];
             StringBuilder sb = new StringBuilder();
             sb.Append(global.objmain.getCompName()).Append('\n').Append(b["POS_DESC"]).Append('\n');
             if (b["Header"].ToString() != "") sb.Append(b["Header"]).Append('\n');
             sb.Append(reprint ? "BILL\nDUPLICATE\n" : "BILL\n").Append('\f').Append(rule);
             sb.Append(Row("Bill No: " + billNo, "Table: " + b["Tbl"]));
             sb.Append(Row("Date   : " + dt.ToString("dd/MM/yyyy"), "Time: " + (b["Time"] == DBNull.Value ? "" : Convert.ToDateTime(b["Time"]).ToString("HH:mm"))));
-            sb.Append(Row("Steward: " + b["Stw"], "Pax: " + b["Pax"])).Append(rule);
+            sb.Append(Row("Steward: " + b["StwName"], "Pax: " + b["Pax"])).Append(rule);
             foreach (DataRow l in BillTrn.Fill(BillTrn.Lines(h, "Bill_No=@p2"), pos, dt, billNo).Rows)
                 sb.Append(Row(Convert.ToDouble(l["ITEM_QTY"]).ToString("0.##").PadRight(5) + l["Item_Desc"], (Convert.ToDouble(l["ITEM_QTY"]) * Convert.ToDouble(l["ITEM_RATE"])).ToString("0.00")));
             sb.Append(rule).Append(Row("Sub Total", Convert.ToDouble(b["SUB_TOTAL"]).ToString("0.00")));

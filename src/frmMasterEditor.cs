@@ -289,9 +289,11 @@ namespace Restaurant
             ShowRow(null);
         }
 
-        private void btnSave_Click(object sender, EventArgs e)
+        internal void btnSave_Click(object sender, EventArgs e)
         {
-            string msg = SaveRow();
+            string msg;
+            try { msg = SaveRow(); }
+            catch (Exception ex) { msg = ex.Message; }
             MessageBox.Show(msg == "" ? "Saved" : msg, Text);
         }
 

@@ -2,7 +2,7 @@ using Restaurant.Reports;
 
 namespace Restaurant
 {
-    /// <summary>Sale Report: the range's bills not cancelled, each bill (Detail) or each day and outlet (Summary).</summary>
+    /// <summary>Sale Report: the range's paying bills (neither cancelled nor NC), each bill (Detail) or each day and outlet (Summary).</summary>
     public partial class frmSalesReport : ReportForm
     {
         public frmSalesReport()
@@ -13,7 +13,7 @@ namespace Restaurant
         protected internal override void Report()
         {
             const string tax = "b.TAX1+b.TAX2+b.TAX3+b.TAX4";
-            string from = Bills + " where b.STS<>'C' and " + Where("b");
+            string from = Bills + " where " + Sale + " and " + Where("b");
             if (optDetail.Checked)
                 ShowRows(new RERP_SALE_REPORT(), "select b.DT,p.POS_DESC as POS,b.BILL_NO,b.SUB_TOTAL,b.DISC," + tax + " as Tax,b.ROUNDOFF,b.TOTAL" + from + " order by b.DT,b.BILL_NO", "SALE REPORT");
             else

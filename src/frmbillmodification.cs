@@ -46,18 +46,20 @@ namespace Restaurant
 
         internal void btnSave_Click(object sender, EventArgs e)
         {
+            grd.EndEdit();
+            (grd.CurrentRow?.DataBoundItem as DataRowView)?.EndEdit();
             DataTable lines = grd.DataSource as DataTable;
             if (lines == null || lines.GetChanges() == null) return;
             DateTime dt = dateTimePicker1.Value.Date;
             string h = BillTrn.Tbl(dt), bill = cboBillNo.Text, of = " where POSID=@p0 and DT=@p1 and Bill_No=@p2";
             object sno = BillTrn.Fill("select isnull(max(SNO),0)+1 from POS_BILL_TRN_MOD" + of, POS, dt, bill).Rows[0][0];
+            BillTrn.Exec("update POS_BILL_TRN" + h + " set Remark=@p3,AUID=@p4,DV_Time=@p5" + of, POS, dt, bill, txtReason.Text, global.objmain.GetUID(), DateTime.Now);
             BillTrn.Exec("insert into POS_BILL_TRN_MOD select *,@p3 from POS_BILL_TRN" + h + of, POS, dt, bill, sno);
             BillTrn.Exec("insert into POS_ORDER_TRN_MOD select *,@p3 from POS_ORDER_TRN" + h + of, POS, dt, bill, sno);
             BillTrn.Exec("insert into POS_ITEM_TRN_MOD select *,@p2,@p3 from POS_ITEM_TRN" + h + " where POSID=@p0 and DT=@p1 and ORDER_NO in (select ORDER_NO from POS_ORDER_TRN" + h + of + ")", POS, dt, bill, sno);
             foreach (DataRow dr in lines.GetChanges().Rows)
                 BillTrn.Exec(Convert.ToDouble(dr["ITEM_QTY"]) > 0 ? "update POS_ITEM_TRN" + h + " set ITEM_QTY=@p4 where POSID=@p0 and DT=@p1 and ORDER_NO=@p2 and S_NO=@p3"
                     : "delete from POS_ITEM_TRN" + h + " where POSID=@p0 and DT=@p1 and ORDER_NO=@p2 and S_NO=@p3", POS, dt, dr["ORDER_NO"], dr["S_NO"], dr["ITEM_QTY"]);
-            BillTrn.Exec("update POS_BILL_TRN" + h + " set Remark=@p3,AUID=@p4,DV_Time=@p5" + of, POS, dt, bill, txtReason.Text, global.objmain.GetUID(), DateTime.Now);
             BillTrn.Recalculate(POS, dt, bill);
             global.InsertTransactionLog("UPD", "BILL MODIFY", txtReason.Text, bill, "S", "T");
             cboBillNo_TextChanged(sender, e);

@@ -251,10 +251,9 @@ namespace Restaurant
             obj.ShowDialog();
         }
 
-        private void btnBillGen_Click(object sender, EventArgs e)
+        internal void btnBillGen_Click(object sender, EventArgs e)
         {
-            // This check compares against "ADMIN" rather than the name used in the other handlers.
-            if (global.objmain.GetUserAdmin() == "ADMIN") { }
+            if (global.objmain.GetUserAdmin() == "VELRITOR") { }
             else
             {
                 if (!global.objmain.Get_UserRight(global.objmain.GetUID(), "BG", "S", "AD"))

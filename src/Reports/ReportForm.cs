@@ -16,6 +16,8 @@ namespace Restaurant.Reports
         protected string Outlets = "select ID,POS_DESC from POS_POS_MST order by ID";
         /// <summary>Bills (b) with their outlet (p).</summary>
         protected const string Bills = " from POS_BILL_TRN_DATA b inner join POS_POS_MST p on b.POSID=p.ID";
+        /// <summary>Bills (b) of the paying sale: neither cancelled (C) nor NC (Q).</summary>
+        internal const string Sale = "b.STS not in('C','Q')";
         /// <summary>KOT lines (a) not cancelled with their KOT (b), item (c) and outlet (p), and a line's amount net of its discount.</summary>
         protected const string Lines = " from POS_ITEM_TRN_DATA a inner join POS_ORDER_TRN_DATA b on a.POSID=b.POSID and a.DT=b.DT and a.ORDER_NO=b.ORDER_NO and b.STS<>'C' and isnull(a.STS,'')<>'C' inner join POS_ITEM_MST c on a.ITEMID=c.ID inner join POS_POS_MST p on a.POSID=p.ID",
             Amount = "a.ITEM_QTY*a.ITEM_RATE-a.ITEM_QTY*a.ITEM_RATE*a.ITEM_DISC/100";

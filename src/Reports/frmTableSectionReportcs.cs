@@ -1,6 +1,6 @@
 namespace Restaurant.Reports
 {
-    /// <summary>Table Section Wise Sale: the range's bills not cancelled by the section of their table (POS_Table_MST.Section), each bill (Detail) or per section (Summary).</summary>
+    /// <summary>Table Section Wise Sale: the range's paying bills (neither cancelled nor NC) by the section of their table (POS_Table_MST.Section), each bill (Detail) or per section (Summary).</summary>
     public partial class frmTableSectionReportcs : ReportForm
     {
         public frmTableSectionReportcs()
@@ -10,7 +10,7 @@ namespace Restaurant.Reports
 
         protected internal override void Report()
         {
-            string from = Bills + " left outer join POS_Table_MST t on t.POSID=b.POSID and t.Table_No=b.Tbl where b.STS<>'C' and " + Where("b");
+            string from = Bills + " left outer join POS_Table_MST t on t.POSID=b.POSID and t.Table_No=b.Tbl where " + Sale + " and " + Where("b");
             if (optDetail.Checked)
                 ShowRows(new RERP_TABLE_SECTION_SALE(), "select isnull(t.Section,'') as Section,p.POS_DESC as POS,b.Tbl,b.DT,b.BILL_NO,b.Pax,b.TOTAL" + from + " order by Section,p.POS_DESC,b.Tbl,b.DT,b.BILL_NO", "TABLE SECTION WISE SALE");
             else

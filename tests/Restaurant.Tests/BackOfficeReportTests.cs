@@ -39,10 +39,10 @@ namespace Restaurant.Tests
 
         static void Bill(int pos, string bill, string tbl, string guest, string sts, int item, double qty, double rate)
         {
-            object[] v = { pos, D, bill, "K" + bill, tbl, guest, sts, qty * rate, qty * rate * 1.05, item, qty, rate };
+            object[] v = { pos, D, bill, "K" + bill, tbl, guest, sts == "P" ? "B" : sts, qty * rate, qty * rate * 1.05, item, qty, rate, sts };
             Db.Exec("insert into POS_ORDER_TRN(PROPERTY_ID,POSID,DT,ORDER_NO,Tbl,Stw,Room,Pax,STS,GUEST,Time,Bill_No) values(1,@p0,@p1,@p3,@p4,'VELRITOR',@p4,2,@p6,@p5,@p1,@p2)", v);
             Db.Exec("insert into POS_ITEM_TRN(Property_ID,POSID,DT,ORDER_NO,S_NO,ITEMID,ITEM_QTY,ITEM_RATE,ITEM_DISC,STS) values(1,@p0,@p1,@p3,1,@p9,@p10,@p11,0,@p6)", v);
-            Db.Exec("insert into POS_BILL_TRN(PROPERTY_ID,POSID,DT,BILL_NO,SUB_TOTAL,DISC,TAX1,TAX2,TAX3,TAX4,ROUNDOFF,TOTAL,STS,Tbl,Pax,GUEST) values(1,@p0,@p1,@p2,@p7,0,@p8-@p7,0,0,0,0,@p8,@p6,@p4,2,@p5)", v);
+            if (sts != "O") Db.Exec("insert into POS_BILL_TRN(PROPERTY_ID,POSID,DT,BILL_NO,SUB_TOTAL,DISC,TAX1,TAX2,TAX3,TAX4,ROUNDOFF,TOTAL,STS,Tbl,Pax,GUEST) values(1,@p0,@p1,@p2,@p7,0,@p8-@p7,0,0,0,0,@p8,@p12,@p4,2,@p5)", v);
             if (sts == "P") Db.Exec("insert into POS_REC_TRN(PROPERTY_ID,POSID,DT,BILL_NO,SETTID,Amount) values(1,@p0,@p1,@p2,93,@p8)", v);
         }
 
@@ -77,6 +77,16 @@ namespace Restaurant.Tests
             Assert.Equal(rows, Rows(doc, col, "TOTAL"));
             Assert.Equal("RESTAURANT", doc.Subreports[0].Database.Tables[0].Data.Rows[0]["comp_Name"]);
             Assert.EndsWith("FROM 14/03/2030 TO 14/03/2030'", doc.DataDefinition.FormulaFields["header"].Text);
+        }
+
+        [Fact]
+        public void SaleAndStatistics_LeaveOutNcBillsAndOpenKots()
+        {
+            Bill(93, "B4", "T2", "", "Q", 9302, 1, 50);
+            Bill(93, "B5", "T1", "", "O", 9301, 1, 100);
+            var f = new frmSalesReport();
+            Assert.Equal("2 262.5", Rows(Run(f, setup: () => f.optSummary.Checked = true), "Bills", "TOTAL"));
+            Assert.Equal("Bor Soup 1 2 200|Bor Tea 1 1 50", Rows(Run(new frmStatisticsreport()), "ItemName", "KOTs", "Qty", "Amount"));
         }
 
         [Fact]

@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using Restaurant;
 using Xunit;
 
@@ -135,16 +136,31 @@ namespace Restaurant.Tests
         public void BillModify_ChangesAQuantity_KeepingThePreviousRows()
         {
             string bill = Billed("BT4");
-            var frm = new frmbillmodification();
+            var frm = Db.Shown(new frmbillmodification());
             frm.cboPOS.SelectedValue = pos;
             frm.cboBillNo.Text = bill;
-            ((DataTable)frm.grd.DataSource).Select("ORDER_NO='BT4-1'")[0]["ITEM_QTY"] = 1.0;
+            // The quantity is typed into the grid and left in edit, as a user does before Save.
+            frm.grd.CurrentCell = frm.grd.Rows.Cast<DataGridViewRow>().First(r => r.Cells["ORDER_NO"].Value.Equals("BT4-1")).Cells["ITEM_QTY"];
+            frm.grd.BeginEdit(true);
+            frm.grd.EditingControl.Text = "1";
             frm.txtReason.Text = "Guest changed order";
             frm.btnSave_Click(null, null);
+            frm.Close();
             Assert.Equal(420.0, Bill(bill)["TOTAL"]);
             Assert.Equal(525.0, Db.Scalar("select TOTAL from POS_BILL_TRN_MOD where POSID=@p0 and BILL_NO=@p1 and SNO=1", pos, bill));
             Assert.Equal(2.0, Db.Scalar("select ITEM_QTY from POS_ITEM_TRN_MOD where POSID=@p0 and Bill_No=@p1 and SN=1 and ORDER_NO='BT4-1'", pos, bill));
             Assert.Equal(2, N("select count(*) from POS_ORDER_TRN_MOD where POSID=@p0 and Bill_No=@p1 and SNO=1", pos, bill));
+            // The Bill Modification Report (Detail) shows the change.
+            global.objmain.Set_reportflag("BILLMOD");
+            var rpt = Db.Shown(new Reports.frmmiscellaneousreport());
+            foreach (string d in new[] { "dateTimePicker1", "dateTimePicker2" }) ((DateTimePicker)rpt.Controls.Find(d, true)[0]).Value = today;
+            ((RadioButton)rpt.Controls.Find("optDetail", true)[0]).Checked = true;
+            Assert.Empty(Db.Answering(() => ((Button)rpt.Controls.Find("btnok", true)[0]).PerformClick()));
+            Form viewer = Application.OpenForms.Cast<Form>().Single(f => f.Controls.OfType<CrystalDecisions.Windows.Forms.CrystalReportViewer>().Any());
+            var data = ((CrystalDecisions.CrystalReports.Engine.ReportDocument)viewer.Controls.OfType<CrystalDecisions.Windows.Forms.CrystalReportViewer>().First().ReportSource).Database.Tables[0].Data;
+            viewer.Close();
+            rpt.Close();
+            Assert.Contains(data.Rows.Cast<DataRow>(), r => r["orderno"].Equals("BT4-1") && r["itemqty"].Equals(2.0) && r["Auid"].Equals("VELRITOR"));
         }
 
         [Fact]
@@ -190,6 +206,7 @@ namespace Restaurant.Tests
             finally { Db.Exec("delete from POS_Printer where Printer='BTPRN'"); }
             string printed = File.ReadAllText(Directory.GetFiles(Path.Combine(spool, "BTPRN")).Single());
             Assert.Contains("DUPLICATE", printed);
+            Assert.Contains("Steward: Administrator", printed);
             Assert.Contains("Bill No: " + bill, printed);
             Assert.Contains("525.00", printed);
         }

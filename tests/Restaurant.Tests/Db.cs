@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
+using System.Linq;
 using Xunit;
 
 // One shared connection (global.conn) serves the program: tests run one at a time.
@@ -56,6 +57,21 @@ namespace Restaurant.Tests
         {
             frm.Show();
             return frm;
+        }
+
+        /// <summary>Runs act, closing each message box (or form whose type name holds kind) that shows meanwhile; returns their captions.</summary>
+        public static System.Collections.Generic.List<string> Answering(Action act, string kind = "MessageBox")
+        {
+            var shown = new System.Collections.Generic.List<string>();
+            var t = new System.Windows.Forms.Timer { Interval = 100 };
+            t.Tick += (s, e) =>
+            {
+                foreach (var f in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.GetType().FullName.Contains(kind)).ToArray()) { shown.Add(f.Text); f.Close(); }
+            };
+            t.Start();
+            try { act(); }
+            finally { t.Stop(); }
+            return shown;
         }
 
         /// <summary>Values bind to @p0, @p1, ... in the SQL.</summary>

@@ -39,6 +39,20 @@ namespace Restaurant.Tests
         }
 
         [Fact]
+        public void SharedEditor_ShowsARowTheDatabaseRefuses_AndStaysOpen()
+        {
+            Db.Exec("delete from POS_ITEM_MST where Item_Desc='MST Nowhere'");
+            using (var frm = Shown(new frmItemMasterDetail()))
+            {
+                frm.SetField("Item_Desc", "MST Nowhere");
+                frm.grdLines.Rows.Add("", "120", "");
+                Assert.Equal(new[] { "Item Master" }, Db.Answering(() => frm.btnSave_Click(null, null)));
+                Assert.False(frm.IsDisposed);
+            }
+            Assert.Null(Db.Scalar("select ID from POS_ITEM_MST where Item_Desc='MST Nowhere'"));
+        }
+
+        [Fact]
         public void SharedEditor_RefusesBlankOrDuplicateCode()
         {
             Db.Exec("delete from POS_Table_MST where Table_No like 'MST%'");

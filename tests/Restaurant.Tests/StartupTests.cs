@@ -25,6 +25,19 @@ namespace Restaurant.Tests
         }
 
         [Fact]
+        public void BillGeneration_OpensForTheAdministratorWithoutALogin()
+        {
+            Db.Open();
+            foreach (Action open in new Action[] { () => new BillingForm().Toolbillgenerate_Click(null, null), () => new frmstartmdi().btnBillGen_Click(null, null) })
+            {
+                Assert.Empty(Db.Answering(open, "Restaurant.frm"));
+                Form[] opened = Application.OpenForms.Cast<Form>().Where(f => f is frmBillGen || f is frmposmdi).ToArray();
+                Assert.NotEmpty(opened);
+                foreach (Form f in opened) f.Close();
+            }
+        }
+
+        [Fact]
         public void CheckTableBlank_SeedsTheMastersOfAnEmptyDatabase()
         {
             foreach (var t in new[] { "POS_POS_MST", "POS_KIT_MST", "POS_GROUP_MST", "POS_TAXCODE", "POS_Taxstru", "POS_taxstrutrn", "POS_UOM_MST" })
