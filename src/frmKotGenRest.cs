@@ -195,6 +195,7 @@ namespace Restaurant
         private void btnClear_Click(object sender, EventArgs e)
         {
             grd.Rows.Clear();
+            cbotable.SelectedIndex = cbostw.SelectedIndex = -1;
             cbotable.Text = txtPax.Text = txtPhone.Text = txtName.Text = txtAdd1.Text = txtAdd2.Text = "";
             cbostw.SelectedIndex = -1;
             lblTotal.Text = "0.00";

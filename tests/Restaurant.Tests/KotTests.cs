@@ -1,5 +1,7 @@
 using System;
 using System.Data;
+using System.Linq;
+using System.Windows.Forms;
 using Xunit;
 
 namespace Restaurant.Tests
@@ -150,6 +152,26 @@ namespace Restaurant.Tests
             Assert.Equal("K7", Db.Scalar("select Tbl from POS_ORDER_TRN where POSID=@p0 and ORDER_NO=@p1", pos, ord));
             DataRow t = Db.Table("select from_Tbl,to_Tbl,REF_NO,TO_POS from POS_TBL_TRANSFER where From_POS=@p0", pos).Rows[0];
             Assert.Equal(("K6", "K7", ord, pos), (t[0].ToString(), t[1].ToString(), t[2].ToString(), Convert.ToInt32(t[3])));
+        }
+
+        [Fact]
+        public void KotEntry_SaveLeavesNoStewardOrTableForTheNextKot()
+        {
+            Db.Exec("insert into POS_Table_MST(POSID,Table_No,status) select @p0,'K8','A' where not exists(select * from POS_Table_MST where POSID=@p0)", pos);
+            Db.Exec("insert into POS_EMP_MST(USERID,Name,status) select 'KSTW','Kot Steward','A' where not exists(select * from POS_EMP_MST where USERID='KSTW')");
+            var frm = Db.Shown(new frmKotGenRest());
+            var stw = (ComboBox)frm.Controls.Find("cbostw", true)[0];
+            stw.SelectedValue = "KSTW";
+            var ord = new string[2];
+            for (int k = 0; k < 2; k++)
+            {
+                frm.cbotable.SelectedIndex = 0;
+                Assert.Equal("K8", frm.cbotable.Text);
+                frm.AddItem(itemA);
+                ord[k] = frm.SaveKot();
+            }
+            frm.Close();
+            Assert.Equal("K8|KSTW,K8|", string.Join(",", ord.Select(o => string.Join("|", Db.Table("select Tbl,Stw from POS_ORDER_TRN where POSID=@p0 and ORDER_NO=@p1", pos, o).Rows[0].ItemArray))));
         }
     }
 }
