@@ -430,14 +430,14 @@ namespace Restaurant
 
         }
         /// <summary>
-        /// Choosing a table rebuilds its ticket buttons and shows every open item on the table.
-        /// lblOrderNumber is not cleared here, so a ticket chosen earlier still narrows the item
-        /// query.
+        /// Choosing a table rebuilds its ticket buttons and shows every open item on the table; a
+        /// ticket chosen for another table is cleared.
         /// </summary>
         private void btnTable_Click(object sender, EventArgs e)
         {
             Button btn = sender as Button;
             lblTable.Text = btn.Text;
+            lblOrderNumber.Text = "";
             fillOrders();
             fillTableOrders();
         }

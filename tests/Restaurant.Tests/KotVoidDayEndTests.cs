@@ -82,6 +82,23 @@ namespace Restaurant.Tests
         }
 
         [Fact]
+        public void KotVoid_ChoosingAnotherTableDropsTheKotChosenBefore()
+        {
+            Kot("KVT", "KVT-1");
+            Kot("KVU", "KVU-1");
+            global.objmain.Set_strPosCode(pos.ToString());
+            global.objmain.Set_ReturnValue("");
+            var frm = Db.Shown(new frmOrderCancellationTouch());
+            foreach (var (pnl, b) in new[] { ("pnlTable", "KVT"), ("pnlOrder", "KVT-1"), ("pnlTable", "KVU") })
+                Get<Panel>(frm, pnl).Controls.OfType<Button>().Single(x => x.Text == b).PerformClick();
+            Get<TextBox>(frm, "txtReason").Text = "WRONG TABLE";
+            var t = Auto(f => (f as frmDialogResultYesNo)?.AcceptButton.PerformClick());
+            try { Call(frm, "btnFinish_Click"); }
+            finally { t.Stop(); }
+            Assert.Equal("KVT-1|O,KVU-1|C", Col("select ORDER_NO,STS from POS_ORDER_TRN where POSID=@p0 order by ORDER_NO", pos));
+        }
+
+        [Fact]
         public void NcKot_MakesTheKotComplimentaryAndNcToKotTurnsItBack()
         {
             if (Db.Scalar("select Flag from POS_Online_Mst where Flag='CM' and Description='KV STAFF'") == null) Db.Exec("insert into POS_Online_Mst(Flag,Description) values('CM','KV STAFF')");
