@@ -5,8 +5,9 @@ using System.Windows.Forms;
 namespace Restaurant
 {
     /// <summary>
-    /// Opens the next shift of the business date (ShiftOp "O", or when none is open) or closes the
-    /// open one: POS_SHIFT_OP rows DT, S_Name SHIFT1.., Flag 'O' then 'C', as prcCheckShift reads them.
+    /// Opens the next shift of the business date (ShiftOp "O", or when none is open), up to
+    /// POS_Config.No_Shift, or closes the open one: POS_SHIFT_OP rows DT, S_Name SHIFT1.., Flag 'O'
+    /// then 'C', as prcCheckShift reads them.
     /// </summary>
     public partial class frmShiftOp : Form
     {
@@ -32,7 +33,9 @@ namespace Restaurant
             if (ShiftOp == "O" || lblShift.Text == "")
             {
                 ShiftOp = "O";
-                lblShift.Text = "SHIFT" + (Convert.ToInt32(Scalar("select count(*) from POS_SHIFT_OP where DT=@dt and Flag='O'")) + 1);
+                int shift = Convert.ToInt32(Scalar("select count(*) from POS_SHIFT_OP where DT=@dt and Flag='O'")) + 1;
+                btnok.Enabled = shift <= global.objmain.Get_intNoFShift();
+                lblShift.Text = btnok.Enabled ? "SHIFT" + shift : "All Shifts Closed";
                 btnok.Text = "Open Shift";
             }
             else

@@ -180,16 +180,22 @@ namespace Restaurant.Tests
         }
 
         [Fact]
-        public void ShiftOp_OpensTheNextShiftThenClosesIt()
+        public void ShiftOp_OpensTheNextShiftThenClosesIt_NoMoreThanNoShift()
         {
             DateTime dt = today.AddDays(300);
-            foreach (string op in new[] { "O", "" })
+            object old = Db.Scalar("select No_Shift from POS_Config");
+            Db.Exec("update POS_Config set No_Shift=1");
+            try
             {
-                global.objmain.Set_SYSDATE(dt);
-                var frm = new frmShiftOp { ShiftOp = op };
-                frm.Show();
-                Call(frm, "btnok_Click");
+                foreach (string op in new[] { "O", "", "O" })
+                {
+                    global.objmain.Set_SYSDATE(dt);
+                    var frm = Db.Shown(new frmShiftOp { ShiftOp = op });
+                    Get<Button>(frm, "btnok").PerformClick();
+                    frm.Close();
+                }
             }
+            finally { Db.Exec("update POS_Config set No_Shift=@p0", old); }
             Assert.Equal("", global.objmain.Get_Shift());
             Assert.Equal("SHIFT1|O,SHIFT1|C", Col("select S_Name,Flag from POS_SHIFT_OP where DT=@p0 order by Flag desc", dt));
         }
