@@ -175,19 +175,20 @@ namespace Main
         /// <summary>
         /// Taxes of one line under a tax structure (POS_taxstrutrn rows of taxstrucode): one entry
         /// per tax, joined by character 2, each entry its tax name, tax amount and taxable amount
-        /// joined by character 1.
+        /// (for a tax on another tax, that tax) joined by character 1.
         /// </summary>
         public string CalculateTax(string taxStru, string amount, string discount, string unused)
         {
             double amt = Convert.ToDouble(amount == "" ? "0" : amount), disc = Convert.ToDouble(discount == "" ? "0" : discount);
-            var da = new SqlDataAdapter("select a.TaxSrNo,a.TaxOn,a.taxcode,b.TaxName from POS_taxstrutrn a,POS_TAXCODE b where a.taxcode=b.TaxCode and a.taxstrucode=@stru order by a.TaxSrNo", global.conn);
+            var da = new SqlDataAdapter("select a.TaxSrNo,a.TaxOn,a.taxNo,a.taxcode,b.TaxName from POS_taxstrutrn a,POS_TAXCODE b where a.taxcode=b.TaxCode and a.taxstrucode=@stru order by a.TaxSrNo", global.conn);
             da.SelectCommand.Parameters.AddWithValue("@stru", taxStru ?? "");
             var dt = new DataTable();
             da.Fill(dt);
             var calc = new global();
             return string.Join(((char)2).ToString(), dt.Rows.Cast<DataRow>().Select(dr =>
                 dr["TaxName"] + ((char)1).ToString() + calc.dblRecTaxSecondStep(dr["TaxSrNo"].ToString(), taxStru, amt, disc, dr["taxcode"].ToString()).ToString("0.00")
-                + ((char)1).ToString() + (dr["TaxOn"].ToString() == "Val" ? amt : amt - disc).ToString("0.00")));
+                + ((char)1).ToString() + (dr["TaxOn"].ToString() == "Val" ? amt : dr["TaxOn"].ToString() == "Disc" ? amt - disc
+                : calc.dblRecTaxSecondStep(dr["taxNo"].ToString(), taxStru, amt, disc, dr["taxcode"].ToString())).ToString("0.00")));
         }
 
         /// <summary>Shows a report in the viewer, in a window of its own.</summary>

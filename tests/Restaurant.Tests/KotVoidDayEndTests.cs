@@ -99,6 +99,23 @@ namespace Restaurant.Tests
         }
 
         [Fact]
+        public void KotVoid_ATaxOnATaxIsShownOnThatTax()
+        {
+            foreach (var (code, sn, factor, on, no) in new[] { ("KVSC", 1, 10, "Val", ""), ("KVVAT", 2, 5, "Tax", "1") })
+                if (Db.Scalar("select TaxCode from POS_TAXCODE where TaxCode=@p0", code) == null)
+                {
+                    Db.Exec("insert into POS_TAXCODE(TaxCode,TaxName,Status) values(@p0,@p0,'A')", code);
+                    Db.Exec("insert into POS_taxstrutrn(taxstrucode,TaxSrNo,taxcode,CalcType,factor,TaxOn,taxNo) values('KVTS',@p0,@p1,'E',@p2,@p3,@p4)", sn, code, factor, on, no);
+                }
+            Kot("KVX", "KVX-1");
+            Db.Exec("update POS_ITEM_TRN set TAXID='KVTS',ITEMID=@p1 where POSID=@p0", pos, Db.Id("POS_ITEM_MST", "Item_Desc", "KV Item", "insert into POS_ITEM_MST(Item_Desc,Item_Open) values(@p0,0)"));
+            var frm = Void("KVX", "KVX-1");
+            var rows = Get<DataGridView>(frm, "grdsubtotal").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value + " " + r.Cells[1].Value).ToList();
+            frm.Close();
+            Assert.Contains("KVVAT On 10.00 0.50", rows);
+        }
+
+        [Fact]
         public void NcKot_MakesTheKotComplimentaryAndNcToKotTurnsItBack()
         {
             if (Db.Scalar("select Flag from POS_Online_Mst where Flag='CM' and Description='KV STAFF'") == null) Db.Exec("insert into POS_Online_Mst(Flag,Description) values('CM','KV STAFF')");
