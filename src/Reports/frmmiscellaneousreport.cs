@@ -599,8 +599,7 @@ namespace Restaurant.Reports
                     dt.Columns.Add("BillNo", typeof(string));
                     dt.Columns.Add("sts", typeof(string));
 
-                    // Detail and summary run the same query. Detail skips orders with no item
-                    // lines; summary keeps every row.
+                    // Detail and summary run the same query; both skip orders with no item lines.
                     if (optDetail.Checked == true)
                     {
                         SqlDataAdapter cmd1;
@@ -679,6 +678,7 @@ namespace Restaurant.Reports
                        
                         foreach (DataRow row in objds.Tables[0].Rows)
                         { progressBar1.Value = progressBar1.Value + 1;
+                            if (row["Itemid"].ToString() == "") continue;
                             DataRow dr = dt.NewRow();
                             dr["dt"] = Convert.ToDateTime(row["dt"]);
                             dr["posdesc"] = row["pos_desc"].ToString();

@@ -182,6 +182,15 @@ namespace Restaurant.Tests
         }
 
         [Fact]
+        public void Miscellaneous_KotRegisterSummaryPassesOverAKotWithNoLines()
+        {
+            Db.Exec("insert into POS_ORDER_TRN(POSID,DT,ORDER_NO,STS,Time) values(91,@p0,'KE','O',@p0)", D);
+            global.objmain.Set_reportflag("ORDREG");
+            var doc = Run(new frmmiscellaneousreport(), f => { C<ComboBox>(f, "cbopos").Text = "Rpt Outlet"; C<RadioButton>(f, "optSummary").Checked = true; });
+            Assert.Equal("KR1 Rpt Soup 2|KR1 Rpt Tea 1|KR2 Rpt Soup 1|KR3 Rpt Tea 1", Rows(doc.Database.Tables[0].Data, "orderno", "itemname", "itemqty"));
+        }
+
+        [Fact]
         public void ReceiptPrinter_TerminalCollectionKeepsToTheTickedOutlet()
         {
             var f = new frmReceiptPrinterReport();
