@@ -315,7 +315,7 @@ namespace Restaurant.Reports
                         DataRow newrow = dtr.NewRow();
 
                         newrow["Head"] = "Round Off";
-                        newrow["Amount"] = Convert.ToDouble(drz["Amt"]).ToString("0.00");
+                        newrow["Amount"] = (drz["Amt"] == DBNull.Value ? 0 : Convert.ToDouble(drz["Amt"])).ToString("0.00");
                         newrow["Sn"] = sn;
                         dtr.Rows.Add(newrow);
                         sn = sn + 1;

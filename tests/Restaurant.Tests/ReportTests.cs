@@ -191,6 +191,17 @@ namespace Restaurant.Tests
         }
 
         [Fact]
+        public void SaleSummary_Format2OfARangeWithoutBillsRoundsOffNought()
+        {
+            var doc = Run(new frmSaleSummary(), f =>
+            {
+                C<RadioButton>(f, "optFormat2").Checked = true;
+                C<DateTimePicker>(f, "dateTimePicker1").Value = C<DateTimePicker>(f, "dateTimePicker2").Value = D.AddDays(1);
+            });
+            Assert.Equal("Round Off 0", Rows(doc.Subreports[2].Database.Tables[0].Data, "Head", "Amount"));
+        }
+
+        [Fact]
         public void ReceiptPrinter_TerminalCollectionKeepsToTheTickedOutlet()
         {
             var f = new frmReceiptPrinterReport();
