@@ -82,6 +82,40 @@ namespace Restaurant.Tests
         }
 
         [Fact]
+        public void KotVoid_ChoosingAnotherTableDropsTheKotChosenBefore()
+        {
+            Kot("KVT", "KVT-1");
+            Kot("KVU", "KVU-1");
+            global.objmain.Set_strPosCode(pos.ToString());
+            global.objmain.Set_ReturnValue("");
+            var frm = Db.Shown(new frmOrderCancellationTouch());
+            foreach (var (pnl, b) in new[] { ("pnlTable", "KVT"), ("pnlOrder", "KVT-1"), ("pnlTable", "KVU") })
+                Get<Panel>(frm, pnl).Controls.OfType<Button>().Single(x => x.Text == b).PerformClick();
+            Get<TextBox>(frm, "txtReason").Text = "WRONG TABLE";
+            var t = Auto(f => (f as frmDialogResultYesNo)?.AcceptButton.PerformClick());
+            try { Call(frm, "btnFinish_Click"); }
+            finally { t.Stop(); }
+            Assert.Equal("KVT-1|O,KVU-1|C", Col("select ORDER_NO,STS from POS_ORDER_TRN where POSID=@p0 order by ORDER_NO", pos));
+        }
+
+        [Fact]
+        public void KotVoid_ATaxOnATaxIsShownOnThatTax()
+        {
+            foreach (var (code, sn, factor, on, no) in new[] { ("KVSC", 1, 10, "Val", ""), ("KVVAT", 2, 5, "Tax", "1") })
+                if (Db.Scalar("select TaxCode from POS_TAXCODE where TaxCode=@p0", code) == null)
+                {
+                    Db.Exec("insert into POS_TAXCODE(TaxCode,TaxName,Status) values(@p0,@p0,'A')", code);
+                    Db.Exec("insert into POS_taxstrutrn(taxstrucode,TaxSrNo,taxcode,CalcType,factor,TaxOn,taxNo) values('KVTS',@p0,@p1,'E',@p2,@p3,@p4)", sn, code, factor, on, no);
+                }
+            Kot("KVX", "KVX-1");
+            Db.Exec("update POS_ITEM_TRN set TAXID='KVTS',ITEMID=@p1 where POSID=@p0", pos, Db.Id("POS_ITEM_MST", "Item_Desc", "KV Item", "insert into POS_ITEM_MST(Item_Desc,Item_Open) values(@p0,0)"));
+            var frm = Void("KVX", "KVX-1");
+            var rows = Get<DataGridView>(frm, "grdsubtotal").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value + " " + r.Cells[1].Value).ToList();
+            frm.Close();
+            Assert.Contains("KVVAT On 10.00 0.50", rows);
+        }
+
+        [Fact]
         public void NcKot_MakesTheKotComplimentaryAndNcToKotTurnsItBack()
         {
             if (Db.Scalar("select Flag from POS_Online_Mst where Flag='CM' and Description='KV STAFF'") == null) Db.Exec("insert into POS_Online_Mst(Flag,Description) values('CM','KV STAFF')");
@@ -163,16 +197,22 @@ namespace Restaurant.Tests
         }
 
         [Fact]
-        public void ShiftOp_OpensTheNextShiftThenClosesIt()
+        public void ShiftOp_OpensTheNextShiftThenClosesIt_NoMoreThanNoShift()
         {
             DateTime dt = today.AddDays(300);
-            foreach (string op in new[] { "O", "" })
+            object old = Db.Scalar("select No_Shift from POS_Config");
+            Db.Exec("update POS_Config set No_Shift=1");
+            try
             {
-                global.objmain.Set_SYSDATE(dt);
-                var frm = new frmShiftOp { ShiftOp = op };
-                frm.Show();
-                Call(frm, "btnok_Click");
+                foreach (string op in new[] { "O", "", "O" })
+                {
+                    global.objmain.Set_SYSDATE(dt);
+                    var frm = Db.Shown(new frmShiftOp { ShiftOp = op });
+                    Get<Button>(frm, "btnok").PerformClick();
+                    frm.Close();
+                }
             }
+            finally { Db.Exec("update POS_Config set No_Shift=@p0", old); }
             Assert.Equal("", global.objmain.Get_Shift());
             Assert.Equal("SHIFT1|O,SHIFT1|C", Col("select S_Name,Flag from POS_SHIFT_OP where DT=@p0 order by Flag desc", dt));
         }
