@@ -282,7 +282,8 @@ CREATE TABLE POS_Guest (
     address_Line2 nvarchar(200) NULL,
     City nvarchar(100) NULL,
     Country nvarchar(100) NULL,
-    Status nvarchar(5) NULL DEFAULT 'A'
+    Status nvarchar(5) NULL DEFAULT 'A',
+    Email nvarchar(100) NULL
 )
 GO
 
