@@ -1,7 +1,11 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
+using System.IO;
+using System.Linq;
 using System.Windows.Forms;
+using iTextSharp.text;
+using iTextSharp.text.pdf;
 
 namespace Restaurant
 {
@@ -73,6 +77,22 @@ namespace Restaurant
             BillTrn.Recalculate(pos, dt, bill);
             if (Convert.ToBoolean(BillTrn.Fill("select Bill_Print from POS_Config").Rows[0][0]))
                 frmBillReprint.PrintBill(pos, dt, bill, false);
+            // The bill message to the bill's guest, with the receipt as Doc/Bill.Pdf for the e-mail.
+            foreach (DataRow g in BillTrn.Fill("select b.Phone,b.GuestName,b.Email,a.TOTAL from POS_BILL_TRN a,POS_Guest b where a.GUEST=b.ID and a.POSID=@p0 and a.DT=@p1 and a.BILL_NO=@p2", pos, dt, bill).Rows)
+            {
+                Directory.CreateDirectory(Application.StartupPath + "/Doc");
+                using (FileStream fs = new FileStream(Application.StartupPath + "/Doc/Bill.Pdf", FileMode.Create))
+                {
+                    Document doc = new Document();
+                    PdfWriter.GetInstance(doc, fs);
+                    doc.Open();
+                    foreach (string l in frmBillReprint.FormatBill(pos, dt, bill, false).Replace("\f", "").Split('\n'))
+                        doc.Add(new Paragraph(l, FontFactory.GetFont(FontFactory.COURIER, 9)));
+                    doc.Close();
+                }
+                string items = string.Join(", ", BillTrn.Fill(BillTrn.Lines("", "Bill_No=@p2"), pos, dt, bill).Rows.Cast<DataRow>().Select(l => l["Item_Desc"] + " x" + Convert.ToDouble(l["ITEM_QTY"]).ToString("0.##")));
+                global.SMSWHATSAPPEMAIL("BILL", g["Phone"].ToString(), items, g["GuestName"].ToString(), bill, Convert.ToDouble(g["TOTAL"]).ToString("0.00"), g["Email"].ToString());
+            }
             Close();
         }
 

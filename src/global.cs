@@ -1620,6 +1620,7 @@ namespace Restaurant
                         string strsubject = dr["Email_Subject"].ToString();
                         string strheader = dr["Email_BillHeader"].ToString();
                         bolguest = Convert.ToBoolean(dr["ACT_EmailGuest"]);
+                        dr.Dispose();
                         if (bolguest)
                         {
                             // The attachment is Doc/Bill.Pdf under the startup folder, so the bill

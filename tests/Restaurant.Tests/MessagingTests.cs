@@ -4,6 +4,10 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Reflection;
+using System.Text;
+using System.Windows.Forms;
+using iTextSharp.text.pdf;
 using Newtonsoft.Json.Linq;
 using Xunit;
 
@@ -89,6 +93,55 @@ namespace Restaurant.Tests
             Assert.Contains("filename=" + Path.GetFileName(pdf), (string)mail["data"]);
             Assert.Contains(Convert.ToBase64String(File.ReadAllBytes(pdf)), (string)mail["data"]);
             File.Delete(pdf);
+        }
+
+        /// <summary>A delivery KOT (2 x 60) of a guest billed on the bill generation screen; its bill number.</summary>
+        static string Billed(string kot, string phone, string email)
+        {
+            int pos = Db.Id("POS_POS_MST", "POS_DESC", "MSG Test", "insert into POS_POS_MST(POS_CODE,POS_DESC,POS_TYP,Status) values('MT',@p0,4,'X')");
+            int item = Db.Id("POS_ITEM_MST", "Item_Desc", "MSG Tea", "insert into POS_ITEM_MST(Item_Desc,Item_Open) values(@p0,0)");
+            Db.Exec("delete from POS_Guest where Phone=@p0", phone);
+            Db.Exec("insert into POS_Guest(GuestName,Phone,Email) values('Asha',@p0,@p1)", phone, email);
+            Db.Exec("insert into POS_ORDER_TRN(PROPERTY_ID,POSID,DT,ORDER_NO,Tbl,STS,GUEST) select 1,@p0,@p1,@p2,@p2,'O',max(ID) from POS_Guest where Phone=@p3", pos, Db.Today, kot, phone);
+            Db.Exec("insert into POS_ITEM_TRN(Property_ID,POSID,DT,ORDER_NO,S_NO,ITEMID,ITEM_QTY,ITEM_RATE,ITEM_DISC,TAXID,STS) values(1,@p0,@p1,@p2,1,@p3,2,60,0,0,'O')", pos, Db.Today, kot, item);
+            global.objmain.Set_strPosCode(pos.ToString());
+            var frm = new frmBillGen();
+            frm.cbotable.Text = kot;
+            frm.btnSave_Click(null, null);
+            return (string)Db.Scalar("select Bill_No from POS_ORDER_TRN where POSID=@p0 and ORDER_NO=@p1", pos, kot);
+        }
+
+        static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+
+        /// <summary>Types typed() on the keyboard when the screen asks for the password; closes any message.</summary>
+        static Timer Keyboard(Func<string> typed)
+        {
+            var t = new Timer { Interval = 100 };
+            t.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                    if (f is frmkeyboard) { Field<TextBox>(f, "txtValue").Text = typed(); Field<Button>(f, "btnOk").PerformClick(); }
+                    else if (f.GetType().FullName.Contains("MessageBox")) f.Close();
+            };
+            t.Start();
+            return t;
+        }
+
+        [Fact]
+        public void BillGen_SendsTheBillMessageWithTheReceiptAsPdf()
+        {
+            Config("ACT_WHATS=1,ACT_SMSBillingGuest=1,msg_billingGuest='Dear <<Guest>>, bill <<Bill No>> of <<Amount>>: <<Items>>',Act_Email=1,ACT_EmailGuest=1,Email_Subject='Your bill',Smtp_Server='localhost',Email='pos@example.test',password='secret',port=@p0", Port + 1);
+            var t = Keyboard(() => "");
+            try
+            {
+                string bill = Billed("MSGK1", "919800000011", "asha@example.test");
+                Assert.Matches(@"\(2 +MSG Tea +120\.00\)", Encoding.ASCII.GetString(new PdfReader(Path.Combine(Application.StartupPath, "Doc/Bill.Pdf")).GetPageContent(1)));
+                Assert.Equal("Dear Asha, bill " + bill + " of 120.00: MSG Tea x2", Log("919800000011").Single()["MSG"]);
+                var mail = Received("mail", "asha@example.test");
+                Assert.Equal("Your bill", (string)mail["subject"]);
+                Assert.Contains("filename=Bill.Pdf", (string)mail["data"]);
+            }
+            finally { t.Stop(); Config("ACT_WHATS=0,ACT_SMSBillingGuest=0,Act_Email=0,ACT_EmailGuest=0"); }
         }
     }
 }
