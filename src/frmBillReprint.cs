@@ -31,6 +31,7 @@ namespace Restaurant
         {
             if (cboNo.Text == "") return;
             string pos = Convert.ToString(cboPOS.SelectedValue);
+            if (BillMode && !BillTrn.Otp(pos, dtpDate.Value, cboNo.Text, (ph, br, amt, u, otp) => global.sendWhatsappBillReprint(ph, br, cboNo.Text, amt, u, otp))) return;
             if (BillMode) PrintBill(pos, dtpDate.Value.Date, cboNo.Text, true);
             else new OrderPrint().PrintOrder(dtpDate.Value.Date, pos, cboNo.Text, true, "");
         }

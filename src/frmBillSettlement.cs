@@ -81,6 +81,7 @@ namespace Restaurant
                     MessageBox.Show("Reason Can't be Blank", Text);
                     return;
                 }
+                if (!BillTrn.Otp(pos, dt, bill, (ph, br, amt, u, otp) => global.sendWhatsappBillCancel(ph, br, bill, amt, u, txtReason.Text, otp))) return;
                 BillTrn.Exec("update POS_BILL_TRN" + h + " set STS='C',Remark=@p3,Reason=@p3,AUID=@p4,DV_Time=@p5" + of, pos, dt, bill, txtReason.Text, global.objmain.GetUID(), DateTime.Now);
                 BillTrn.Exec("update POS_ORDER_TRN" + h + " set STS='C' where POSID=@p0 and DT=@p1 and Bill_No=@p2", key);
                 global.InsertTransactionLog("UPD", "BILL CANCEL", txtReason.Text, bill, "S", "T");
@@ -93,6 +94,7 @@ namespace Restaurant
             }
             else
             {
+                if (!BillTrn.Otp(pos, dt, bill, (ph, br, amt, u, otp) => global.sendWhatsappUndoSettlement(ph, br, bill, amt, u, otp))) return;
                 BillTrn.Exec("delete from POS_REC_TRN" + h + of, key);
                 BillTrn.Exec("update POS_BILL_TRN" + h + " set STS='B',Tender=null" + of, key);
                 global.InsertTransactionLog("UPD", "BILL UNDO SETTLEMENT", "", bill, "S", "T");

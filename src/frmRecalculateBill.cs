@@ -138,6 +138,22 @@ namespace Restaurant
                     global.objmain.Get_PropertyId(), pos, dt.Date, billNo, t.Value[0], t.Value[1], t.Key);
         }
 
+        /// <summary>
+        /// With WhatsApp on (POS_Config.ACT_WHATS) and a guest phone on the bill: sends a fresh one-time
+        /// password by send(phone, branch, amount, user, password) and asks for it on the keyboard;
+        /// true only when it is typed back. Otherwise true, nothing asked.
+        /// </summary>
+        internal static bool Otp(string pos, DateTime dt, string billNo, Func<string, string, string, string, string, bool> send)
+        {
+            DataTable g = Fill("select b.Phone,a.TOTAL from POS_BILL_TRN" + Tbl(dt) + " a,POS_Guest b,POS_Config c where a.GUEST=b.ID and c.ACT_WHATS=1 and isnull(b.Phone,'')<>'' and a.POSID=@p0 and a.DT=@p1 and a.BILL_NO=@p2", pos, dt.Date, billNo);
+            if (g.Rows.Count == 0) return true;
+            string otp = new Random().Next(1000, 10000).ToString();
+            if (!send(g.Rows[0][0].ToString(), global.objmain.getCompName(), Convert.ToDouble(g.Rows[0][1]).ToString("0.00"), global.objmain.GetUID(), otp)) return false;
+            if (frmKotGenRest.Keyboard() == otp) return true;
+            MessageBox.Show("Wrong Password", "Password");
+            return false;
+        }
+
         /// <summary>The touch forms' look: label colours, gradient buttons and a gradient background.</summary>
         internal static void Look(Form frm)
         {

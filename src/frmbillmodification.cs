@@ -50,6 +50,7 @@ namespace Restaurant
             if (lines == null || lines.GetChanges() == null) return;
             DateTime dt = dateTimePicker1.Value.Date;
             string h = BillTrn.Tbl(dt), bill = cboBillNo.Text, of = " where POSID=@p0 and DT=@p1 and Bill_No=@p2";
+            if (!BillTrn.Otp(POS, dt, bill, (ph, br, amt, u, otp) => global.sendWhatsappBillModify(ph, br, bill, amt, BillTrn.Compute(lines.Copy()).Total.ToString("0.00"), u, txtReason.Text, otp))) return;
             object sno = BillTrn.Fill("select isnull(max(SNO),0)+1 from POS_BILL_TRN_MOD" + of, POS, dt, bill).Rows[0][0];
             BillTrn.Exec("insert into POS_BILL_TRN_MOD select *,@p3 from POS_BILL_TRN" + h + of, POS, dt, bill, sno);
             BillTrn.Exec("insert into POS_ORDER_TRN_MOD select *,@p3 from POS_ORDER_TRN" + h + of, POS, dt, bill, sno);

@@ -127,6 +127,9 @@ namespace Restaurant.Tests
             return t;
         }
 
+        /// <summary>The password the last WhatsApp template (about has) carried.</summary>
+        static string Otp(string has) => (string)Received("whatsapp", has)["message"]["template"]["components"][0]["parameters"][0]["text"];
+
         [Fact]
         public void BillGen_SendsTheBillMessageWithTheReceiptAsPdf()
         {
@@ -142,6 +145,51 @@ namespace Restaurant.Tests
                 Assert.Contains("filename=Bill.Pdf", (string)mail["data"]);
             }
             finally { t.Stop(); Config("ACT_WHATS=0,ACT_SMSBillingGuest=0,Act_Email=0,ACT_EmailGuest=0"); }
+        }
+
+        [Fact]
+        public void CancelUndoSettlementReprintAndModify_GoAheadOnlyWithTheWhatsappPassword()
+        {
+            string b1 = Billed("MSGK2", "919800000012", ""), b2 = Billed("MSGK3", "919800000013", "");
+            Config("ACT_WHATS=1");
+            bool wrong = true;
+            var t = Keyboard(() => wrong ? "0" : Otp(""));
+            try
+            {
+                var frm = new frmBillSettlement();
+                frm.tabControl1.SelectedIndex = 1;
+                frm.cboSettBillNo.Text = b1;
+                frm.txtReason.Text = "Wrong guest";
+                frm.btnOK_Click(null, null);
+                Assert.Equal("B", Db.Scalar("select STS from POS_BILL_TRN where BILL_NO=@p0", b1));
+                wrong = false;
+                frm.cboSettBillNo.Text = b1;
+                frm.txtReason.Text = "Wrong guest";
+                frm.btnOK_Click(null, null);
+                Assert.Equal("C", Db.Scalar("select STS from POS_BILL_TRN where BILL_NO=@p0", b1));
+
+                Db.Exec("update POS_BILL_TRN set STS='P' where BILL_NO=@p0", b2);
+                frm.tabControl1.SelectedIndex = 3;
+                frm.cboSettBillNo.Text = b2;
+                frm.btnOK_Click(null, null);
+                Assert.Equal("B", Db.Scalar("select STS from POS_BILL_TRN where BILL_NO=@p0", b2));
+
+                var rp = new frmBillReprint { Text = "Bill Reprint" };
+                rp.cboNo.Text = b2;
+                rp.btnPrint_Click(null, null);
+
+                var md = new frmbillmodification();
+                md.cboBillNo.Text = b2;
+                ((DataTable)md.grd.DataSource).Rows[0]["ITEM_QTY"] = 1.0;
+                md.txtReason.Text = "One tea";
+                md.btnSave_Click(null, null);
+                Assert.Equal(60.0, Db.Scalar("select TOTAL from POS_BILL_TRN where BILL_NO=@p0", b2));
+            }
+            finally { t.Stop(); Config("ACT_WHATS=0"); }
+            var modify = Received("whatsapp", "One tea")["message"]["template"]["components"][0]["parameters"].Select(x => (string)x["text"]).ToArray();
+            Assert.Equal(new[] { global.objmain.getCompName(), b2, "120.00", "60.00", "VELRITOR", "One tea" }, modify.Skip(1).Where((x, i) => i != 1));
+            Assert.Equal(new[] { "Bill_Cancel " + b1, "Bill_Cancel " + b1 }, Log("919800000012").Select(r => (string)r["MSG"]));
+            Assert.Equal(new[] { "Bill_Modification " + b2, "Bill_Reprint " + b2, "Undo_Settlement " + b2 }, Log("919800000013").Select(r => (string)r["MSG"]));
         }
     }
 }
