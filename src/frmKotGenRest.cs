@@ -10,7 +10,7 @@ namespace Restaurant
     /// KOT entry, one form for every outlet type (frmKotGenRoom, frmKotGenHD, frmKotGenRetail and
     /// frmKotGenTA are this form). Get_StrPosType decides the rest: 0 a table of POS_Table_MST,
     /// 3 a room, 4 the delivery guest (POS_Guest by phone); take away (2) and retail (5) have no
-    /// table and their KOT number stands as the table.
+    /// table and their KOT number stands as the table. A KOT without a table is billed as it is saved.
     /// </summary>
     public partial class frmKotGenRest : Form
     {
@@ -188,6 +188,13 @@ namespace Restaurant
                     BillTrn.Exec("insert into POS_Item_Deviation(Property_ID,POSID,DT,Order_No,ItemID,S_No,Item_Desc) values(@p0,@p1,@p2,@p3,@p5,@p4,@p12)", v);
             }
             new OrderPrint().PrintOrder(dt, pos, ord, false, "");
+            if (!HasTable)
+            {
+                // Bill Generation lists only outlets with tables: a KOT without one is billed as it is saved.
+                frmBillGen bill = new frmBillGen();
+                bill.cbotable.Text = ord;
+                bill.btnSave_Click(this, EventArgs.Empty);
+            }
             btnClear_Click(this, EventArgs.Empty);
             return ord;
         }

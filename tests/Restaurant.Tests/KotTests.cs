@@ -32,7 +32,7 @@ namespace Restaurant.Tests
 
         public void Dispose()
         {
-            foreach (string t in new[] { "ORDER_TRN", "ITEM_TRN", "ORDER_TRN_MOD", "ITEM_TRN_MOD", "Item_Deviation" })
+            foreach (string t in new[] { "ORDER_TRN", "ITEM_TRN", "ORDER_TRN_MOD", "ITEM_TRN_MOD", "Item_Deviation", "BILL_TRN", "TAX_TRN" })
                 Db.Exec("delete from POS_" + t + " where POSID=@p0", pos);
             Db.Exec("delete from POS_TBL_TRANSFER where From_POS=@p0", pos);
         }
@@ -67,7 +67,7 @@ namespace Restaurant.Tests
         }
 
         [Fact]
-        public void KotEntry_HomeDeliveryKeepsTheGuestAndNumbersTheTable()
+        public void KotEntry_HomeDeliveryKeepsTheGuestAndBillsTheKot()
         {
             global.objmain.Set_StrPosType(4);
             var frm = new frmKotGenRest();
@@ -77,9 +77,10 @@ namespace Restaurant.Tests
             frm.txtName.Text = "Kot Guest";
             string ord = frm.SaveKot();
             frm.Close();
-            DataRow o = Db.Table("select Tbl,GUEST from POS_ORDER_TRN where POSID=@p0 and ORDER_NO=@p1", pos, ord).Rows[0];
-            Assert.Equal(ord, o["Tbl"].ToString());
+            DataRow o = Db.Table("select Tbl,GUEST,STS,Bill_No from POS_ORDER_TRN where POSID=@p0 and ORDER_NO=@p1", pos, ord).Rows[0];
+            Assert.Equal((ord, "B"), (o["Tbl"].ToString(), o["STS"].ToString()));
             Assert.Equal("Kot Guest", Db.Scalar("select GuestName from POS_Guest where ID=@p0", o["GUEST"]));
+            Assert.Equal(o["GUEST"].ToString(), Db.Scalar("select GUEST from POS_BILL_TRN where POSID=@p0 and BILL_NO=@p1 and TOTAL=300", pos, o["Bill_No"]));
         }
 
         [Fact]
