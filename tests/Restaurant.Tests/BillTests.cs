@@ -6,6 +6,8 @@ using System.Windows.Forms;
 using Restaurant;
 using Xunit;
 
+using static Restaurant.Tests.Db;
+
 namespace Restaurant.Tests
 {
     /// <summary>The bill screens on an outlet of their own ("Bill Test", inactive) with KOTs of tax structure 9101 (2.5% + 2.5%).</summary>
@@ -41,12 +43,6 @@ namespace Restaurant.Tests
             foreach (string t in new[] { "ORDER", "ITEM", "BILL", "REC", "TAX" })
                 foreach (string h in new[] { "", "_HIS", "_MOD" })
                     if (h != "_MOD" || t == "ORDER" || t == "ITEM" || t == "BILL") Db.Exec("delete from POS_" + t + "_TRN" + h + " where POSID=@p0", pos);
-        }
-
-        static int Id(string table, string col, string name, string insert)
-        {
-            if (Db.Scalar("select ID from " + table + " where " + col + "=@p0", name) == null) Db.Exec(insert, name);
-            return Convert.ToInt32(Db.Scalar("select ID from " + table + " where " + col + "=@p0", name));
         }
 
         void Kot(string tbl, string order, int item, double qty, double rate, string h = "", int days = 0)

@@ -150,9 +150,8 @@ namespace Restaurant.Tests
             Get<ComboBox>(frm, "cboFromBillNo").Text = billNo;
             Get<ComboBox>(frm, "cboToBillNo").Text = billNo;
             Get<DateTimePicker>(frm, "dtptoDate").Value = to;
-            var t = Auto(f => { if (f.GetType().FullName.Contains("MessageBox")) f.Close(); });
-            try { Call(frm, "cmdok_Click"); }
-            finally { t.Stop(); frm.Close(); }
+            Db.Answering(() => Call(frm, "cmdok_Click"));
+            frm.Close();
         }
 
         [Fact]
@@ -222,9 +221,7 @@ namespace Restaurant.Tests
         {
             Db.Exec("update POS_Config set No_Shift=2 where No_Shift is null");
             global.objmain.Set_SYSDATE(today.AddDays(300));
-            var t = Auto(f => { if (f.GetType().FullName.Contains("MessageBox")) f.Close(); });
-            try { Assert.True(global.prcCheckShift("")); }
-            finally { t.Stop(); }
+            Db.Answering(() => Assert.True(global.prcCheckShift("")));
             Assert.Equal(0, Convert.ToInt32(Db.Scalar("select count(*) from POS_SHIFT_OP where DT=@p0", today.AddDays(300))));
         }
     }

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
@@ -48,17 +47,6 @@ namespace Restaurant.Tests
             return dir;
         }
 
-        /// <summary>Runs <paramref name="a"/> closing every message box it shows; returns how many showed.</summary>
-        static int Boxes(Action a)
-        {
-            int n = 0;
-            var t = new Timer { Interval = 100 };
-            t.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().FullName.Contains("MessageBox")).ToArray()) { n++; f.Close(); } };
-            t.Start();
-            try { a(); } finally { t.Stop(); t.Dispose(); }
-            return n;
-        }
-
         /// <summary>Cancelled KOT P1 at table PT1 with both items, one line already cancelled.</summary>
         static void Kot()
         {
@@ -74,7 +62,7 @@ namespace Restaurant.Tests
                 Db.Exec("insert into POS_BILL_TRN(POSID,DT,BILL_NO,TAX1,TAX2,TAX3,TAX4,TOTAL,STS) values(96,@p0,@p1,1,2,0,0,@p2,'B')", D, b.Item1, b.Item2);
             string dir = Printer("B", "PRTBILL");
             var f = new frmReceiptPrinterReport();
-            int boxes = Boxes(() =>
+            var boxes = Db.Answering(() =>
             {
                 f.Show();
                 foreach (string c in new[] { "monthCalendar1", "monthCalendar2" }) ((MonthCalendar)f.Controls.Find(c, true)[0]).SetDate(D);
@@ -83,7 +71,7 @@ namespace Restaurant.Tests
                 ((Button)f.Controls.Find("btnPrint", true)[0]).PerformClick();
             });
             f.Close();
-            Assert.Equal(0, boxes);
+            Assert.Empty(boxes);
             string printed = File.ReadAllText(Directory.GetFiles(dir).Single());
             Assert.Contains("Sale Report From 16/06/2031 To 16/06/2031", printed);
             Assert.Contains("PB1" + "315.5".PadLeft(15), printed);
@@ -111,7 +99,7 @@ namespace Restaurant.Tests
             Kot();
             string dir = Printer("K", "PRTNONE", false);
             bool printed = true;
-            Assert.Equal(1, Boxes(() => printed = new OrderPrint().PrintOrder(D, "96", "P1", false, "C")));
+            Assert.Single(Db.Answering(() => printed = new OrderPrint().PrintOrder(D, "96", "P1", false, "C")));
             Assert.False(printed);
             Assert.False(Directory.Exists(dir));
             Assert.Equal(1, Convert.ToInt32(Db.Scalar("select count(*) from POS_Error_Detail where Remark like 'KOTPRINT%' and Error like 'PRTNONE: %'")));

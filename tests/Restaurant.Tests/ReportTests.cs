@@ -68,23 +68,22 @@ namespace Restaurant.Tests
         /// <summary>Shows the form, sets it up and clicks the button; returns the report the viewer got (no error box may show).</summary>
         static ReportDocument Run(Form f, Action<Form> setup, string button = "btnok")
         {
-            var msgs = new List<string>();
-            var t = new Timer { Interval = 100 };
-            t.Tick += (s, e) => { foreach (Form x in Application.OpenForms.Cast<Form>().Where(x => x.GetType().FullName.Contains("MessageBox")).ToArray()) { msgs.Add(x.Text); x.Close(); } };
-            t.Start();
             try
             {
-                f.Show();
-                if (f.Controls.Find("dateTimePicker1", true).Any()) { C<DateTimePicker>(f, "dateTimePicker1").Value = D; C<DateTimePicker>(f, "dateTimePicker2").Value = D; }
-                setup(f);
-                C<Button>(f, button).PerformClick();
+                var msgs = Db.Answering(() =>
+                {
+                    f.Show();
+                    if (f.Controls.Find("dateTimePicker1", true).Any()) { C<DateTimePicker>(f, "dateTimePicker1").Value = D; C<DateTimePicker>(f, "dateTimePicker2").Value = D; }
+                    setup(f);
+                    C<Button>(f, button).PerformClick();
+                });
                 Form v = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Controls.OfType<CrystalReportViewer>().Any());
                 var doc = (ReportDocument)v?.Controls.OfType<CrystalReportViewer>().First().ReportSource;
                 v?.Close();
                 Assert.Empty(msgs);
                 return doc;
             }
-            finally { t.Stop(); f.Close(); }
+            finally { f.Close(); }
         }
 
         static string Rows(DataTable t, params string[] cols) =>
