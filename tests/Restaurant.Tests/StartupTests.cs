@@ -28,10 +28,12 @@ namespace Restaurant.Tests
         public void BillGeneration_OpensForTheAdministratorWithoutALogin()
         {
             Db.Open();
-            foreach (Action open in new Action[] { () => new BillingForm().Toolbillgenerate_Click(null, null), () => new frmstartmdi().btnBillGen_Click(null, null) })
+            // With one restaurant outlet Bill Generation opens as a child of the billing window, else the outlet picker opens.
+            var billing = new BillingForm();
+            foreach (Action open in new Action[] { () => billing.Toolbillgenerate_Click(null, null), () => new frmstartmdi { MdiParent = billing }.btnBillGen_Click(null, null) })
             {
                 Assert.Empty(Db.Answering(open, "Restaurant.frm"));
-                Form[] opened = Application.OpenForms.Cast<Form>().Where(f => f is frmBillGen || f is frmposmdi).ToArray();
+                Form[] opened = Application.OpenForms.Cast<Form>().Concat(billing.MdiChildren).Where(f => f is frmBillGen || f is frmposmdi).Distinct().ToArray();
                 Assert.NotEmpty(opened);
                 foreach (Form f in opened) f.Close();
             }
