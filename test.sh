@@ -12,7 +12,8 @@ trap stop_stubs EXIT
 export MONO_IOMAP=all
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe)
 set +e
-timeout 1500 xvfb-run -a mono "$runner" tests/Restaurant.Tests/bin/Debug/net48/Restaurant.Tests.dll -noshadow -xml bin/results.xml "$@"
+# A large nursery keeps the collector from closing files a test leaves open, so such leaks show.
+MONO_GC_PARAMS=nursery-size=512m timeout 1500 xvfb-run -a mono "$runner" tests/Restaurant.Tests/bin/Debug/net48/Restaurant.Tests.dll -noshadow -xml bin/results.xml "$@"
 code=$?
 set -e
 python3 - <<'PY'

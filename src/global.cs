@@ -2359,7 +2359,9 @@ namespace Restaurant
                 smtp.DeliveryMethod = System.Net.Mail.SmtpDeliveryMethod.Network;
                 smtp.UseDefaultCredentials = false;
                 smtp.Credentials = new NetworkCredential(strfrom, strpassword);
-                System.Net.Mail.MailMessage mail = new System.Net.Mail.MailMessage(new System.Net.Mail.MailAddress(strfrom), new System.Net.Mail.MailAddress(tomail));
+                using (System.Net.Mail.MailMessage mail = new System.Net.Mail.MailMessage(new System.Net.Mail.MailAddress(strfrom), new System.Net.Mail.MailAddress(tomail)))
+                using (mail.Attachments) // Mono's MailMessage.Dispose leaves its attachments' files open.
+                {
                 // Empty cc and attachment strings mean none. Null is not treated the same way.
                 if (ccmail != "") mail.CC.Add(new System.Net.Mail.MailAddress(ccmail));
                 if (attpath != "")
@@ -2373,6 +2375,7 @@ namespace Restaurant
                 mail.Body = mailtext;
                 mail.IsBodyHtml = true;
                 smtp.Send(mail);
+                }
                 return true;
             }
             catch

@@ -137,12 +137,19 @@ namespace Restaurant.Tests
             var t = Keyboard(() => "");
             try
             {
+                string pdf = Path.Combine(Application.StartupPath, "Doc/Bill.Pdf");
                 string bill = Billed("MSGK1", "919800000011", "asha@example.test");
-                Assert.Matches(@"\(2 +MSG Tea +120\.00\)", Encoding.ASCII.GetString(new PdfReader(Path.Combine(Application.StartupPath, "Doc/Bill.Pdf")).GetPageContent(1)));
+                Assert.Matches(@"\(2 +MSG Tea +120\.00\)", Encoding.ASCII.GetString(new PdfReader(File.ReadAllBytes(pdf)).GetPageContent(1)));
+                string first = Convert.ToBase64String(File.ReadAllBytes(pdf));
                 Assert.Equal("Dear Asha, bill " + bill + " of 120.00: MSG Tea x2", Log("919800000011").Single()["MSG"]);
                 var mail = Received("mail", "asha@example.test");
                 Assert.Equal("Your bill", (string)mail["subject"]);
                 Assert.Contains("filename=Bill.Pdf", (string)mail["data"]);
+                // A second guest bill of the same run writes and sends its own receipt: the first mail let go of the file.
+                string second = Billed("MSGK4", "919800000014", "ravi@example.test");
+                Assert.Contains(second, Encoding.ASCII.GetString(new PdfReader(File.ReadAllBytes(pdf)).GetPageContent(1)));
+                Assert.Contains(first, ((string)mail["data"]).Replace("\r\n", ""));
+                Assert.Contains(Convert.ToBase64String(File.ReadAllBytes(pdf)), ((string)Received("mail", "ravi@example.test")["data"]).Replace("\r\n", ""));
             }
             finally { t.Stop(); Config("ACT_WHATS=0,ACT_SMSBillingGuest=0,Act_Email=0,ACT_EmailGuest=0"); }
         }
