@@ -122,6 +122,23 @@ namespace Restaurant.Tests
         }
 
         [Fact]
+        public void ItemProfit_CostsItemsAtTheCostTypedInTheItemMaster()
+        {
+            Db.Exec("delete from POS_ITEM_MST where Item_Desc like 'Rpt Made %'");
+            foreach (var (name, cost) in new[] { ("Rpt Made Soup", "30"), ("Rpt Made Tea", "10") })
+                using (var frm = Db.Shown(new frmItemMasterDetail()))
+                {
+                    frm.SetField("Item_Desc", name);
+                    frm.SetField("Item_Cost", cost);
+                    Assert.Equal("", frm.SaveRow());
+                }
+            int Item(string name) => Convert.ToInt32(Db.Scalar("select ID from POS_ITEM_MST where Item_Desc=@p0", name));
+            Bill(92, "S2", "P", (Item("Rpt Made Soup"), 2, 100), (Item("Rpt Made Tea"), 3, 40));
+            var doc = Run(new frmItemSalesReport { ReportFlag = "M" }, f => C<ComboBox>(f, "cbopos").Text = "Rpt Other");
+            Assert.Equal("Rpt Made Soup 2 200 60|Rpt Made Tea 3 120 30|Rpt Tea 3 150 30", Rows(doc.Database.Tables[0].Data, "ItemName", "qty", "SalVal", "CostVal"));
+        }
+
+        [Fact]
         public void ItemSales_ExcelWritesOneRowPerItemToASheet()
         {
             string sheet = null;
