@@ -220,7 +220,13 @@ namespace Restaurant
                 if (r.IsNewRow) continue;
                 Dictionary<string, object> line = new Dictionary<string, object>();
                 foreach (MasterField f in LineFields)
-                    if ((line[f.Column] = Value(f, Convert.ToString(r.Cells[f.Column].Value).Trim())) == null) return f.Caption + " must be a number";
+                {
+                    string s = Convert.ToString(r.Cells[f.Column].Value).Trim();
+                    // Mono's grid keeps the text picked in a list cell as the cell's value: it is turned back into its value.
+                    var choices = ((grdLines.Columns[f.Column] as DataGridViewComboBoxColumn)?.DataSource as DataTable)?.Rows.Cast<DataRow>();
+                    if (choices != null && !choices.Any(c => c["V"].Equals(s))) s = choices.FirstOrDefault(c => c["T"].Equals(s))?["V"].ToString() ?? s;
+                    if ((line[f.Column] = Value(f, s)) == null) return f.Caption + " must be a number";
+                }
                 lines.Add(line);
             }
             string check = CheckRow(v);

@@ -53,6 +53,21 @@ namespace Restaurant.Tests
         }
 
         [Fact]
+        public void ItemMaster_SavesTheOutletPickedForARateByItsId()
+        {
+            int pos = Id("POS_POS_MST", "POS_CODE", "MSTP", "insert into POS_POS_MST(POS_CODE,POS_DESC,POS_TYP,Status,Property_ID) values(@p0,'MST Picked',0,'A',1)");
+            Db.Exec("delete from POS_ITEM_MST where Item_Desc='MST Picked Tea'");
+            using (var frm = Shown(new frmItemMasterDetail()))
+            {
+                frm.SetField("Item_Desc", "MST Picked Tea");
+                // After a pick from the list, Mono's grid holds the outlet's text as the cell's value.
+                frm.grdLines.Rows.Add("MST Picked", "40", "");
+                Assert.Equal("", frm.SaveRow());
+            }
+            Assert.Equal(pos.ToString(), Db.Scalar("select POSID from POS_ITEM_RATE where ITEMID=(select ID from POS_ITEM_MST where Item_Desc='MST Picked Tea')").ToString());
+        }
+
+        [Fact]
         public void SharedEditor_RefusesBlankOrDuplicateCode()
         {
             Db.Exec("delete from POS_Table_MST where Table_No like 'MST%'");
