@@ -202,6 +202,14 @@ namespace Restaurant
             return double.TryParse(s, out double d) ? (object)d : null;
         }
 
+        /// <summary>The value of a list column's cell. Mono's grid keeps the text picked from the list as the cell's value: it is turned back into its value.</summary>
+        internal static object ListValue(DataGridViewComboBoxColumn col, object v)
+        {
+            var choices = ((DataTable)col.DataSource).Rows.Cast<DataRow>();
+            if (choices.Any(c => c[col.ValueMember].Equals(v))) return v;
+            return choices.FirstOrDefault(c => c[col.DisplayMember].Equals(v))?[col.ValueMember] ?? v;
+        }
+
         /// <summary>Saves the fields (and lines) as a new row or into the row shown. Returns "" or what stops the save.</summary>
         internal string SaveRow()
         {
@@ -221,11 +229,9 @@ namespace Restaurant
                 Dictionary<string, object> line = new Dictionary<string, object>();
                 foreach (MasterField f in LineFields)
                 {
-                    string s = Convert.ToString(r.Cells[f.Column].Value).Trim();
-                    // Mono's grid keeps the text picked in a list cell as the cell's value: it is turned back into its value.
-                    var choices = ((grdLines.Columns[f.Column] as DataGridViewComboBoxColumn)?.DataSource as DataTable)?.Rows.Cast<DataRow>();
-                    if (choices != null && !choices.Any(c => c["V"].Equals(s))) s = choices.FirstOrDefault(c => c["T"].Equals(s))?["V"].ToString() ?? s;
-                    if ((line[f.Column] = Value(f, s)) == null) return f.Caption + " must be a number";
+                    object cell = r.Cells[f.Column].Value;
+                    if (grdLines.Columns[f.Column] is DataGridViewComboBoxColumn col) cell = ListValue(col, cell);
+                    if ((line[f.Column] = Value(f, Convert.ToString(cell).Trim())) == null) return f.Caption + " must be a number";
                 }
                 lines.Add(line);
             }

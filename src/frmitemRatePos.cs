@@ -43,7 +43,7 @@ namespace Restaurant
                 frmMasterEditor.Exec(trn, "delete from POS_ITEM_RATE where POSID=@p0", pos);
                 foreach (DataRow dr in rates.Rows)
                     if (dr["Rate"] != DBNull.Value)
-                        frmMasterEditor.Exec(trn, "insert into POS_ITEM_RATE(POSID,ITEMID,Rate,TAXID) values(@p0,@p1,@p2,@p3)", pos, dr["ID"], dr["Rate"], dr["TAXID"]);
+                        frmMasterEditor.Exec(trn, "insert into POS_ITEM_RATE(POSID,ITEMID,Rate,TAXID) values(@p0,@p1,@p2,@p3)", pos, dr["ID"], dr["Rate"], frmMasterEditor.ListValue(colTax, dr["TAXID"]));
             });
         }
 

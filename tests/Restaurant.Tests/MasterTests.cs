@@ -179,13 +179,17 @@ namespace Restaurant.Tests
         public void ItemRate_SavesTheOutletsRates()
         {
             int[] id = Rates();
+            Db.Exec("delete from POS_Taxstru where Taxstrucode='MSTT'");
+            Db.Exec("insert into POS_Taxstru(Taxstrucode,TaxStruName,status) values('MSTT','MST Tax','A')");
             using (var frm = Shown(new frmitemRatePos()))
             {
                 frm.cboPOS.SelectedValue = id[0];
-                frm.rates.Rows.Cast<DataRow>().First(r => Convert.ToInt32(r["ID"]) == id[2])["Rate"] = 25.0;
+                DataRow rate = frm.rates.Rows.Cast<DataRow>().First(r => Convert.ToInt32(r["ID"]) == id[2]);
+                rate["Rate"] = 25.0;
+                rate["TAXID"] = "MST Tax"; // what Mono's grid writes when a structure is picked from the list
                 frm.SaveRates();
             }
-            Assert.Equal(25.0, Convert.ToDouble(Db.Scalar("select Rate from POS_ITEM_RATE where POSID=@p0 and ITEMID=@p1", id[0], id[2])));
+            Assert.Equal("25 MSTT", string.Join(" ", Db.Table("select Rate,TAXID from POS_ITEM_RATE where POSID=@p0 and ITEMID=@p1", id[0], id[2]).Rows[0].ItemArray));
             Assert.Equal(1, Convert.ToInt32(Db.Scalar("select count(*) from POS_ITEM_RATE where POSID=@p0", id[0])));
         }
 
