@@ -126,6 +126,7 @@ namespace Restaurant
             grdLines.Visible = LineTable != null;
             if (LineTable != null)
             {
+                ShowListText(grdLines);
                 pnlFields.Height = grdLines.Top - pnlFields.Top - 8;
                 foreach (MasterField f in LineFields)
                 {
@@ -202,12 +203,36 @@ namespace Restaurant
             return double.TryParse(s, out double d) ? (object)d : null;
         }
 
-        /// <summary>The value of a list column's cell. Mono's grid keeps the text picked from the list as the cell's value: it is turned back into its value.</summary>
-        internal static object ListValue(DataGridViewComboBoxColumn col, object v)
+        /// <summary>
+        /// The list item of a list column's cell: the one whose value, else whose text, reads as the cell's.
+        /// Mono's grid keeps the text picked from the list as the cell's value, and lines are loaded as strings.
+        /// </summary>
+        static DataRow ListItem(DataGridViewComboBoxColumn col, object v)
         {
             var choices = ((DataTable)col.DataSource).Rows.Cast<DataRow>();
-            if (choices.Any(c => c[col.ValueMember].Equals(v))) return v;
-            return choices.FirstOrDefault(c => c[col.DisplayMember].Equals(v))?[col.ValueMember] ?? v;
+            string s = Convert.ToString(v);
+            return choices.FirstOrDefault(c => Convert.ToString(c[col.ValueMember]) == s) ?? choices.FirstOrDefault(c => Convert.ToString(c[col.DisplayMember]) == s);
+        }
+
+        /// <summary>The value of a list column's cell.</summary>
+        internal static object ListValue(DataGridViewComboBoxColumn col, object v) => ListItem(col, v)?[col.ValueMember] ?? v;
+
+        /// <summary>Has a grid's list cells show the list's text for the value they hold, and open their list on it, which Mono's grid doesn't.</summary>
+        internal static void ShowListText(DataGridView grd)
+        {
+            grd.EditingControlShowing += (s, e) =>
+            {
+                if (grd.CurrentCell.OwningColumn is DataGridViewComboBoxColumn col && e.Control is ComboBox cbo)
+                    cbo.SelectedIndex = ((DataTable)col.DataSource).Rows.IndexOf(ListItem(col, grd.CurrentCell.Value));
+            };
+            grd.CellFormatting += (s, e) =>
+            {
+                if (e.RowIndex >= 0 && grd.Columns[e.ColumnIndex] is DataGridViewComboBoxColumn col && ListItem(col, e.Value) is DataRow item)
+                {
+                    e.Value = item[col.DisplayMember].ToString();
+                    e.FormattingApplied = true;
+                }
+            };
         }
 
         /// <summary>Saves the fields (and lines) as a new row or into the row shown. Returns "" or what stops the save.</summary>

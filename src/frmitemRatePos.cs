@@ -19,6 +19,7 @@ namespace Restaurant
             colTax.DisplayMember = "TaxStruName";
             colTax.ValueMember = "Taxstrucode";
             colTax.DataSource = BillTrn.Fill("select Taxstrucode,TaxStruName from POS_Taxstru where status='A' order by TaxStruName");
+            frmMasterEditor.ShowListText(grdRate);
             BillTrn.BindPOS(cboPOS);
         }
 

@@ -55,6 +55,7 @@ namespace Restaurant.Tests
         [Fact]
         public void ItemMaster_SavesTheOutletPickedForARateByItsId()
         {
+            Id("POS_POS_MST", "POS_CODE", "MSTF", "insert into POS_POS_MST(POS_CODE,POS_DESC,POS_TYP,Status,Property_ID) values(@p0,'MST First',0,'A',1)");
             int pos = Id("POS_POS_MST", "POS_CODE", "MSTP", "insert into POS_POS_MST(POS_CODE,POS_DESC,POS_TYP,Status,Property_ID) values(@p0,'MST Picked',0,'A',1)");
             Db.Exec("delete from POS_ITEM_MST where Item_Desc='MST Picked Tea'");
             using (var frm = Shown(new frmItemMasterDetail()))
@@ -62,6 +63,14 @@ namespace Restaurant.Tests
                 frm.SetField("Item_Desc", "MST Picked Tea");
                 // After a pick from the list, Mono's grid holds the outlet's text as the cell's value.
                 frm.grdLines.Rows.Add("MST Picked", "40", "");
+                Assert.Equal("", frm.SaveRow());
+                // Reopened, the line shows the outlet's name; its list opened and left without a pick keeps the outlet.
+                frm.ShowRow(Row(frm, "Item_Desc", "MST Picked Tea"));
+                DataGridViewCell cell = frm.grdLines.Rows[0].Cells["POSID"];
+                Assert.Equal("MST Picked", cell.FormattedValue);
+                frm.grdLines.CurrentCell = cell;
+                Assert.True(frm.grdLines.BeginEdit(false));
+                Assert.True(frm.grdLines.EndEdit());
                 Assert.Equal("", frm.SaveRow());
             }
             Assert.Equal(pos.ToString(), Db.Scalar("select POSID from POS_ITEM_RATE where ITEMID=(select ID from POS_ITEM_MST where Item_Desc='MST Picked Tea')").ToString());
