@@ -74,8 +74,7 @@ namespace Restaurant.Tests
                 start.Show();
                 Application.DoEvents();
                 var tables = start.Controls.Find("pnltable", true)[0].Controls.OfType<Button>().ToList();
-                var combo = (ComboBox)start.Controls.Find("cbooutlet", true)[0];
-                Assert.True(tables.Any(b => (string)b.Tag == "S1"), "outlet " + combo.SelectedValue + "/" + combo.Items.Count + " tables " + string.Join(",", tables.Select(b => b.Tag)) + " cfg " + Db.Table("select Table_Chart,Default_Outlet from POS_Config").Rows.Count + " " + Db.Scalar("select Default_Outlet from POS_Config"));
+                Assert.True(tables.Any(b => (string)b.Tag == "S1"), "tables " + string.Join(",", tables.Select(b => b.Tag)));
                 Assert.Equal(Color.Red, tables.Single(b => (string)b.Tag == "S1").BackColor);
                 Assert.Contains("Amount: 120.00", tables.Single(b => (string)b.Tag == "S1").Text);
                 Assert.Equal(Color.White, tables.Single(b => (string)b.Tag == "S2").BackColor);
