@@ -202,6 +202,7 @@ namespace Restaurant
         private void btnClear_Click(object sender, EventArgs e)
         {
             grd.Rows.Clear();
+            // A bound list is cleared only by a second SelectedIndex = -1: the steward is set twice.
             cbotable.SelectedIndex = cbostw.SelectedIndex = -1;
             cbotable.Text = txtPax.Text = txtPhone.Text = txtName.Text = txtAdd1.Text = txtAdd2.Text = "";
             cbostw.SelectedIndex = -1;
