@@ -1931,9 +1931,9 @@ namespace Restaurant
                     c.Height = Convert.ToInt32(tmp1);
                     tmp1 = Convert.ToInt32(Convert.ToDouble(c.Top) * Convert.ToDouble(frm.Parent.Height) / Designedheight);
                     c.Top = Convert.ToInt32(tmp1);
-                    // Each ratio is rounded to a whole number before it multiplies the font. At
-                    // 1366x768 the factor is 1*1, so the size is unchanged.
-                    c.Font = new Font(c.Font.Name.ToString(), c.Font.SizeInPoints * Convert.ToInt32(Convert.ToDouble(frm.Parent.Width) / Designedwidth) * Convert.ToInt32(Convert.ToDouble(frm.Parent.Height) / Designedheight));
+                    // Each ratio multiplies the font as it stands, unrounded: a parent of 512x768
+                    // halves the size.
+                    c.Font = new Font(c.Font.Name.ToString(), c.Font.SizeInPoints * (float)(Convert.ToDouble(frm.Parent.Width) / Designedwidth) * (float)(Convert.ToDouble(frm.Parent.Height) / Designedheight));
                     if (c is DataGridView)
                     {
                         DataGridView dgv = (DataGridView)c;

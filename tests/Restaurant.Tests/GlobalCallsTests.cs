@@ -119,6 +119,14 @@ namespace Restaurant.Tests
             Assert.Equal(new System.Drawing.Rectangle(156, 112, 200, 150), frm.Bounds);
             Assert.Equal(new System.Drawing.Rectangle(5, 10, 50, 25), pnl.Bounds);
             Assert.Equal(new System.Drawing.Rectangle(20, 4, 30, 10), btn.Bounds);
+            // A group box on a parent half the design width scales its controls' fonts by half too.
+            var grp = new GroupBox();
+            var lbl = new Label { Bounds = new System.Drawing.Rectangle(40, 8, 60, 20), Font = new System.Drawing.Font("Arial", 10f) };
+            grp.Controls.Add(lbl);
+            new Panel { Size = new System.Drawing.Size(512, 768) }.Controls.Add(grp);
+            global.ResizeAllGroup(grp);
+            Assert.Equal(new System.Drawing.Rectangle(20, 8, 30, 20), lbl.Bounds);
+            Assert.Equal(5f, lbl.Font.SizeInPoints);
         }
 
         [Fact]
