@@ -2251,9 +2251,9 @@ namespace Restaurant
         /// </summary>
         public static void drawrectanglePanel(Panel pnl, int x, int y, int width, int height)
         {
-            Graphics g = pnl.CreateGraphics();
-            Pen pen = new Pen(Color.Red, 2f);
-            g.DrawRectangle(pen, x, y, width, height);
+            using (Graphics g = pnl.CreateGraphics())
+            using (Pen pen = new Pen(Color.Red, 2f))
+                g.DrawRectangle(pen, x, y, width, height);
         }
         /// <summary>
         /// This function is to insert the transaction log
