@@ -1036,7 +1036,7 @@ namespace Restaurant
             }
             catch (Exception ex)
             {
-                return null;
+                throw;
             }
 
         }
@@ -1055,7 +1055,7 @@ namespace Restaurant
             }
             catch (Exception ex)
             {
-                return null;
+                throw;
             }
         }
         /// <summary>

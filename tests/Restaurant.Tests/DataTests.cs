@@ -34,7 +34,7 @@ namespace Restaurant.Tests
             Db.Open();
             var ex = Assert.Throws<SqlException>(() => new SqlCommand("select * from POS_NO_SUCH_TABLE", global.conn).ExecuteNonQuery());
             Assert.Contains("no such table", ex.Message);
-            Assert.Null(global.GetDataset("select * from POS_NO_SUCH_TABLE", "tbl"));
+            Assert.Throws<SqlException>(() => global.GetDataset("select * from POS_NO_SUCH_TABLE", "tbl"));
             Assert.Equal(1, Convert.ToInt32(Db.Scalar("select count(*) from POS_COMP where Property_ID=1")));
         }
     }
