@@ -1059,7 +1059,7 @@ namespace Restaurant
             }
         }
         /// <summary>
-        /// Errors are swallowed, so a failed statement is silent.
+        /// A failed statement throws its error to the caller.
         /// </summary>
         public static void ExecuteNonQuery(string strsql)
         {
@@ -1072,6 +1072,7 @@ namespace Restaurant
             }
             catch (Exception ex)
             {
+                throw;
             }
         }
 
