@@ -52,8 +52,12 @@ namespace Restaurant.Reports
                     else
                     {
                         // The parameterless Win32Exception reads the last Win32 error code, so it
-                        // has to be created right after the failing call.
-                        throw new Win32Exception();
+                        // has to be created right after the failing call, before the clean-up.
+                        Win32Exception error = new Win32Exception();
+                        Marshal.FreeCoTaskMem(pData);
+                        NativeMethodss.EndDocPrinter(hPrinter);
+                        NativeMethodss.ClosePrinter(hPrinter);
+                        throw error;
                     }
                     Marshal.FreeCoTaskMem(pData);
 
@@ -61,15 +65,18 @@ namespace Restaurant.Reports
                 }
                 else
                 {
+                    Win32Exception error = new Win32Exception();
+                    NativeMethodss.ClosePrinter(hPrinter);
                     MessageBox.Show("Print Error");
-                    throw new Win32Exception();
+                    throw error;
                 }
                 NativeMethodss.ClosePrinter(hPrinter);
             }
             else
             {
+                Win32Exception error = new Win32Exception();
                 MessageBox.Show("Error");
-                throw new Win32Exception();
+                throw error;
             }
         }
 
