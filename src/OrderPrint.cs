@@ -180,7 +180,7 @@ namespace Restaurant
         /// The bytes sent to the printer, with the receipt report's ESC/POS commands: ESC @
         /// (initialise), ESC a 1 (centre) for the heading, ESC a 0 (left) for the body, then
         /// five line feeds and ESC i (cut), the text in UTF-8 as the report's BinaryWriter
-        /// writes it. The report's stray length prefix and trailing 0x42 0x03 are left out.
+        /// writes it. The report's trailing 0x42 0x03 are left out.
         /// </summary>
         internal static byte[] PrinterBytes(string kotText)
         {

@@ -88,14 +88,10 @@ namespace Restaurant.Reports
             {
                 string esc = "";
                 MemoryStream ms = new MemoryStream();
-                // BinaryWriter.Write(string) writes a length prefix before the UTF-8 bytes. The
-                // buffer is one 0x1B byte, then the prefix, then the text, then 0x42 and 0x03.
-                // With a 100-character ASCII report, esc is 105 characters and the prefix is the
-                // single byte 0x69. Text over 127 bytes needs a two-byte prefix.
+                // The buffer is the UTF-8 bytes of esc, written as a byte array so that
+                // BinaryWriter adds no length prefix, then 0x42 and 0x03.
                 using (BinaryWriter bw = new BinaryWriter(ms))
                 {
-                    bw.Write('\u001B');
-
                     // Convert.ToChar(27) is the escape character, so each pair starts a control
                     // sequence sent ahead of the report text.
                     esc = esc + Convert.ToChar(27) + Convert.ToChar(64);
@@ -103,7 +99,7 @@ namespace Restaurant.Reports
 
                     esc = esc + strstring;
                     //append string
-                    bw.Write(esc);
+                    bw.Write(System.Text.Encoding.UTF8.GetBytes(esc));
                     bw.Write((byte)0x42);
                     bw.Write((byte)0x03);
                     // The stream must be flushed before ms.ToArray() so that every byte written is

@@ -73,6 +73,7 @@ namespace Restaurant.Tests
             f.Close();
             Assert.Empty(boxes);
             string printed = File.ReadAllText(Directory.GetFiles(dir).Single());
+            Assert.StartsWith("\u001B@\u001Ba\u0001", printed);
             Assert.Contains("Sale Report From 16/06/2031 To 16/06/2031", printed);
             Assert.Contains("PB1" + "315.5".PadLeft(15), printed);
             Assert.Contains("PB2" + "210".PadLeft(15), printed);
