@@ -110,14 +110,16 @@ namespace Restaurant.Reports
                     cmdcheck4.CommandText = "select * from POS_Printer where Flag='B' and MachineName=@MachineName";
                     cmdcheck4.Parameters.AddWithValue("@MachineName", Convert.ToString(global.objmain.Get_MachineName()) ?? "");
                     cmdcheck4.Connection = global.conn;
-                    SqlDataReader rdrcheck4 = cmdcheck4.ExecuteReader();
-                    // The same bytes go to every printer row with Flag 'B' for this machine. With
-                    // no matching row, nothing is printed and no message is shown.
-                    while (rdrcheck4.Read())
+                    // The reader is closed even when Print throws, as later commands share the connection.
+                    using (SqlDataReader rdrcheck4 = cmdcheck4.ExecuteReader())
                     {
-                        Print(rdrcheck4["Printer"].ToString(), ms.ToArray());
+                        // The same bytes go to every printer row with Flag 'B' for this machine. With
+                        // no matching row, nothing is printed and no message is shown.
+                        while (rdrcheck4.Read())
+                        {
+                            Print(rdrcheck4["Printer"].ToString(), ms.ToArray());
+                        }
                     }
-                    rdrcheck4.Dispose();
                     cmdcheck4.Dispose();
                 }
 

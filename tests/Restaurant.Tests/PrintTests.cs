@@ -81,6 +81,16 @@ namespace Restaurant.Tests
         }
 
         [Fact]
+        public void ReceiptPrinterReport_OnAMissingPrinterLeavesTheConnectionFree()
+        {
+            Printer("B", "PRTNONE", false);
+            var f = new frmReceiptPrinterReport();
+            Db.Answering(() => { f.Show(); ((Button)f.Controls.Find("btnPrint", true)[0]).PerformClick(); });
+            f.Close();
+            Assert.Equal(1, Convert.ToInt32(Db.Scalar("select count(*) from POS_Printer where Printer='PRTNONE'")));
+        }
+
+        [Fact]
         public void CancelledKot_PrintsEveryLineUnderTheCancelledHeadingOnTheKitchenPrinter()
         {
             Kot();
