@@ -82,8 +82,8 @@ namespace Restaurant.Reports
 
         private void PrintReport(string strstring)
         {
-            // Exceptions thrown by Print end here and go no further. The message boxes inside
-            // Print are the only feedback the user gets.
+            // Exceptions thrown by Print or the printer query end here; their message is shown
+            // after any message box of Print's own.
             try
             {
                 string esc = "";
@@ -124,9 +124,9 @@ namespace Restaurant.Reports
                 }
 
             }
-            catch
+            catch (Exception ee)
             {
-
+                MessageBox.Show(ee.Message, "Error");
             }
         }
 
