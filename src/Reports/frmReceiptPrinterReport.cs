@@ -132,7 +132,7 @@ namespace Restaurant.Reports
             this.monthCalendar1.SetDate(global.objmain.Get_SYSDATE());
             this.monthCalendar2.SetDate(global.objmain.Get_SYSDATE());
             this.lblfromDate.Text = this.monthCalendar1.SelectionRange.Start.ToShortDateString();
-            this.lblToDate.Text = global.objmain.Get_SYSDATE().ToString();
+            this.lblToDate.Text = global.objmain.Get_SYSDATE().ToShortDateString();
             // Admins and users holding the "RD"/"S"/"AD" right can pick any start date. Everyone
             // else keeps the start date fixed at the system date.
             if (global.objmain.Get_AdminRights() == false)
