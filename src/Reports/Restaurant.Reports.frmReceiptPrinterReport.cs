@@ -1655,7 +1655,7 @@ namespace Restaurant.Reports
                     {
                         MStr = MStr + "Sub Category Wise Report From : " + Convert.ToDateTime(lblfromDate.Text).ToString("dd/MM/yyyy") + " To " + Convert.ToDateTime(lblToDate.Text).ToString("dd/MM/yyyy") + "\n";
                         MStr = MStr + "----------------------------------------" + "\n";
-                        MStr = MStr + "Item Name                 Sold  NC Total" + "\n";
+                        MStr = MStr + "Item Name                  Qty    Amount" + "\n";
 
                         MStr = MStr + "----------------------------------------" + "\n";
 
