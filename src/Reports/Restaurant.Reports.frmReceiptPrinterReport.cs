@@ -1931,10 +1931,14 @@ namespace Restaurant.Reports
                             MStr = MStr + dr2["Grp_Desc"].ToString() + "\n";
                             MStr = MStr + "Amount ".PadRight(25) + ": " + Convert.ToDouble(dr2["Amt"]).ToString("0.00").PadLeft(10) + "\n";
                             MStr = MStr + "Discount ".PadRight(25) + ": " + Convert.ToDouble(dr2["Disc"]).ToString("0.00").PadLeft(10) + "\n";
-                            MStr = MStr + tax1.PadRight(25) + ": " + Convert.ToDouble(dr2["tax1"]).ToString("0.00").PadLeft(10) + "\n";
-                            MStr = MStr + tax2.PadRight(25) + ": " + Convert.ToDouble(dr2["tax2"]).ToString("0.00").PadLeft(10) + "\n";
-                            MStr = MStr + tax3.PadRight(25) + ": " + Convert.ToDouble(dr2["tax3"]).ToString("0.00").PadLeft(10) + "\n";
-                            MStr = MStr + tax4.PadRight(25) + ": " + Convert.ToDouble(dr2["tax4"]).ToString("0.00").PadLeft(10) + "\n";
+                            if (dr2["tax1"].ToString() != "")
+                                MStr = MStr + tax1.PadRight(25) + ": " + Convert.ToDouble(dr2["tax1"]).ToString("0.00").PadLeft(10) + "\n";
+                            if (dr2["tax2"].ToString() != "")
+                                MStr = MStr + tax2.PadRight(25) + ": " + Convert.ToDouble(dr2["tax2"]).ToString("0.00").PadLeft(10) + "\n";
+                            if (dr2["tax3"].ToString() != "")
+                                MStr = MStr + tax3.PadRight(25) + ": " + Convert.ToDouble(dr2["tax3"]).ToString("0.00").PadLeft(10) + "\n";
+                            if (dr2["tax4"].ToString() != "")
+                                MStr = MStr + tax4.PadRight(25) + ": " + Convert.ToDouble(dr2["tax4"]).ToString("0.00").PadLeft(10) + "\n";
                         }
                         dsR.Clear();
                         MStr = MStr + "----------------------------------------" + "\n";
