@@ -52,8 +52,12 @@ namespace Restaurant.Reports
                     else
                     {
                         // The parameterless Win32Exception reads the last Win32 error code, so it
-                        // has to be created right after the failing call.
-                        throw new Win32Exception();
+                        // has to be created right after the failing call, before the clean-up.
+                        Win32Exception error = new Win32Exception();
+                        Marshal.FreeCoTaskMem(pData);
+                        NativeMethodss.EndDocPrinter(hPrinter);
+                        NativeMethodss.ClosePrinter(hPrinter);
+                        throw error;
                     }
                     Marshal.FreeCoTaskMem(pData);
 
@@ -61,34 +65,33 @@ namespace Restaurant.Reports
                 }
                 else
                 {
+                    Win32Exception error = new Win32Exception();
+                    NativeMethodss.ClosePrinter(hPrinter);
                     MessageBox.Show("Print Error");
-                    throw new Win32Exception();
+                    throw error;
                 }
                 NativeMethodss.ClosePrinter(hPrinter);
             }
             else
             {
+                Win32Exception error = new Win32Exception();
                 MessageBox.Show("Error");
-                throw new Win32Exception();
+                throw error;
             }
         }
 
         private void PrintReport(string strstring)
         {
-            // Exceptions thrown by Print end here and go no further. The message boxes inside
-            // Print are the only feedback the user gets.
+            // Exceptions thrown by Print or the printer query end here; their message is shown
+            // after any message box of Print's own.
             try
             {
                 string esc = "";
                 MemoryStream ms = new MemoryStream();
-                // BinaryWriter.Write(string) writes a length prefix before the UTF-8 bytes. The
-                // buffer is one 0x1B byte, then the prefix, then the text, then 0x42 and 0x03.
-                // With a 100-character ASCII report, esc is 105 characters and the prefix is the
-                // single byte 0x69. Text over 127 bytes needs a two-byte prefix.
+                // The buffer is the UTF-8 bytes of esc, written as a byte array so that
+                // BinaryWriter adds no length prefix, then 0x42 and 0x03.
                 using (BinaryWriter bw = new BinaryWriter(ms))
                 {
-                    bw.Write('\u001B');
-
                     // Convert.ToChar(27) is the escape character, so each pair starts a control
                     // sequence sent ahead of the report text.
                     esc = esc + Convert.ToChar(27) + Convert.ToChar(64);
@@ -96,7 +99,7 @@ namespace Restaurant.Reports
 
                     esc = esc + strstring;
                     //append string
-                    bw.Write(esc);
+                    bw.Write(System.Text.Encoding.UTF8.GetBytes(esc));
                     bw.Write((byte)0x42);
                     bw.Write((byte)0x03);
                     // The stream must be flushed before ms.ToArray() so that every byte written is
@@ -107,21 +110,23 @@ namespace Restaurant.Reports
                     cmdcheck4.CommandText = "select * from POS_Printer where Flag='B' and MachineName=@MachineName";
                     cmdcheck4.Parameters.AddWithValue("@MachineName", Convert.ToString(global.objmain.Get_MachineName()) ?? "");
                     cmdcheck4.Connection = global.conn;
-                    SqlDataReader rdrcheck4 = cmdcheck4.ExecuteReader();
-                    // The same bytes go to every printer row with Flag 'B' for this machine. With
-                    // no matching row, nothing is printed and no message is shown.
-                    while (rdrcheck4.Read())
+                    // The reader is closed even when Print throws, as later commands share the connection.
+                    using (SqlDataReader rdrcheck4 = cmdcheck4.ExecuteReader())
                     {
-                        Print(rdrcheck4["Printer"].ToString(), ms.ToArray());
+                        // The same bytes go to every printer row with Flag 'B' for this machine. With
+                        // no matching row, nothing is printed and no message is shown.
+                        while (rdrcheck4.Read())
+                        {
+                            Print(rdrcheck4["Printer"].ToString(), ms.ToArray());
+                        }
                     }
-                    rdrcheck4.Dispose();
                     cmdcheck4.Dispose();
                 }
 
             }
-            catch
+            catch (Exception ee)
             {
-
+                MessageBox.Show(ee.Message, "Error");
             }
         }
 

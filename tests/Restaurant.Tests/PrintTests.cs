@@ -73,10 +73,21 @@ namespace Restaurant.Tests
             f.Close();
             Assert.Empty(boxes);
             string printed = File.ReadAllText(Directory.GetFiles(dir).Single());
+            Assert.StartsWith("\u001B@\u001Ba\u0001", printed);
             Assert.Contains("Sale Report From 16/06/2031 To 16/06/2031", printed);
             Assert.Contains("PB1" + "315.5".PadLeft(15), printed);
             Assert.Contains("PB2" + "210".PadLeft(15), printed);
             Assert.Contains("Total:  " + "525.50".PadLeft(11), printed);
+        }
+
+        [Fact]
+        public void ReceiptPrinterReport_OnAMissingPrinterLeavesTheConnectionFree()
+        {
+            Printer("B", "PRTNONE", false);
+            var f = new frmReceiptPrinterReport();
+            Db.Answering(() => { f.Show(); ((Button)f.Controls.Find("btnPrint", true)[0]).PerformClick(); });
+            f.Close();
+            Assert.Equal(1, Convert.ToInt32(Db.Scalar("select count(*) from POS_Printer where Printer='PRTNONE'")));
         }
 
         [Fact]
