@@ -358,10 +358,11 @@ namespace Restaurant
                     MessageBox.Show("Process Completed", "Success");
 
                 }
-                catch (Exception)
+                catch (Exception err)
                 {
-                    // On any failure everything is rolled back and no message is shown.
+                    // On any failure everything is rolled back and the error is shown.
                     transaction.Rollback();
+                    MessageBox.Show(err.Message, "Bill Date Not Changed");
                 }
 
             }

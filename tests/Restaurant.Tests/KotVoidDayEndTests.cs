@@ -140,7 +140,7 @@ namespace Restaurant.Tests
         }
 
         /// <summary>The bill date change screen moving bill no on the outlet from 2 days back to the date given.</summary>
-        void MoveBill(string billNo, DateTime to)
+        System.Collections.Generic.List<string> MoveBill(string billNo, DateTime to)
         {
             var frm = new frmChangeBillDate();
             frm.Show();
@@ -150,8 +150,9 @@ namespace Restaurant.Tests
             Get<ComboBox>(frm, "cboFromBillNo").Text = billNo;
             Get<ComboBox>(frm, "cboToBillNo").Text = billNo;
             Get<DateTimePicker>(frm, "dtptoDate").Value = to;
-            Db.Answering(() => Call(frm, "cmdok_Click"));
+            var shown = Db.Answering(() => Call(frm, "cmdok_Click"));
             frm.Close();
+            return shown;
         }
 
         [Fact]
@@ -168,11 +169,11 @@ namespace Restaurant.Tests
         }
 
         [Fact]
-        public void BillDateChange_RollsEverythingBackWhenAStepFails()
+        public void BillDateChange_RollsEverythingBackAndSaysSoWhenAStepFails()
         {
             Kot("KVR", "KVR-1", "_HIS", -2, "KVR1");
             Db.Exec("create trigger kv_fail before update on POS_TAX_TRN_HIS when NEW.BILL_NO='KVR1' begin select raise(abort,'kv'); end");
-            try { MoveBill("KVR1", today.AddDays(-1)); }
+            try { Assert.Equal(new[] { "Bill Date Not Changed" }, MoveBill("KVR1", today.AddDays(-1))); }
             finally { Db.Exec("drop trigger kv_fail"); }
             Assert.Equal(5, Convert.ToInt32(Db.Scalar("select (select count(*) from POS_ORDER_TRN_HIS where POSID=@p0 and DT=@p1)+(select count(*) from POS_ITEM_TRN_HIS where POSID=@p0 and DT=@p1)"
                 + "+(select count(*) from POS_BILL_TRN_HIS where POSID=@p0 and DT=@p1)+(select count(*) from POS_REC_TRN_HIS where POSID=@p0 and DT=@p1)+(select count(*) from POS_TAX_TRN_HIS where POSID=@p0 and DT=@p1)", pos, today.AddDays(-2))));
