@@ -13,6 +13,9 @@ namespace Restaurant
         private int posid = 0;
         private int postyp = 0;
         private string posname = "";
+        // Set when the right check in BtnItem_MouseDown is cancelled, so that the Click which
+        // follows the same press does not open settlement for the Blue table.
+        private bool terefused = false;
 
         public frmstartmdi()
         {
@@ -523,7 +526,7 @@ namespace Restaurant
         /// Chooses an action by comparing the button's BackColor with exact Color values, so these
         /// must stay the ones findcolor returns. A White table opens a new order only when the
         /// outlet type is 0; otherwise a click on it does nothing. Red asks for KOT or bill, and
-        /// Blue opens settlement for the table's bill.
+        /// Blue opens settlement for the table's bill, unless its right check was just cancelled.
         /// </summary>
         private void btntable_Click(object sender, EventArgs e)
         {
@@ -566,7 +569,7 @@ namespace Restaurant
                     frm.cbotable.Text = Btn.Tag.ToString();
                     frm.Show();
                 }
-            }else if(Btn.BackColor==Color.Blue)
+            }else if(Btn.BackColor==Color.Blue && !terefused)
             {
                 frmBillSettlement obj1 = new frmBillSettlement();
                 obj1.dtpSettDate.Enabled = false;
@@ -611,12 +614,13 @@ namespace Restaurant
 
         /// <summary>
         /// For a Blue table the right check runs on any mouse button, so a left click may ask for
-        /// permission before the Click handler runs. The context menu opens only on a right click,
-        /// and only once the check passes.
+        /// permission before the Click handler runs; a cancelled check stops that Click too. The
+        /// context menu opens only on a right click, and only once the check passes.
         /// </summary>
         private void BtnItem_MouseDown(object sender, MouseEventArgs e)
         {
             Button btn = (Button)sender;
+            terefused = false;
             if (btn.BackColor == Color.Blue)
             {
                 if (global.objmain.GetUserAdmin() == "VELRITOR") { }
@@ -625,7 +629,8 @@ namespace Restaurant
                     if (!global.objmain.Get_UserRight(global.objmain.GetUID(), "TE", "S", "AD"))
                     {
                         global.g_strCurrentUID = global.CheckUserPermission("S", "TE", "AD");
-                        if (global.g_strCurrentUID == "")
+                        terefused = global.g_strCurrentUID == "";
+                        if (terefused)
                             return;
                     }
                 }
@@ -735,7 +740,9 @@ namespace Restaurant
                 }
                 // Clearing drops the old buttons before new ones are added. Without it, each
                 // refresh (and Activated triggers one) would stack buttons on top of the previous
-                // ones.
+                // ones. They are disposed first, since Clear alone keeps their window handles.
+                foreach (Control ctl in pnltable.Controls.OfType<Button>().ToArray())
+                    ctl.Dispose();
                 pnltable.Controls.Clear();
                 // Rows sorted by Ttop and then Table_No give the order in which buttons fill the
                 // grid.

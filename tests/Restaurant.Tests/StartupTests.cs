@@ -53,15 +53,17 @@ namespace Restaurant.Tests
         }
 
         [Fact]
-        public void TableChart_ShowsAnOpenTableRedWithItsAmount()
+        public void TableChart_ShowsAnOpenTableRedWithItsAmount_AndABilledTableOnlyWithTheRight()
         {
             Db.Exec("delete from POS_POS_MST where ID=95");
             Db.Exec("delete from POS_Table_MST where POSID=95");
             Db.Exec("delete from POS_ORDER_TRN where POSID=95");
             Db.Exec("delete from POS_ITEM_TRN where POSID=95");
+            Db.Exec("delete from POS_BILL_TRN where POSID=95");
             Db.Exec("insert into POS_POS_MST(ID,Property_ID,POS_CODE,POS_DESC,POS_TYP,Status) values(95,1,'ST','START TEST',0,'A')");
-            Db.Exec("insert into POS_Table_MST(POSID,Table_No,Ttop,status) values(95,'S1',1,'A'),(95,'S2',2,'A')");
-            Db.Exec("insert into POS_ORDER_TRN(PROPERTY_ID,POSID,DT,ORDER_NO,Tbl,Stw,STS) values(1,95,@p0,'K95','S1','',  'O')", Db.Today);
+            Db.Exec("insert into POS_Table_MST(POSID,Table_No,Ttop,status) values(95,'S1',1,'A'),(95,'S2',2,'A'),(95,'S3',3,'A')");
+            Db.Exec("insert into POS_ORDER_TRN(PROPERTY_ID,POSID,DT,ORDER_NO,Tbl,Stw,STS,Bill_No) values(1,95,@p0,'K95','S1','',  'O',null),(1,95,@p0,'K96','S3','','B','B96')", Db.Today);
+            Db.Exec("insert into POS_BILL_TRN(PROPERTY_ID,POSID,DT,BILL_NO,TOTAL,STS) values(1,95,@p0,'B96',90,'B')", Db.Today);
             Db.Exec("insert into POS_ITEM_TRN(Property_ID,POSID,DT,ORDER_NO,S_NO,ITEMID,ITEM_QTY,ITEM_RATE,ITEM_AMT,STS) values(1,95,@p0,'K95',1,1,2,60,120,'O')", Db.Today);
             if (Convert.ToInt32(Db.Scalar("select count(*) from POS_Config")) == 0) Db.Exec("insert into POS_Config(Property_ID) values(1)");
             object chart = Db.Scalar("select Table_Chart from POS_Config"), outlet = Db.Scalar("select Default_Outlet from POS_Config");
@@ -78,9 +80,25 @@ namespace Restaurant.Tests
                 Assert.Equal(Color.Red, tables.Single(b => (string)b.Tag == "S1").BackColor);
                 Assert.Contains("Amount: 120.00", tables.Single(b => (string)b.Tag == "S1").Text);
                 Assert.Equal(Color.White, tables.Single(b => (string)b.Tag == "S2").BackColor);
+                // Each rebuild (every activation) frees the buttons it replaces.
+                Action<string, object[]> call = (m, a) => typeof(frmstartmdi).GetMethod(m, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(start, a);
+                call("cbooutlet_SelectedIndexChanged", new object[] { start, EventArgs.Empty });
+                Assert.True(tables.All(b => b.IsDisposed));
+                Button s3 = start.Controls.Find("pnltable", true)[0].Controls.OfType<Button>().Single(b => (string)b.Tag == "S3");
+                // A user without the right cancels the login asked on pressing the billed table: settlement does not open.
+                global.objmain.SetUID("STNORIGHT");
+                var settlement = new System.Collections.Generic.List<string>();
+                var logins = Db.Answering(() => settlement.AddRange(Db.Answering(() =>
+                {
+                    call("BtnItem_MouseDown", new object[] { s3, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0) });
+                    s3.PerformClick();
+                }, "frmBillSettlement")), "frmUserPermission");
+                Assert.Equal(new[] { "User Login" }, logins);
+                Assert.Empty(settlement);
             }
             finally
             {
+                global.objmain.SetUID("VELRITOR");
                 main.Close();
                 Db.Exec("update POS_Config set Table_Chart=@p0, Default_Outlet=@p1", chart, outlet);
             }
