@@ -218,7 +218,7 @@ namespace Restaurant
                 b.Width = 150;
                 b.Top = (j * 60) + 5;
                 b.Left = 7 + (k * 150);
-                b.Font = new Font("Seoge UI", 9, FontStyle.Bold);
+                b.Font = new Font("Segoe UI", 9, FontStyle.Bold);
                 b.Text = rs["POS_DESC"].ToString();
                 b.Tag = rs["ID"].ToString();
                 this.Controls.Add(b);
@@ -262,7 +262,7 @@ namespace Restaurant
             btnlogoff.FlatAppearance.MouseOverBackColor = System.Drawing.Color.Green;
             btnlogoff.Text = "LogOff";
             btnlogoff.Tag = "LogOff";
-            btnlogoff.Font = new Font("Seoge UI", 9, FontStyle.Bold);
+            btnlogoff.Font = new Font("Segoe UI", 9, FontStyle.Bold);
             btnlogoff.Click += new EventHandler(this.btngrp_Click);
 
            
@@ -288,7 +288,7 @@ namespace Restaurant
             bt.Top = j * 60 + 5;
             bt.Text = "CLOSE";
             bt.Tag = "CLOSE";
-            bt.Font = new Font("Seoge UI", 9, FontStyle.Bold);
+            bt.Font = new Font("Segoe UI", 9, FontStyle.Bold);
 
             this.Controls.Add(bt);
 

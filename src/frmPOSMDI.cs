@@ -390,7 +390,7 @@ namespace Restaurant
                 // Buttons are laid out in a single row 150 px apart. With no wrapping, the form
                 // widens by 150 px for each outlet.
                 b.Left = 7 + (i * 150);
-                b.Font = new Font("Seoge UI", 9, FontStyle.Bold);
+                b.Font = new Font("Segoe UI", 9, FontStyle.Bold);
                 b.Text = rs["POS_DESC"].ToString();
                 b.Tag = rs["ID"].ToString();
                 this.Controls.Add(b);

@@ -300,7 +300,7 @@ namespace Restaurant
 				b1.Top = (j * 60) + 5;
 				b1.Left = (I * 150) + 7;
 				// Font creation falls back to a default font if this family name is not installed.
-				b1.Font = new System.Drawing.Font("Seoge UI", 9, FontStyle.Bold);
+				b1.Font = new System.Drawing.Font("Segoe UI", 9, FontStyle.Bold);
 				b1.Text = dr["POS_DESC"].ToString();
 				b1.Tag = dr["ID"].ToString();
 				this.Controls.Add(b1);
