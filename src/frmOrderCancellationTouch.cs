@@ -701,6 +701,7 @@ namespace Restaurant
             {
                 Brush gridBrush = new System.Drawing.Drawing2D.LinearGradientBrush(e.CellBounds, Color.White, Color.Cornsilk, System.Drawing.Drawing2D.LinearGradientMode.ForwardDiagonal);
                 e.Graphics.FillRectangle(gridBrush, e.CellBounds);
+                gridBrush.Dispose();
                 e.Paint(e.CellBounds, DataGridViewPaintParts.Border | DataGridViewPaintParts.ContentForeground);
                 e.Handled = true;
             }
@@ -713,6 +714,7 @@ namespace Restaurant
                 Brush gridBrush = new System.Drawing.Drawing2D.LinearGradientBrush(e.CellBounds, Color.White, Color.AliceBlue, System.Drawing.Drawing2D.LinearGradientMode.ForwardDiagonal);
                
                 e.Graphics.FillRectangle(gridBrush, e.CellBounds);
+                gridBrush.Dispose();
                 e.Paint(e.CellBounds, DataGridViewPaintParts.Border | DataGridViewPaintParts.ContentForeground);
                 e.Handled = true;
             }
@@ -730,8 +732,8 @@ namespace Restaurant
         /// <summary>
         /// Save requires a reason and opens the on-screen keyboard if none is given. With NC To KOT
         /// checked it runs NCTrnKOT; otherwise it runs OrderTrnCancel and reprints the cancelled
-        /// tickets. On any exception the error is written to the error log, the form stays open and
-        /// no message is shown.
+        /// tickets. On any exception the error is written to the error log and shown, and the form
+        /// stays open.
         /// </summary>
         private void btnFinish_Click(object sender, EventArgs e)
         {
@@ -854,6 +856,7 @@ namespace Restaurant
             catch (Exception ex)
             {
                 global.InsertErrorLog("ORDCANCEL", ex.Message.ToString());
+                MessageBox.Show(ex.Message.ToString(), "Error");
             }
         }
 
@@ -938,9 +941,10 @@ namespace Restaurant
                 catch (Exception ex)
                 {
                     MessageBox.Show(ex.Message.ToString(),"Error");
+                    return;
                 }
-                // The transaction log entry and the closing of the form happen even when COMPOC
-                // threw and only showed its error.
+                // The transaction log entry and the closing of the form follow only a COMPOC that
+                // ran; when it threw, its error is shown and the form stays open.
                 global.InsertTransactionLog("UPD", "ORDER COMP", "FrmOrderCancellationTouch.cs", lblOrderNumber.Text, "S", "T");
                 this.Close();
             }
