@@ -47,9 +47,8 @@ namespace Restaurant
 		/// Seeds default master rows on a first run, one table at a time, and each table is seeded
 		/// only when a plain select on it returns no row. A table that already holds any row is
 		/// left untouched, so running this again never adds duplicates to a filled table. The
-		/// operation type picks which set of defaults is written. Any exception is swallowed by the
-		/// empty catch, so a failure part way leaves the earlier inserts in place and the later
-		/// tables unseeded, with nothing shown to the user.
+		/// operation type picks which set of defaults is written. A failure part way leaves the
+		/// earlier inserts in place and the later tables unseeded, and its error is shown.
 		/// </summary>
 		private void checkTableBlank()
 		{
@@ -409,8 +408,9 @@ namespace Restaurant
 					sqlCommand.Dispose();
 				}
 			}
-			catch
+			catch (Exception ex)
 			{
+				MessageBox.Show(ex.Message, "Error");
 			}
 		}
 
