@@ -78,10 +78,12 @@ namespace Restaurant
                 msgYesNo.lblcaption.Text = "Date Not Same";
                 msgYesNo.lblmsg.Text = "Software Date and System Date Not Same, Do You Want to Change the Date";
                 msgYesNo.ShowDialog();
+                msgYesNo.Dispose();
                 if (global.bolmsgyesno == true)
                 {
                     frmchangedate frm = new frmchangedate();
                     frm.ShowDialog();
+                    frm.Dispose();
                 }
 
                 // POS_Config is reread whether or not the user chose to change the date, so the

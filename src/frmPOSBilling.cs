@@ -99,10 +99,12 @@ namespace Restaurant
                         frmdig.lblcaption.Text = "Date Not Same";
                         frmdig.lblmsg.Text = "Software Date and System Date Not Same, Do You Want to Change the Date";
                         frmdig.ShowDialog();
+                        frmdig.Dispose();
                         if (global.bolmsgyesno)
                         {
                             frmchangedate fr = new frmchangedate();
                             fr.ShowDialog();
+                            fr.Dispose();
                         }
                     }
                     // The software date is re-read from POS_Config whether or not the date was

@@ -362,10 +362,12 @@ namespace Restaurant
 					dresultdiself.lblcaption.Text = "Date Not Same";
 					dresultdiself.lblmsg.Text = "Software Date and System Date Not Same, Do You Want to Change the Date";
 					dresultdiself.ShowDialog();
+					dresultdiself.Dispose();
 					if (global.bolmsgyesno)
 					{
 						frmchangedate du = new frmchangedate();
 						du.ShowDialog();
+						du.Dispose();
 					}
 					// SYS_DATE is reloaded whether or not the date was changed; with several
 					// config rows the last one wins.
