@@ -57,7 +57,7 @@ namespace Restaurant
 				SqlCommand sqlCommand = new SqlCommand();
 				SqlDataReader sqlDataReader;
 				// Types "O", "T" and "G" share one default set: a single outlet coded POS with
-				// POS_TYP 5, a kitchen with the explicit ID 'GEN', one GENERAL group, the tax-free
+				// POS_TYP 5, a kitchen coded 'GEN', one GENERAL group, the tax-free
 				// code and the unit list.
 				if (global::Restaurant.global.objmain.Get_OperationType() == "O" || global::Restaurant.global.objmain.Get_OperationType() == "T" || global::Restaurant.global.objmain.Get_OperationType() == "G")
 				{
@@ -96,7 +96,7 @@ namespace Restaurant
 					{
 						sqlDataReader.Dispose();
 						sqlCommand.Dispose();
-						sqlCommand.CommandText = "Insert into POS_KIT_MST(ID,KIT_DESC,Remark,Status,UPD_DATE) values('GEN','GENERAL','','A','" + DateTime.Now.ToString("yyyy/MM/dd HH:mm") + "')";
+						sqlCommand.CommandText = "Insert into POS_KIT_MST(Kit_Code,KIT_DESC,Remark,Status,UPD_DATE) values('GEN','GENERAL','','A','" + DateTime.Now.ToString("yyyy/MM/dd HH:mm") + "')";
 						sqlCommand.Connection = global::Restaurant.global.conn;
 						sqlCommand.ExecuteNonQuery();
 					}
@@ -213,8 +213,8 @@ namespace Restaurant
 					{
 						sqlDataReader.Dispose();
 						sqlCommand.Dispose();
-						// No ID is given here, unlike the 'GEN' kitchen seeded for types O, T and
-						// G, so this insert relies on the table filling ID by itself.
+						// No code is given here, unlike the 'GEN' kitchen seeded for types O, T and
+						// G; as there, the table fills ID by itself.
 						sqlCommand.CommandText = "Insert into POS_KIT_MST(KIT_DESC,Remark,Status) values('GENERAL','','A')";
 						sqlCommand.Connection = global::Restaurant.global.conn;
 						sqlCommand.ExecuteNonQuery();

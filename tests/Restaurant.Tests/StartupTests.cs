@@ -42,9 +42,21 @@ namespace Restaurant.Tests
         [Fact]
         public void CheckTableBlank_SeedsTheMastersOfAnEmptyDatabase()
         {
-            foreach (var t in new[] { "POS_POS_MST", "POS_KIT_MST", "POS_GROUP_MST", "POS_TAXCODE", "POS_Taxstru", "POS_taxstrutrn", "POS_UOM_MST" })
-                Db.Exec("delete from " + t);
-            typeof(mdipos).GetMethod("checkTableBlank", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(new mdipos(), null);
+            Action seed = () =>
+            {
+                foreach (var t in new[] { "POS_POS_MST", "POS_KIT_MST", "POS_GROUP_MST", "POS_TAXCODE", "POS_Taxstru", "POS_taxstrutrn", "POS_UOM_MST" })
+                    Db.Exec("delete from " + t);
+                typeof(mdipos).GetMethod("checkTableBlank", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(new mdipos(), null);
+            };
+            // Operation type O seeds one outlet and the same masters, with the kitchen coded GEN.
+            string type = Main.objmain.OperationType;
+            Main.objmain.OperationType = "O";
+            try { Assert.Empty(Db.Answering(seed)); }
+            finally { Main.objmain.OperationType = type; }
+            Assert.Equal("GEN", Db.Scalar("select Kit_Code from POS_KIT_MST"));
+            Assert.Equal(1, Db.Scalar("select count(*) from POS_GROUP_MST"));
+            Assert.True((int)Db.Scalar("select count(*) from POS_UOM_MST") > 0);
+            seed();
             Assert.Equal(new[] { "HD", "REST", "TA" }, Db.Table("select POS_CODE from POS_POS_MST order by POS_CODE").Rows.Cast<System.Data.DataRow>().Select(r => r[0].ToString()));
             Assert.Equal(1, Db.Scalar("select count(*) from POS_KIT_MST"));
             Assert.Equal(2, Db.Scalar("select count(*) from POS_GROUP_MST"));
