@@ -99,10 +99,12 @@ namespace Restaurant
                         frmdig.lblcaption.Text = "Date Not Same";
                         frmdig.lblmsg.Text = "Software Date and System Date Not Same, Do You Want to Change the Date";
                         frmdig.ShowDialog();
+                        frmdig.Dispose();
                         if (global.bolmsgyesno)
                         {
                             frmchangedate fr = new frmchangedate();
                             fr.ShowDialog();
+                            fr.Dispose();
                         }
                     }
                     // The software date is re-read from POS_Config whether or not the date was
@@ -218,7 +220,7 @@ namespace Restaurant
                 b.Width = 150;
                 b.Top = (j * 60) + 5;
                 b.Left = 7 + (k * 150);
-                b.Font = new Font("Seoge UI", 9, FontStyle.Bold);
+                b.Font = new Font("Segoe UI", 9, FontStyle.Bold);
                 b.Text = rs["POS_DESC"].ToString();
                 b.Tag = rs["ID"].ToString();
                 this.Controls.Add(b);
@@ -262,7 +264,7 @@ namespace Restaurant
             btnlogoff.FlatAppearance.MouseOverBackColor = System.Drawing.Color.Green;
             btnlogoff.Text = "LogOff";
             btnlogoff.Tag = "LogOff";
-            btnlogoff.Font = new Font("Seoge UI", 9, FontStyle.Bold);
+            btnlogoff.Font = new Font("Segoe UI", 9, FontStyle.Bold);
             btnlogoff.Click += new EventHandler(this.btngrp_Click);
 
            
@@ -288,7 +290,7 @@ namespace Restaurant
             bt.Top = j * 60 + 5;
             bt.Text = "CLOSE";
             bt.Tag = "CLOSE";
-            bt.Font = new Font("Seoge UI", 9, FontStyle.Bold);
+            bt.Font = new Font("Segoe UI", 9, FontStyle.Bold);
 
             this.Controls.Add(bt);
 

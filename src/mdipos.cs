@@ -47,9 +47,8 @@ namespace Restaurant
 		/// Seeds default master rows on a first run, one table at a time, and each table is seeded
 		/// only when a plain select on it returns no row. A table that already holds any row is
 		/// left untouched, so running this again never adds duplicates to a filled table. The
-		/// operation type picks which set of defaults is written. Any exception is swallowed by the
-		/// empty catch, so a failure part way leaves the earlier inserts in place and the later
-		/// tables unseeded, with nothing shown to the user.
+		/// operation type picks which set of defaults is written. A failure part way leaves the
+		/// earlier inserts in place and the later tables unseeded, and its error is shown.
 		/// </summary>
 		private void checkTableBlank()
 		{
@@ -58,7 +57,7 @@ namespace Restaurant
 				SqlCommand sqlCommand = new SqlCommand();
 				SqlDataReader sqlDataReader;
 				// Types "O", "T" and "G" share one default set: a single outlet coded POS with
-				// POS_TYP 5, a kitchen with the explicit ID 'GEN', one GENERAL group, the tax-free
+				// POS_TYP 5, a kitchen coded 'GEN', one GENERAL group, the tax-free
 				// code and the unit list.
 				if (global::Restaurant.global.objmain.Get_OperationType() == "O" || global::Restaurant.global.objmain.Get_OperationType() == "T" || global::Restaurant.global.objmain.Get_OperationType() == "G")
 				{
@@ -97,7 +96,7 @@ namespace Restaurant
 					{
 						sqlDataReader.Dispose();
 						sqlCommand.Dispose();
-						sqlCommand.CommandText = "Insert into POS_KIT_MST(ID,KIT_DESC,Remark,Status,UPD_DATE) values('GEN','GENERAL','','A','" + DateTime.Now.ToString("yyyy/MM/dd HH:mm") + "')";
+						sqlCommand.CommandText = "Insert into POS_KIT_MST(Kit_Code,KIT_DESC,Remark,Status,UPD_DATE) values('GEN','GENERAL','','A','" + DateTime.Now.ToString("yyyy/MM/dd HH:mm") + "')";
 						sqlCommand.Connection = global::Restaurant.global.conn;
 						sqlCommand.ExecuteNonQuery();
 					}
@@ -214,8 +213,8 @@ namespace Restaurant
 					{
 						sqlDataReader.Dispose();
 						sqlCommand.Dispose();
-						// No ID is given here, unlike the 'GEN' kitchen seeded for types O, T and
-						// G, so this insert relies on the table filling ID by itself.
+						// No code is given here, unlike the 'GEN' kitchen seeded for types O, T and
+						// G; as there, the table fills ID by itself.
 						sqlCommand.CommandText = "Insert into POS_KIT_MST(KIT_DESC,Remark,Status) values('GENERAL','','A')";
 						sqlCommand.Connection = global::Restaurant.global.conn;
 						sqlCommand.ExecuteNonQuery();
@@ -409,8 +408,9 @@ namespace Restaurant
 					sqlCommand.Dispose();
 				}
 			}
-			catch
+			catch (Exception ex)
 			{
+				MessageBox.Show(ex.Message, "Error");
 			}
 		}
 
