@@ -150,7 +150,8 @@ namespace Restaurant.Reports
                 dt2.Columns.Add("cash", typeof(double));
                 dt2.Columns.Add("other", typeof(double));
                 // Empty combo text means all outlets. Any other text is treated as one outlet, and
-                // its id is taken from SelectedValue, so the text must match a bound item.
+                // its id is taken from SelectedValue; text that matches no bound item gives no id
+                // and so no bills.
                 if (this.cbopos.Text == "")
                     adap1 = new SqlDataAdapter("SELECT a.POSID,a.DT,a.Time,a.Bill_no as BillNo,case a.sts when 'B' then 'Pending' when 'P' then 'Paid' when 'C' then 'Cancelled' when 'Q' then 'NC' when 'R' then 'Return' end  as Status,convert(float,a.Total) as Amt,convert(float,Taxable) as Taxable,convert(float,NonTaxable) as Nontax,convert(float,Tax1) as Tax1,convert(float,Tax2) as Tax2,convert(float,Tax3) as Tax3,convert(float,Tax4) as Tax4,convert(float,Disc) as Discount,a.UID,POS_DESC as POS,a.Tbl,a.Stw FROM POS_BILL_TRN_DATA a,POS_POS_MST b where  a.POSID=b.ID and a.sts<>'C'   and a.dt>='" + Convert.ToDateTime((object)this.dateTimePicker1.Value).ToString("yyyy/MM/dd") + "' and a.dt<='" + Convert.ToDateTime((object)this.dateTimePicker2.Value).ToString("yyyy/MM/dd") + "' order by a.Bill_No", @global.conn);
                 else
@@ -160,7 +161,7 @@ namespace Restaurant.Reports
                     // reaches the report. The order by Bill_No fixes the row order the report
                     // receives.
                     adap1 = new SqlDataAdapter("SELECT a.POSID,a.DT,a.Time,a.Bill_no as BillNo,case a.sts when 'B' then 'Pending' when 'P' then 'Paid' when 'C' then 'Cancelled' when 'Q' then 'NC' when 'R' then 'Return' end  as Status,convert(float,a.Total) as Amt,convert(float,Taxable) as Taxable,convert(float,NonTaxable) as Nontax,convert(float,Tax1) as Tax1,convert(float,Tax2) as Tax2,convert(float,Tax3) as Tax3,convert(float,Tax4) as Tax4,convert(float,Disc) as Discount,a.UID,POS_DESC as POS,a.Tbl,a.Stw FROM POS_BILL_TRN_DATA a,POS_POS_MST b where  a.POSID=b.ID  and a.sts<>'C'  and a.dt>='" + Convert.ToDateTime((object)this.dateTimePicker1.Value).ToString("yyyy/MM/dd") + "' and a.dt<='" + Convert.ToDateTime((object)this.dateTimePicker2.Value).ToString("yyyy/MM/dd") + "' and a.POSID=@posid order by a.Bill_No", @global.conn);
-                    adap1.SelectCommand.Parameters.AddWithValue("@posid", this.cbopos.SelectedValue.ToString());
+                    adap1.SelectCommand.Parameters.AddWithValue("@posid", Convert.ToString(this.cbopos.SelectedValue));
                 }
                 adap1.Fill(dataSet1, "SalesReportItemWise");
                 // Value is reset before Maximum changes, because a ProgressBar throws if Value
@@ -272,7 +273,7 @@ namespace Restaurant.Reports
                 else
                 {
                     adap1 = new SqlDataAdapter("SELECT a.POSID,a.DT,a.Time,a.Bill_no as BillNo,case a.sts when 'B' then 'Pending' when 'P' then 'Paid' when 'C' then 'Cancelled' when 'Q' then 'NC' when 'R' then 'Return' end  as Status,convert(float,a.Total) as Amt,convert(float,Taxable) as Taxable,convert(float,NonTaxable) as Nontax,convert(float,Tax1) as Tax1,convert(float,Tax2) as Tax2,convert(float,Tax3) as Tax3,convert(float,Tax4) as Tax4,convert(float,Disc) as Discount,a.UID,POS_DESC as POS,a.Tbl,a.Stw FROM POS_BILL_TRN_DATA a,POS_POS_MST b where  a.POSID=b.ID  and a.sts<>'C'  and a.dt>='" + Convert.ToDateTime((object)this.dateTimePicker1.Value).ToString("yyyy/MM/dd") + "' and a.dt<='" + Convert.ToDateTime((object)this.dateTimePicker2.Value).ToString("yyyy/MM/dd") + "' and a.POSID=@posid order by a.Bill_No", @global.conn);
-                    adap1.SelectCommand.Parameters.AddWithValue("@posid", this.cbopos.SelectedValue.ToString());
+                    adap1.SelectCommand.Parameters.AddWithValue("@posid", Convert.ToString(this.cbopos.SelectedValue));
                 }
                 adap1.Fill(dataSet1, "SalesReportItemWise");
                 this.progressBar1.Value = 0;

@@ -176,6 +176,13 @@ namespace Restaurant.Tests
         }
 
         [Fact]
+        public void BillRegister_AnOutletTypedThatIsNotListedHasNoBills()
+        {
+            var doc = Run(new frmBillRegister(), f => { C<ComboBox>(f, "cbopos").SelectedIndex = -1; C<ComboBox>(f, "cbopos").Text = "No Such Outlet"; });
+            Assert.Equal(0, doc.Database.Tables[0].Data.Rows.Count);
+        }
+
+        [Fact]
         public void Miscellaneous_DiscountedBillsOfTheOutletPicked()
         {
             global.objmain.Set_reportflag("DISBILL");
