@@ -234,13 +234,14 @@ namespace Restaurant.Reports
                             cmd.Parameters.Clear();
                             cmd.Parameters.AddWithValue("@id", row["Item_Code"].ToString());
                             cmd.Connection = global.conn;
-                            SqlDataReader rd1 = cmd.ExecuteReader();
-                            if (rd1.Read())
+                            using (SqlDataReader rd1 = cmd.ExecuteReader())
                             {
-                                row["amt"] = Convert.ToDouble(row["ITEM_QTY"]) * Convert.ToDouble(rd1["ITEM_COST"]);
-                                ds.AcceptChanges();
+                                if (rd1.Read())
+                                {
+                                    row["amt"] = Convert.ToDouble(row["ITEM_QTY"]) * Convert.ToDouble(rd1["ITEM_COST"]);
+                                    ds.AcceptChanges();
+                                }
                             }
-                            rd1.Dispose();
                             cmd.Dispose();
                         }
                     }

@@ -183,6 +183,25 @@ namespace Restaurant.Tests
         }
 
         [Fact]
+        public void StewardWiseSale_AtCostPriceRunsAgainAfterAnItemWithoutCostFailedIt()
+        {
+            Db.Exec("update POS_ITEM_MST set Item_Cost=null where ID=9102");
+            Action<Form> atCost = f => { C<ComboBox>(f, "cbopos").Text = "Rpt Outlet"; C<ComboBox>(f, "cboValuation").Text = "Cost Price"; };
+            var failed = new frmCashierStewardReport { Text = "Steward Wise Sale Report" };
+            Assert.Single(Db.Answering(() =>
+            {
+                failed.Show();
+                C<DateTimePicker>(failed, "dateTimePicker1").Value = C<DateTimePicker>(failed, "dateTimePicker2").Value = D;
+                atCost(failed);
+                C<Button>(failed, "btnok").PerformClick();
+            }));
+            failed.Close();
+            Db.Exec("update POS_ITEM_MST set Item_Cost=10 where ID=9102");
+            var doc = Run(new frmCashierStewardReport { Text = "Steward Wise Sale Report" }, atCost);
+            Assert.Equal("Rpt Soup 40|Rpt Soup 80|Rpt Tea 10", Rows(doc.Database.Tables[0].Data, "ITEM_DESC", "amt"));
+        }
+
+        [Fact]
         public void Miscellaneous_DiscountedBillsOfTheOutletPicked()
         {
             global.objmain.Set_reportflag("DISBILL");
