@@ -102,7 +102,9 @@ namespace Restaurant.Tests
         [Fact]
         public void ItemTax_GivesEachLinesFourTaxesInOrder()
         {
-            var doc = Run(new frmItemSalesReport { ReportFlag = "T" }, f => { C<RadioButton>(f, "optKitchen").Checked = true; C<ComboBox>(f, "cbopos").Text = "Rpt Other"; });
+            // The same order number cancelled the day before leaves this day's order in.
+            Db.Exec("insert into POS_ORDER_TRN(PROPERTY_ID,POSID,DT,ORDER_NO,STS) values(@p0,92,@p1,'KS1','C')", global.objmain.Get_PropertyId(), D.AddDays(-1));
+            var doc = Run(new frmItemSalesReport { ReportFlag = "T" }, f => { C<RadioButton>(f, "optKitchen").Checked = true; C<ComboBox>(f, "cbopos").Text = "Rpt Other"; C<DateTimePicker>(f, "dateTimePicker1").Value = D.AddDays(-1); });
             Assert.Equal("Rpt Tea 150 1 2 3 4", Rows(doc.Database.Tables[0].Data, "ItemName", "Amount", "tax1", "tax2", "tax3", "tax4"));
         }
 
@@ -134,7 +136,8 @@ namespace Restaurant.Tests
                 }
             int Item(string name) => Convert.ToInt32(Db.Scalar("select ID from POS_ITEM_MST where Item_Desc=@p0", name));
             Bill(92, "S2", "P", (Item("Rpt Made Soup"), 2, 100), (Item("Rpt Made Tea"), 3, 40));
-            var doc = Run(new frmItemSalesReport { ReportFlag = "M" }, f => C<ComboBox>(f, "cbopos").Text = "Rpt Other");
+            Db.Exec("insert into POS_ORDER_TRN(PROPERTY_ID,POSID,DT,ORDER_NO,STS) values(@p0,92,@p1,'KS1','C')", global.objmain.Get_PropertyId(), D.AddDays(-1));
+            var doc = Run(new frmItemSalesReport { ReportFlag = "M" }, f => { C<ComboBox>(f, "cbopos").Text = "Rpt Other"; C<DateTimePicker>(f, "dateTimePicker1").Value = D.AddDays(-1); });
             Assert.Equal("Rpt Made Soup 2 200 60|Rpt Made Tea 3 120 30|Rpt Tea 3 150 30", Rows(doc.Database.Tables[0].Data, "ItemName", "qty", "SalVal", "CostVal"));
         }
 
