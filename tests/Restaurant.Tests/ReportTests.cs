@@ -247,6 +247,17 @@ namespace Restaurant.Tests
         }
 
         [Fact]
+        public void SaleSummary_KeepsToTheCurrentProperty()
+        {
+            Db.Exec("insert into POS_BILL_TRN(PROPERTY_ID,POSID,DT,BILL_NO,TOTAL,ROUNDOFF,STS) values(@p0,92,@p1,'O1',50,0.4,'P')", global.objmain.Get_PropertyId() + 1, D);
+            Db.Exec("insert into POS_TAX_TRN(PROPERTY_ID,POSID,DT,BILL_NO,TAXID,TAXONAMT,TAXAMT) values(@p0,92,@p1,'O1',91,50,2.5)", global.objmain.Get_PropertyId() + 1, D);
+            var doc = Run(new frmSaleSummary(), f => C<RadioButton>(f, "optFormat2").Checked = true);
+            Assert.Equal("Round Off 0|Rpt Group 500|Rpt GST 25", Rows(doc.Subreports[2].Database.Tables[0].Data, "Head", "Amount"));
+            doc = Run(new frmSaleSummary(), f => C<RadioButton>(f, "optFormat1").Checked = true);
+            Assert.Equal("R1|R2|R3|S1", Rows(doc.Database.Tables[0].Data, "BillNo"));
+        }
+
+        [Fact]
         public void ReceiptPrinter_TerminalCollectionKeepsToTheTickedOutlet()
         {
             var f = new frmReceiptPrinterReport();
