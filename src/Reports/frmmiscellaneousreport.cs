@@ -965,7 +965,7 @@ namespace Restaurant.Reports
                                     }
                                     else
                                     {
-                                        cmd1 = new SqlDataAdapter("SELECT a.DT,b.POS_Desc,a.Order_No,a.Tbl,a.Comp_Guest,a.Remark,'','',0,0,(select sum(Item_Rate*Item_Qty) from POS_ITEM_TRN_DATA c where a.ORDER_No=c.ORDER_No and a.POSID=c.POSID and a.DT=c.DT) as Total,1,a.UID,a.Time,a.Bill_No FROM POS_Order_TRN_DATA a,POS_POS_MST b where a.POSID=b.ID and a.sts='Q' and a.dt>='" + Convert.ToDateTime(dateTimePicker1.Value).ToString("yyyy/MM/dd") + "' and a.dt<='" + Convert.ToDateTime(dateTimePicker2.Value).ToString("yyyy/MM/dd") + "' order by a.dt,a.Order_no", global.conn);
+                                        cmd1 = new SqlDataAdapter("SELECT a.DT,b.POS_Desc,a.Order_No,a.Tbl,a.Comp_Guest,a.Remark,'','',0,0,(select sum(Item_Rate*Item_Qty) from POS_ITEM_TRN_DATA c where a.ORDER_No=c.ORDER_No and a.POSID=c.POSID and a.DT=c.DT and c.ITEMID in(select ID from POS_ITEM_MST where CATID in(select ID from POS_CAT_MST where GRPID=@grp))) as Total,1,a.UID,a.Time,a.Bill_No FROM POS_Order_TRN_DATA a,POS_POS_MST b where a.POSID=b.ID and a.sts='Q' and a.dt>='" + Convert.ToDateTime(dateTimePicker1.Value).ToString("yyyy/MM/dd") + "' and a.dt<='" + Convert.ToDateTime(dateTimePicker2.Value).ToString("yyyy/MM/dd") + "' and a.Order_No in(select ORDER_No from POS_ITEM_TRN_DATA c where a.POSID=c.POSID and a.DT=c.DT and c.ITEMID in(select ID from POS_ITEM_MST where CATID in(select ID from POS_CAT_MST where GRPID=@grp))) order by a.dt,a.Order_no", global.conn);
                                     }
                                 else
                                     if (cbogroup.Text == "")
@@ -974,7 +974,7 @@ namespace Restaurant.Reports
                                 }
                                 else
                                 {
-                                    cmd1 = new SqlDataAdapter("SELECT a.DT,b.POS_Desc,a.Order_No,a.Tbl,a.Comp_Guest,a.Remark,'','',0,0,(select sum(Item_Rate*Item_Qty) from POS_ITEM_TRN_DATA c where a.ORDER_No=c.ORDER_No and a.POSID=c.POSID and a.DT=c.DT) as Total,1,a.UID,a.Time,a.Bill_No FROM POS_Order_TRN_DATA a,POS_POS_MST b where a.POSID=b.ID and a.sts='Q' and a.dt>='" + Convert.ToDateTime(dateTimePicker1.Value).ToString("yyyy/MM/dd") + "' and a.dt<='" + Convert.ToDateTime(dateTimePicker2.Value).ToString("yyyy/MM/dd") + "' and a.Comp_Guest=@comptype order by a.dt,a.Order_no", global.conn);
+                                    cmd1 = new SqlDataAdapter("SELECT a.DT,b.POS_Desc,a.Order_No,a.Tbl,a.Comp_Guest,a.Remark,'','',0,0,(select sum(Item_Rate*Item_Qty) from POS_ITEM_TRN_DATA c where a.ORDER_No=c.ORDER_No and a.POSID=c.POSID and a.DT=c.DT and c.ITEMID in(select ID from POS_ITEM_MST where CATID in(select ID from POS_CAT_MST where GRPID=@grp))) as Total,1,a.UID,a.Time,a.Bill_No FROM POS_Order_TRN_DATA a,POS_POS_MST b where a.POSID=b.ID and a.sts='Q' and a.dt>='" + Convert.ToDateTime(dateTimePicker1.Value).ToString("yyyy/MM/dd") + "' and a.dt<='" + Convert.ToDateTime(dateTimePicker2.Value).ToString("yyyy/MM/dd") + "' and a.Comp_Guest=@comptype and a.Order_No in(select ORDER_No from POS_ITEM_TRN_DATA c where a.POSID=c.POSID and a.DT=c.DT and c.ITEMID in(select ID from POS_ITEM_MST where CATID in(select ID from POS_CAT_MST where GRPID=@grp))) order by a.dt,a.Order_no", global.conn);
                                 }
                             else
                                 if (cbocomptype.Text == "")
@@ -984,7 +984,7 @@ namespace Restaurant.Reports
                                 }
                                 else
                                 {
-                                    cmd1 = new SqlDataAdapter("SELECT a.DT,b.POS_Desc,a.Order_No,a.Tbl,a.Comp_Guest,a.Remark,'','',0,0,(select sum(Item_Rate*Item_Qty) from POS_ITEM_TRN_DATA c where a.ORDER_No=c.ORDER_No and a.POSID=c.POSID and a.DT=c.DT) as Total,1,a.UID,a.Time,a.Bill_No FROM POS_Order_TRN_DATA a,POS_POS_MST b where a.POSID=b.ID and a.sts='Q' and a.dt>='" + Convert.ToDateTime(dateTimePicker1.Value).ToString("yyyy/MM/dd") + "' and a.dt<='" + Convert.ToDateTime(dateTimePicker2.Value).ToString("yyyy/MM/dd") + "' and a.POSID=@pos  order by a.dt,a.Order_no", global.conn);
+                                    cmd1 = new SqlDataAdapter("SELECT a.DT,b.POS_Desc,a.Order_No,a.Tbl,a.Comp_Guest,a.Remark,'','',0,0,(select sum(Item_Rate*Item_Qty) from POS_ITEM_TRN_DATA c where a.ORDER_No=c.ORDER_No and a.POSID=c.POSID and a.DT=c.DT and c.ITEMID in(select ID from POS_ITEM_MST where CATID in(select ID from POS_CAT_MST where GRPID=@grp))) as Total,1,a.UID,a.Time,a.Bill_No FROM POS_Order_TRN_DATA a,POS_POS_MST b where a.POSID=b.ID and a.sts='Q' and a.dt>='" + Convert.ToDateTime(dateTimePicker1.Value).ToString("yyyy/MM/dd") + "' and a.dt<='" + Convert.ToDateTime(dateTimePicker2.Value).ToString("yyyy/MM/dd") + "' and a.POSID=@pos  and a.Order_No in(select ORDER_No from POS_ITEM_TRN_DATA c where a.POSID=c.POSID and a.DT=c.DT and c.ITEMID in(select ID from POS_ITEM_MST where CATID in(select ID from POS_CAT_MST where GRPID=@grp))) order by a.dt,a.Order_no", global.conn);
                                 }
                             else
                                 if (cbogroup.Text == "")
@@ -993,13 +993,13 @@ namespace Restaurant.Reports
                             }
                             else
                             {
-                                cmd1 = new SqlDataAdapter("SELECT a.DT,b.POS_Desc,a.Order_No,a.Tbl,a.Comp_Guest,a.Remark,'','',0,0,(select sum(Item_Rate*Item_Qty) from POS_ITEM_TRN_DATA c where a.ORDER_No=c.ORDER_No and a.POSID=c.POSID and a.DT=c.DT) as Total,1,a.UID,a.Time,a.Bill_No FROM POS_Order_TRN_DATA a,POS_POS_MST b where a.POSID=b.ID and a.sts='Q' and a.dt>='" + Convert.ToDateTime(dateTimePicker1.Value).ToString("yyyy/MM/dd") + "' and a.dt<='" + Convert.ToDateTime(dateTimePicker2.Value).ToString("yyyy/MM/dd") + "' and a.POSID=@pos and a.Comp_Guest=@comptype order by a.dt,a.Order_no", global.conn);
+                                cmd1 = new SqlDataAdapter("SELECT a.DT,b.POS_Desc,a.Order_No,a.Tbl,a.Comp_Guest,a.Remark,'','',0,0,(select sum(Item_Rate*Item_Qty) from POS_ITEM_TRN_DATA c where a.ORDER_No=c.ORDER_No and a.POSID=c.POSID and a.DT=c.DT and c.ITEMID in(select ID from POS_ITEM_MST where CATID in(select ID from POS_CAT_MST where GRPID=@grp))) as Total,1,a.UID,a.Time,a.Bill_No FROM POS_Order_TRN_DATA a,POS_POS_MST b where a.POSID=b.ID and a.sts='Q' and a.dt>='" + Convert.ToDateTime(dateTimePicker1.Value).ToString("yyyy/MM/dd") + "' and a.dt<='" + Convert.ToDateTime(dateTimePicker2.Value).ToString("yyyy/MM/dd") + "' and a.POSID=@pos and a.Comp_Guest=@comptype and a.Order_No in(select ORDER_No from POS_ITEM_TRN_DATA c where a.POSID=c.POSID and a.DT=c.DT and c.ITEMID in(select ID from POS_ITEM_MST where CATID in(select ID from POS_CAT_MST where GRPID=@grp))) order by a.dt,a.Order_no", global.conn);
                             }
 
-                            // No @grp parameter is bound here; none of the summary query forms
-                            // above uses a group placeholder.
+                            // With a group, an order counts only its lines of that group's items.
                             if (cbopos.Text != "") cmd1.SelectCommand.Parameters.AddWithValue("@pos", cbopos.SelectedValue.ToString());
                             if (cbocomptype.Text != "") cmd1.SelectCommand.Parameters.AddWithValue("@comptype", cbocomptype.Text);
+                            if (cbogroup.Text != "") cmd1.SelectCommand.Parameters.AddWithValue("@grp", Convert.ToString(cbogroup.SelectedValue));
 
 
                             cmd1.Fill(objds, "CompReport");

@@ -258,6 +258,19 @@ namespace Restaurant.Tests
         }
 
         [Fact]
+        public void Miscellaneous_NcSummaryOfAGroupTotalsOnlyThatGroupsLines()
+        {
+            Db.Exec("delete from POS_ITEM_MST where ID=9103");
+            Db.Exec("insert into POS_ITEM_MST(ID,Item_Desc) values(9103,'Rpt Juice')");
+            Db.Exec("insert into POS_ORDER_TRN(POSID,DT,ORDER_NO,STS,Comp_Guest,Time) values(91,@p0,'KQ','Q','Owner',@p0)", D);
+            Db.Exec("insert into POS_ITEM_TRN(POSID,DT,ORDER_NO,S_NO,ITEMID,ITEM_QTY,ITEM_RATE,STS) values(91,@p0,'KQ',1,9101,1,100,'Q')", D);
+            Db.Exec("insert into POS_ITEM_TRN(POSID,DT,ORDER_NO,S_NO,ITEMID,ITEM_QTY,ITEM_RATE,STS) values(91,@p0,'KQ',2,9103,2,20,'Q')", D);
+            global.objmain.Set_reportflag("COMP");
+            var doc = Run(new frmmiscellaneousreport(), f => { C<ComboBox>(f, "cbogroup").Text = "Rpt Group"; C<RadioButton>(f, "optSummary").Checked = true; });
+            Assert.Equal("KQ 100", Rows(doc.Database.Tables[0].Data, "Order_No", "Total"));
+        }
+
+        [Fact]
         public void ReceiptPrinter_TerminalCollectionKeepsToTheTickedOutlet()
         {
             var f = new frmReceiptPrinterReport();
