@@ -369,10 +369,10 @@ namespace Restaurant.Reports
         {
             if (e.KeyCode == Keys.Return)
             {
-                // Enter moves focus to the next control in tab order, like Tab. GetNextControl can
-                // return null past the last control, which would make Focus throw.
+                // Enter moves focus to the next control in tab order, like Tab. Past the last
+                // control GetNextControl returns null, and focus stays where it is.
                 Control c = this.GetNextControl(this.ActiveControl, true);
-                c.Focus();
+                if (c != null) c.Focus();
             }
         }
 

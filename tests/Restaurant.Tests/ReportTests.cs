@@ -271,6 +271,20 @@ namespace Restaurant.Tests
         }
 
         [Fact]
+        public void SaleSummary_EnterOnTheLastFieldStaysThere()
+        {
+            var f = new frmSaleSummary();
+            try
+            {
+                f.Show();
+                f.ActiveControl = C<RadioButton>(f, "optFormat2");
+                typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(f, new object[] { new KeyEventArgs(Keys.Return) });
+                Assert.Same(C<RadioButton>(f, "optFormat2"), f.ActiveControl);
+            }
+            finally { f.Close(); }
+        }
+
+        [Fact]
         public void ReceiptPrinter_TerminalCollectionKeepsToTheTickedOutlet()
         {
             var f = new frmReceiptPrinterReport();
