@@ -325,6 +325,7 @@ namespace Restaurant.Reports
 
 
 
+                    f.Dispose();
                     f = new POS_SALE_SUMMARY_FORMAT2();
 
                     da = new SqlDataAdapter("Select comp_Name,Add1,Add2,Add3 from POS_COMP ", global.conn);
