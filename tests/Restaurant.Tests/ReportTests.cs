@@ -102,7 +102,9 @@ namespace Restaurant.Tests
         [Fact]
         public void ItemTax_GivesEachLinesFourTaxesInOrder()
         {
-            var doc = Run(new frmItemSalesReport { ReportFlag = "T" }, f => { C<RadioButton>(f, "optKitchen").Checked = true; C<ComboBox>(f, "cbopos").Text = "Rpt Other"; });
+            // The same order number cancelled the day before leaves this day's order in.
+            Db.Exec("insert into POS_ORDER_TRN(PROPERTY_ID,POSID,DT,ORDER_NO,STS) values(@p0,92,@p1,'KS1','C')", global.objmain.Get_PropertyId(), D.AddDays(-1));
+            var doc = Run(new frmItemSalesReport { ReportFlag = "T" }, f => { C<RadioButton>(f, "optKitchen").Checked = true; C<ComboBox>(f, "cbopos").Text = "Rpt Other"; C<DateTimePicker>(f, "dateTimePicker1").Value = D.AddDays(-1); });
             Assert.Equal("Rpt Tea 150 1 2 3 4", Rows(doc.Database.Tables[0].Data, "ItemName", "Amount", "tax1", "tax2", "tax3", "tax4"));
         }
 
@@ -134,7 +136,8 @@ namespace Restaurant.Tests
                 }
             int Item(string name) => Convert.ToInt32(Db.Scalar("select ID from POS_ITEM_MST where Item_Desc=@p0", name));
             Bill(92, "S2", "P", (Item("Rpt Made Soup"), 2, 100), (Item("Rpt Made Tea"), 3, 40));
-            var doc = Run(new frmItemSalesReport { ReportFlag = "M" }, f => C<ComboBox>(f, "cbopos").Text = "Rpt Other");
+            Db.Exec("insert into POS_ORDER_TRN(PROPERTY_ID,POSID,DT,ORDER_NO,STS) values(@p0,92,@p1,'KS1','C')", global.objmain.Get_PropertyId(), D.AddDays(-1));
+            var doc = Run(new frmItemSalesReport { ReportFlag = "M" }, f => { C<ComboBox>(f, "cbopos").Text = "Rpt Other"; C<DateTimePicker>(f, "dateTimePicker1").Value = D.AddDays(-1); });
             Assert.Equal("Rpt Made Soup 2 200 60|Rpt Made Tea 3 120 30|Rpt Tea 3 150 30", Rows(doc.Database.Tables[0].Data, "ItemName", "qty", "SalVal", "CostVal"));
         }
 
@@ -173,6 +176,32 @@ namespace Restaurant.Tests
         {
             var doc = Run(new frmCashierStewardReport { Text = "User Wise Sale Report" }, f => C<ComboBox>(f, "cbocashier").Text = "Rpt Cashier");
             Assert.Equal("R2 105", Rows(doc.Database.Tables[0].Data, "Bill_No", "total"));
+        }
+
+        [Fact]
+        public void BillRegister_AnOutletTypedThatIsNotListedHasNoBills()
+        {
+            var doc = Run(new frmBillRegister(), f => { C<ComboBox>(f, "cbopos").SelectedIndex = -1; C<ComboBox>(f, "cbopos").Text = "No Such Outlet"; });
+            Assert.Equal(0, doc.Database.Tables[0].Data.Rows.Count);
+        }
+
+        [Fact]
+        public void StewardWiseSale_AtCostPriceRunsAgainAfterAnItemWithoutCostFailedIt()
+        {
+            Db.Exec("update POS_ITEM_MST set Item_Cost=null where ID=9102");
+            Action<Form> atCost = f => { C<ComboBox>(f, "cbopos").Text = "Rpt Outlet"; C<ComboBox>(f, "cboValuation").Text = "Cost Price"; };
+            var failed = new frmCashierStewardReport { Text = "Steward Wise Sale Report" };
+            Assert.Single(Db.Answering(() =>
+            {
+                failed.Show();
+                C<DateTimePicker>(failed, "dateTimePicker1").Value = C<DateTimePicker>(failed, "dateTimePicker2").Value = D;
+                atCost(failed);
+                C<Button>(failed, "btnok").PerformClick();
+            }));
+            failed.Close();
+            Db.Exec("update POS_ITEM_MST set Item_Cost=10 where ID=9102");
+            var doc = Run(new frmCashierStewardReport { Text = "Steward Wise Sale Report" }, atCost);
+            Assert.Equal("Rpt Soup 40|Rpt Soup 80|Rpt Tea 10", Rows(doc.Database.Tables[0].Data, "ITEM_DESC", "amt"));
         }
 
         [Fact]
@@ -215,6 +244,44 @@ namespace Restaurant.Tests
                 C<DateTimePicker>(f, "dateTimePicker1").Value = C<DateTimePicker>(f, "dateTimePicker2").Value = D.AddDays(1);
             });
             Assert.Equal("Round Off 0", Rows(doc.Subreports[2].Database.Tables[0].Data, "Head", "Amount"));
+        }
+
+        [Fact]
+        public void SaleSummary_KeepsToTheCurrentProperty()
+        {
+            Db.Exec("insert into POS_BILL_TRN(PROPERTY_ID,POSID,DT,BILL_NO,TOTAL,ROUNDOFF,STS) values(@p0,92,@p1,'O1',50,0.4,'P')", global.objmain.Get_PropertyId() + 1, D);
+            Db.Exec("insert into POS_TAX_TRN(PROPERTY_ID,POSID,DT,BILL_NO,TAXID,TAXONAMT,TAXAMT) values(@p0,92,@p1,'O1',91,50,2.5)", global.objmain.Get_PropertyId() + 1, D);
+            var doc = Run(new frmSaleSummary(), f => C<RadioButton>(f, "optFormat2").Checked = true);
+            Assert.Equal("Round Off 0|Rpt Group 500|Rpt GST 25", Rows(doc.Subreports[2].Database.Tables[0].Data, "Head", "Amount"));
+            doc = Run(new frmSaleSummary(), f => C<RadioButton>(f, "optFormat1").Checked = true);
+            Assert.Equal("R1|R2|R3|S1", Rows(doc.Database.Tables[0].Data, "BillNo"));
+        }
+
+        [Fact]
+        public void Miscellaneous_NcSummaryOfAGroupTotalsOnlyThatGroupsLines()
+        {
+            Db.Exec("delete from POS_ITEM_MST where ID=9103");
+            Db.Exec("insert into POS_ITEM_MST(ID,Item_Desc) values(9103,'Rpt Juice')");
+            Db.Exec("insert into POS_ORDER_TRN(POSID,DT,ORDER_NO,STS,Comp_Guest,Time) values(91,@p0,'KQ','Q','Owner',@p0)", D);
+            Db.Exec("insert into POS_ITEM_TRN(POSID,DT,ORDER_NO,S_NO,ITEMID,ITEM_QTY,ITEM_RATE,STS) values(91,@p0,'KQ',1,9101,1,100,'Q')", D);
+            Db.Exec("insert into POS_ITEM_TRN(POSID,DT,ORDER_NO,S_NO,ITEMID,ITEM_QTY,ITEM_RATE,STS) values(91,@p0,'KQ',2,9103,2,20,'Q')", D);
+            global.objmain.Set_reportflag("COMP");
+            var doc = Run(new frmmiscellaneousreport(), f => { C<ComboBox>(f, "cbogroup").Text = "Rpt Group"; C<RadioButton>(f, "optSummary").Checked = true; });
+            Assert.Equal("KQ 100", Rows(doc.Database.Tables[0].Data, "Order_No", "Total"));
+        }
+
+        [Fact]
+        public void SaleSummary_EnterOnTheLastFieldStaysThere()
+        {
+            var f = new frmSaleSummary();
+            try
+            {
+                f.Show();
+                f.ActiveControl = C<RadioButton>(f, "optFormat2");
+                typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(f, new object[] { new KeyEventArgs(Keys.Return) });
+                Assert.Same(C<RadioButton>(f, "optFormat2"), f.ActiveControl);
+            }
+            finally { f.Close(); }
         }
 
         [Fact]
