@@ -1043,7 +1043,7 @@ namespace Restaurant
         /// <summary>
         /// This function will return dataset Fill from Data Adapter with sql parameters
         /// </summary>
-        private static DataSet GetDataset(string strsql, string tbl, params SqlParameter[] parameters)
+        internal static DataSet GetDataset(string strsql, string tbl, params SqlParameter[] parameters)
         {
             try
             {

@@ -169,7 +169,10 @@ namespace Restaurant.Reports
                     // Date bounds are formatted yyyy/MM/dd and compared inclusively on both ends,
                     // so From and To on the same day give that one day's rows.
                     if (cbopos.Text == "")
-                        da = new SqlDataAdapter("SELECT POS_DESC,DT,Bill_no as BillNo,case sts when 'B' then 'Pending' when 'P' then 'Paid' when 'C' then 'Cancelled' when 'Q' then 'Complimantary' when 'R' then 'Return' end  as Status,convert(float,Total) as Amt,convert(float,Taxable) as Taxable,convert(float,NonTaxable) as Nontax,convert(float,Tax1) as Tax1,convert(float,Tax2) as Tax2,convert(float,Tax3) as Tax3,convert(float,Tax4) as Tax4,convert(float,Disc) as Discount,UID,POS_DESC as POS,Roundoff,SUB_TOTAL FROM POS_BILL_TRN_DATA a,POS_POS_MST b where a.POSID=b.ID and dt>='" + Convert.ToDateTime(dateTimePicker1.Value).ToString("yyyy/MM/dd") + "' and dt<='" + Convert.ToDateTime(dateTimePicker2.Value).ToString("yyyy/MM/dd") + "' and a.Property_ID=" + global.objmain.getPropertyID().ToString(), global.conn);
+                    {
+                        da = new SqlDataAdapter("SELECT POS_DESC,DT,Bill_no as BillNo,case sts when 'B' then 'Pending' when 'P' then 'Paid' when 'C' then 'Cancelled' when 'Q' then 'Complimantary' when 'R' then 'Return' end  as Status,convert(float,Total) as Amt,convert(float,Taxable) as Taxable,convert(float,NonTaxable) as Nontax,convert(float,Tax1) as Tax1,convert(float,Tax2) as Tax2,convert(float,Tax3) as Tax3,convert(float,Tax4) as Tax4,convert(float,Disc) as Discount,UID,POS_DESC as POS,Roundoff,SUB_TOTAL FROM POS_BILL_TRN_DATA a,POS_POS_MST b where a.POSID=b.ID and dt>='" + Convert.ToDateTime(dateTimePicker1.Value).ToString("yyyy/MM/dd") + "' and dt<='" + Convert.ToDateTime(dateTimePicker2.Value).ToString("yyyy/MM/dd") + "' and a.Property_ID=@Property_ID", global.conn);
+                        da.SelectCommand.Parameters.AddWithValue("@Property_ID", global.objmain.getPropertyID());
+                    }
                     else
                     {
                         // Only taken when the outlet box has text, so SelectedValue is read here
@@ -283,7 +286,7 @@ namespace Restaurant.Reports
                     // must fall inside the range. Like the item groups above, taxes and round-off
                     // are the current property's.
                     if (cbopos.Text == "")
-                        ds4 = global.GetDataset("select sum(TaxAmt) as Amt,TaxName from POS_TAX_Trn_Data a,POS_TAXCODE b where a.TAXID=b.ID and a.Property_ID=" + global.objmain.getPropertyID().ToString() + " and Bill_No in(Select Bill_No from POS_Bill_Trn_Data where STS<>'C' and dt>='" + Convert.ToDateTime(dateTimePicker1.Value).ToString("yyyy/MM/dd") + "' and dt<='" + Convert.ToDateTime(dateTimePicker2.Value).ToString("yyyy/MM/dd") + "') and dt>='" + Convert.ToDateTime(dateTimePicker1.Value).ToString("yyyy/MM/dd") + "' and dt<='" + Convert.ToDateTime(dateTimePicker2.Value).ToString("yyyy/MM/dd") + "' group by TaxName", "tbl");
+                        ds4 = global.GetDataset("select sum(TaxAmt) as Amt,TaxName from POS_TAX_Trn_Data a,POS_TAXCODE b where a.TAXID=b.ID and a.Property_ID=@Property_ID and Bill_No in(Select Bill_No from POS_Bill_Trn_Data where STS<>'C' and dt>='" + Convert.ToDateTime(dateTimePicker1.Value).ToString("yyyy/MM/dd") + "' and dt<='" + Convert.ToDateTime(dateTimePicker2.Value).ToString("yyyy/MM/dd") + "') and dt>='" + Convert.ToDateTime(dateTimePicker1.Value).ToString("yyyy/MM/dd") + "' and dt<='" + Convert.ToDateTime(dateTimePicker2.Value).ToString("yyyy/MM/dd") + "' group by TaxName", "tbl", new SqlParameter("@Property_ID", global.objmain.getPropertyID()));
                     else
                         ds4 = global.GetDataset("select sum(TaxAmt) as Amt,TaxName from POS_TAX_Trn_Data a,POS_TAXCODE b where a.POSID='"+cbopos.SelectedValue.ToString()+"' and a.TAXID=b.ID and Bill_No in(Select Bill_No from POS_Bill_Trn_Data where POSID='" + cbopos.SelectedValue.ToString() + "' and STS<>'C' and dt>='" + Convert.ToDateTime(dateTimePicker1.Value).ToString("yyyy/MM/dd") + "' and dt<='" + Convert.ToDateTime(dateTimePicker2.Value).ToString("yyyy/MM/dd") + "') and dt>='" + Convert.ToDateTime(dateTimePicker1.Value).ToString("yyyy/MM/dd") + "' and dt<='" + Convert.ToDateTime(dateTimePicker2.Value).ToString("yyyy/MM/dd") + "' group by TaxName", "tbl");
 
@@ -300,7 +303,10 @@ namespace Restaurant.Reports
 
                 
                     if (cbopos.Text == "")
-                        da = new SqlDataAdapter("SELECT sum(Roundoff) as amt FROM POS_BILL_TRN_DATA a where STS Not in('C','Q') and dt>='" + Convert.ToDateTime(dateTimePicker1.Value).ToString("yyyy/MM/dd") + "' and dt<='" + Convert.ToDateTime(dateTimePicker2.Value).ToString("yyyy/MM/dd") + "' and Property_ID=" + global.objmain.getPropertyID().ToString(), global.conn);
+                    {
+                        da = new SqlDataAdapter("SELECT sum(Roundoff) as amt FROM POS_BILL_TRN_DATA a where STS Not in('C','Q') and dt>='" + Convert.ToDateTime(dateTimePicker1.Value).ToString("yyyy/MM/dd") + "' and dt<='" + Convert.ToDateTime(dateTimePicker2.Value).ToString("yyyy/MM/dd") + "' and Property_ID=@Property_ID", global.conn);
+                        da.SelectCommand.Parameters.AddWithValue("@Property_ID", global.objmain.getPropertyID());
+                    }
                     else
                     {
                         da = new SqlDataAdapter("SELECT sum(Roundoff) as amt  FROM POS_BILL_TRN_DATA a where  STS Not in('C','Q') and dt>='" + Convert.ToDateTime(dateTimePicker1.Value).ToString("yyyy/MM/dd") + "' and dt<='" + Convert.ToDateTime(dateTimePicker2.Value).ToString("yyyy/MM/dd") + "' and a.POSID=@POSID", global.conn);
